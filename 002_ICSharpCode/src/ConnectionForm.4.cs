@@ -1,0 +1,409 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed partial class ConnectionForm : Form
+{
+    private void OnEditorOpenClick(object sender, EventArgs e)
+    {
+        // Only one EditorForm can be open at a time. OnProfileOpenClick looks up the same type, so
+        // either menu entry brings the same window to the front.
+        EditorForm form = (EditorForm)FindOpenForm(typeof(EditorForm));
+        if (form != null)
+        {
+            // Selecting the existing window lets the user return to it without building a second
+            // instance or losing its state.
+            form.Select();
+            return;
+        }
+        form = new EditorForm();
+        form.Show();
+        // The position is set after Show, so the form's own start-position setting cannot move it
+        // afterwards. The new window opens at the same top-left corner as this one.
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnViewerOpenClick(object sender, EventArgs e)
+    {
+        // ViewerForm is looked up by type alone. If OnHistoryOpenClick already opened it with mode
+        // 1, this entry selects that window and does not open one with mode 0.
+        ViewerForm form = (ViewerForm)FindOpenForm(typeof(ViewerForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new ViewerForm(0, false);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnListOpenClick(object sender, EventArgs e)
+    {
+        DeviceLogForm form = (DeviceLogForm)FindOpenForm(typeof(DeviceLogForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new DeviceLogForm(1);
+        form.Show();
+        // This group of windows opens 5 pixels left of this window, at the same top. For example,
+        // a main window at (200, 120) places the new one at (195, 120).
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnChartOpenClick(object sender, EventArgs e)
+    {
+        DeviceToolForm form = (DeviceToolForm)FindOpenForm(typeof(DeviceToolForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new DeviceToolForm(0);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnPanelOpenClick(object sender, EventArgs e)
+    {
+        SmsManagerForm form = (SmsManagerForm)FindOpenForm(typeof(SmsManagerForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new SmsManagerForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnSearchOpenClick(object sender, EventArgs e)
+    {
+        SearchForm form = (SearchForm)FindOpenForm(typeof(SearchForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        bool addressMatches = false;
+        // The hint label is trimmed and lower-cased before the test, so surrounding spaces and
+        // letter case do not change the result.
+        if (addressHintLabel.Text.Trim().ToLower().Contains(StringTable.GetString13()))
+        {
+            addressMatches = true;
+        }
+        // Unlike the hint label, the detail label is lower-cased but not trimmed before its test.
+        if (detailLabel.Text.ToLower().Contains(StringTable.GetString22()))
+        {
+            // Only the second constructor flag depends on the detail label. The third flag comes
+            // from the address test above.
+            form = new SearchForm(0, true, addressMatches);
+        }
+        else
+        {
+            form = new SearchForm(0, false, addressMatches);
+        }
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnDetailOpenClick(object sender, EventArgs e)
+    {
+        UserPhotoForm form = (UserPhotoForm)FindOpenForm(typeof(UserPhotoForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new UserPhotoForm(1, false);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnDialogOpenClick(object sender, EventArgs e)
+    {
+        // BarcodeForm is also opened by OnTagOpenClick with argument 1. Whichever entry runs first
+        // decides the argument, and the other entry only selects that window.
+        BarcodeForm form = (BarcodeForm)FindOpenForm(typeof(BarcodeForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new BarcodeForm(0);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnLayoutOpenClick(object sender, EventArgs e)
+    {
+        BalanceMainForm form = (BalanceMainForm)FindOpenForm(typeof(BalanceMainForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new BalanceMainForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnSettingsOpenClick(object sender, EventArgs e)
+    {
+        // OnUserOpenClick opens the same type through the constructor that takes 1. An open window
+        // of either kind is reused here as it is.
+        PenDriveSettingsForm form = (PenDriveSettingsForm)FindOpenForm(typeof(PenDriveSettingsForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new PenDriveSettingsForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnReportOpenClick(object sender, EventArgs e)
+    {
+        ReportForm form = (ReportForm)FindOpenForm(typeof(ReportForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new ReportForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnDraftOpenClick(object sender, EventArgs e)
+    {
+        // OnArchiveOpenClick opens the same type with the same argument, so both entries share one
+        // window.
+        DraftForm form = (DraftForm)FindOpenForm(typeof(DraftForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new DraftForm(0);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnLogOpenClick(object sender, EventArgs e)
+    {
+        PersonalVerifyForm form = (PersonalVerifyForm)FindOpenForm(typeof(PersonalVerifyForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new PersonalVerifyForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnFilterOpenClick(object sender, EventArgs e)
+    {
+        OperationLogForm form = (OperationLogForm)FindOpenForm(typeof(OperationLogForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        bool addressMatches = false;
+        // This is the same hint-label test as in OnSearchOpenClick. The result is fixed when the
+        // window is created and does not follow later label changes.
+        if (addressHintLabel.Text.Trim().ToLower().Contains(StringTable.GetString13()))
+        {
+            addressMatches = true;
+        }
+        form = new OperationLogForm(1, addressMatches);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnPreviewOpenClick(object sender, EventArgs e)
+    {
+        CardManagementForm form = (CardManagementForm)FindOpenForm(typeof(CardManagementForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new CardManagementForm(1);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnHelpOpenClick(object sender, EventArgs e)
+    {
+        DeviceSettingsForm form = (DeviceSettingsForm)FindOpenForm(typeof(DeviceSettingsForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new DeviceSettingsForm(1, false);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnProfileOpenClick(object sender, EventArgs e)
+    {
+        EditorForm form = (EditorForm)FindOpenForm(typeof(EditorForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new EditorForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnHistoryOpenClick(object sender, EventArgs e)
+    {
+        ViewerForm form = (ViewerForm)FindOpenForm(typeof(ViewerForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        // If a ViewerForm is already open, even one opened with mode 0 by OnViewerOpenClick, this
+        // handler returns before here and the mode 1 argument is never used.
+        form = new ViewerForm(1, false);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnCatalogOpenClick(object sender, EventArgs e)
+    {
+        JobCostingForm form = (JobCostingForm)FindOpenForm(typeof(JobCostingForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new JobCostingForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnStatusOpenClick(object sender, EventArgs e)
+    {
+        ProjectForm form = (ProjectForm)FindOpenForm(typeof(ProjectForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new ProjectForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnTaskOpenClick(object sender, EventArgs e)
+    {
+        JobNumberForm form = (JobNumberForm)FindOpenForm(typeof(JobNumberForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new JobNumberForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnNoteOpenClick(object sender, EventArgs e)
+    {
+        TaskManagerForm form = (TaskManagerForm)FindOpenForm(typeof(TaskManagerForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new TaskManagerForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnExportOpenClick(object sender, EventArgs e)
+    {
+        // SearchForm is also opened by OnSearchOpenClick. An open search window is reused
+        // whichever entry created it, so the address flag it was built with stays as it is.
+        SearchForm form = (SearchForm)FindOpenForm(typeof(SearchForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        if (detailLabel.Text.ToLower().Contains(StringTable.GetString22()))
+        {
+            // Here the address flag is always false, whatever the hint label says.
+            form = new SearchForm(0, true, false);
+        }
+        else
+        {
+            form = new SearchForm(0, false, false);
+        }
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnTagOpenClick(object sender, EventArgs e)
+    {
+        BarcodeForm form = (BarcodeForm)FindOpenForm(typeof(BarcodeForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new BarcodeForm(1);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnUserOpenClick(object sender, EventArgs e)
+    {
+        PenDriveSettingsForm form = (PenDriveSettingsForm)FindOpenForm(typeof(PenDriveSettingsForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new PenDriveSettingsForm(1);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnAccountOpenClick(object sender, EventArgs e)
+    {
+        ShortcutForm form = (ShortcutForm)FindOpenForm(typeof(ShortcutForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new ShortcutForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnArchiveOpenClick(object sender, EventArgs e)
+    {
+        DraftForm form = (DraftForm)FindOpenForm(typeof(DraftForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new DraftForm(0);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+}

@@ -1,0 +1,12 @@
+using System.Drawing.Design;
+using System.IO;
+using System.Resources;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using com.yes.nordalia.iclock.sdk.util;
+using ICSharpCode.SharpZipLib.Zip;
+
+/// <summary>
+/// Same signature as StatusEventHandler, so one method can handle both.
+/// </summary>
+public delegate void ErrorEventHandler(object sender, no e);

@@ -1,0 +1,11 @@
+using System.Drawing.Design;
+using System.Resources;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using com.yes.nordalia.iclock.sdk.util;
+using ICSharpCode.SharpZipLib.Zip;
+
+/// <summary>
+/// Handlers get an object sender and a single event argument.
+/// </summary>
+public delegate void MessageEventHandler(object sender, np e);

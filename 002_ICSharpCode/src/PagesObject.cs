@@ -1,0 +1,36 @@
+using System.IO;
+
+/// <summary>
+/// 页节点字典封装
+/// </summary>
+internal sealed class PagesObject : PdfElement
+{
+    internal PagesObject(PdfDocument2 PdfDocument) : base(PdfDocument)
+    {
+    }
+
+    /// <summary>
+    /// Writes the page-tree object and returns the total count of bytes written, so callers can
+    /// track offsets.
+    /// </summary>
+    internal override int WriteObject(Stream stream)
+    {
+        var length = 0;
+        length += ColorFormatter.aop(stream, aps(), true);
+        length += ColorFormatter.aop(stream, "<<\n/Type /Pages\n/Count " + app.imy, true);
+        length += ColorFormatter.aop(stream, StringTable.CachedText793(), false);
+        // Only elements of type cd are listed as children; other document elements are skipped.
+        foreach (PdfElement item in app.imw)
+        {
+            if (item is cd)
+            {
+                length += ColorFormatter.aop(stream, item.apr(), false);
+            }
+        }
+        // Closes the child list opened by the cached text written above.
+        length += ColorFormatter.aop(stream, "]", true);
+        length += ColorFormatter.aop(stream, ">>", true);
+
+        return length + ColorFormatter.aop(stream, "endobj", true);
+    }
+}

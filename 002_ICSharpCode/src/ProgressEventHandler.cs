@@ -1,0 +1,11 @@
+using System.Drawing.Design;
+using System.Resources;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using com.yes.nordalia.iclock.sdk.util;
+using ICSharpCode.SharpZipLib.Zip;
+
+/// <summary>
+/// Same signature as CompletedEventHandler, so one method can handle both.
+/// </summary>
+public delegate void ProgressEventHandler(object sender, nr e);

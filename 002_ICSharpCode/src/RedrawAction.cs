@@ -1,0 +1,16 @@
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
+using System.Resources;
+using System.Windows.Forms;
+using com.yes.nordalia.iclock.sdk.util;
+
+public enum RedrawAction
+{
+	/// <summary>
+	/// Show is 0, so a default-initialised action is Show.
+	/// </summary>
+	Show,
+	Hide,
+	Update,
+	BeginUpdate
+}
