@@ -476,7 +476,7 @@ namespace TalleVik
 
            // The byte count is the digit count of cmdIndex: group 7 copies one byte and group 12
            // copies two.
-           Buffer.BlockCopy(BitConverter.GetBytes((short)Group.ID), 0, SendData, 0, cmdIndex.ToString().Length);
+           System.Buffer.BlockCopy(BitConverter.GetBytes((short)Group.ID), 0, SendData, 0, cmdIndex.ToString().Length);
 
            myInterface.SendCmd(ref cmdCmd, SendData, Marshal.SizeOf(Group), Marshal.SizeOf(Group), WaitTimeForACommand);
 

@@ -51,7 +51,7 @@ public partial class CZKEUEMNetClass
 		// struct's marshalled size.
 		if (this.ExtendOPLog > 0)
 		{
-			TExtOPLog tExtOPLog = (TExtOPLog)this.RawDeserialize(this.Buffer, this.cOLogBuffer, typeof(TExtOPLog));
+			TExtOPLog tExtOPLog = (TExtOPLog)RawDeserialize(this.Buffer, this.cOLogBuffer, typeof(TExtOPLog));
 			this.cOLogBuffer += Marshal.SizeOf(tExtOPLog);
 			// The cursor moves before this check, so once a read fails here, every later call also
 			// fails until the log is reloaded.
@@ -76,7 +76,7 @@ public partial class CZKEUEMNetClass
 		}
 		else if (this.version.Contains("4.2"))
 		{
-			POPLogOld pOPLogOld = (POPLogOld)this.RawDeserialize(this.Buffer, this.cOLogBuffer, typeof(POPLogOld));
+			POPLogOld pOPLogOld = (POPLogOld)RawDeserialize(this.Buffer, this.cOLogBuffer, typeof(POPLogOld));
 			this.cOLogBuffer += Marshal.SizeOf(pOPLogOld);
 			// An Admin value of 65535 ends the log, just as running past BufferLen does.
 			if (pOPLogOld.Admin == 65535 || this.cOLogBuffer > this.BufferLen)
@@ -132,7 +132,7 @@ public partial class CZKEUEMNetClass
 		}
 		else
 		{
-			POPLog opLog = (POPLog)this.RawDeserialize(this.Buffer, this.cOLogBuffer, typeof(POPLog));
+			POPLog opLog = (POPLog)RawDeserialize(this.Buffer, this.cOLogBuffer, typeof(POPLog));
 			this.cOLogBuffer += Marshal.SizeOf(opLog);
 			if (opLog.Admin == 65535 || this.cOLogBuffer > this.BufferLen)
 			{

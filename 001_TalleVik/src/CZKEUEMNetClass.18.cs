@@ -369,7 +369,7 @@ namespace TalleVik
                 return this.SSR_Z_GetUserTmp(PIN, FingerID, Value, ref Length);
             }
             byte[] buffer = BitConverter.GetBytes(this.TmpBuffer);
-            template = (TTemplate)this.RawDeserialize(buffer, 0, typeof(TTemplate));
+            template = (TTemplate)RawDeserialize(buffer, 0, typeof(TTemplate));
             // The cached records are keyed by the numeric PIN from SSR_GetPIN1; a result of 0
             // means no match and returns 0.
             accessLevelValuen = (ushort)this.SSR_GetPIN1(PIN);
@@ -379,7 +379,7 @@ namespace TalleVik
             }
             while (template != null)
             {
-                byte[] tempByte = this.RawSerialize(template);
+                byte[] tempByte = RawSerialize(template);
                 int startIndex = 0;
                 num3 = BitConverter.ToInt32(tempByte, startIndex);
                 // Stops once the first int of the serialized record reaches TmpBuffer + TmpSize,
@@ -395,15 +395,15 @@ namespace TalleVik
                     Length = template.Size - 6;
                     if (Length != 0)
                     {
-                        Array.Copy(this.RawSerialize(template), Value, Length);
+                        Array.Copy(RawSerialize(template), Value, Length);
                         Array.Copy(BitConverter.GetBytes(6), Value, Length);
                     }
                     return 1;
                 }
                 byte[] buffer2 = new byte[MAX_TASK_NAME_LEN];
-                Array.Copy(this.RawSerialize(template), buffer2, Marshal.SizeOf(template));
+                Array.Copy(RawSerialize(template), buffer2, Marshal.SizeOf(template));
                 Array.Copy(BitConverter.GetBytes(template.Size), buffer2, Marshal.SizeOf(template.Size));
-                template = (TTemplate)this.RawDeserialize(buffer2, 0, typeof(TTemplate));
+                template = (TTemplate)RawDeserialize(buffer2, 0, typeof(TTemplate));
             }
             return 0;
         }

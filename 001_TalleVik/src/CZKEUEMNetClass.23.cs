@@ -116,7 +116,7 @@ namespace TalleVik
             }
             data.CodeFun = (ushort)funMask;
             byte[] buffer = new byte[Marshal.SizeOf(data) + 2];
-            Array.Copy(this.RawSerialize(data), buffer, Marshal.SizeOf(data));
+            Array.Copy(RawSerialize(data), buffer, Marshal.SizeOf(data));
             ushort nCmdId = 0xbbd;
             this.myInterface.SendCmd(ref nCmdId, buffer, Marshal.SizeOf(data), Marshal.SizeOf(data), this.WaitTimeForACommand);
             if (nCmdId != 0x7d0)
@@ -319,11 +319,11 @@ namespace TalleVik
                 return 4;
             }
             stuff.ID = (byte)iCombNo;
-            Array.Copy(this.RawSerialize(stuff), buffer, this.RawSerialize(stuff).Length);
+            Array.Copy(RawSerialize(stuff), buffer, RawSerialize(stuff).Length);
             this.myInterface.SendCmd(ref nCmdId, buffer, Marshal.SizeOf(stuff), Marshal.SizeOf(stuff), this.WaitTimeForACommand);
             if (nCmdId == 0x7d0)
             {
-                stuff = (TUnlockComb)this.RawDeserialize(buffer, 0, typeof(TUnlockComb));
+                stuff = (TUnlockComb)RawDeserialize(buffer, 0, typeof(TUnlockComb));
                 dwUnLockGroup1 = stuff.GroupID[0];
                 dwUnLockGroup2 = stuff.GroupID[1];
                 dwUnLockGroup3 = stuff.GroupID[2];
@@ -395,8 +395,8 @@ namespace TalleVik
             stuff.GroupID[3] = (byte)iGroup4;
             stuff.GroupID[4] = (byte)iGroup5;
             stuff.MemberCount = (byte)memberCount;
-            byte[] sourceArray = this.RawSerialize(stuff);
-            Array.Copy(sourceArray, buffer, this.RawSerialize(stuff).Length);
+            byte[] sourceArray = RawSerialize(stuff);
+            Array.Copy(sourceArray, buffer, RawSerialize(stuff).Length);
             this.myInterface.SendCmd(ref nCmdId, buffer, 0, Marshal.SizeOf(stuff), this.WaitTimeForACommand);
             if (nCmdId != 0x7d0)
             {

@@ -237,7 +237,7 @@ namespace TalleVik
             {
                 return -2;
             }
-            privilege = (TRelayPrivilege)this.RawDeserialize(buffer, 0, typeof(TRelayPrivilege));
+            privilege = (TRelayPrivilege)RawDeserialize(buffer, 0, typeof(TRelayPrivilege));
             if (privilege.Privilege == 1)
             {
                 relay1 = 1;
@@ -421,7 +421,7 @@ namespace TalleVik
             }
             updata.PIN = user.PIN;
             updata.SMSID = (ushort)smsid;
-            byte[] destinationArray = this.RawSerialize(updata);
+            byte[] destinationArray = RawSerialize(updata);
             byte[] buffer3 = new byte[Marshal.SizeOf(updata)];
             Array.Copy(destinationArray, buffer3, Marshal.SizeOf(updata));
             this.myInterface.SendCmd(ref num2, buffer3, Marshal.SizeOf(updata), Marshal.SizeOf(updata), this.WaitTimeForACommand);
@@ -469,7 +469,7 @@ namespace TalleVik
             }
             updata.PIN = user.PIN;
             updata.SMSID = (ushort)smsid;
-            byte[] destinationArray = this.RawSerialize(updata);
+            byte[] destinationArray = RawSerialize(updata);
             byte[] buffer3 = new byte[Marshal.SizeOf(updata)];
             Array.Copy(destinationArray, buffer3, Marshal.SizeOf(updata));
             num3 = this.myInterface.SendCmd(ref num2, buffer3, 0, Marshal.SizeOf(updata), 0xfa0 + WaitTimeForACommand);

@@ -43,7 +43,7 @@ namespace TalleVik
             // The buffer is sized to the marshalled struct, so the block sent is exactly the
             // serialized TRelayPrivilege.
             byte[] ParameterBlock = new byte[Marshal.SizeOf(Data)];
-            Array.Copy(this.RawSerialize(Data), ParameterBlock, Marshal.SizeOf(Data));
+            Array.Copy(RawSerialize(Data), ParameterBlock, Marshal.SizeOf(Data));
             this.myInterface.SendCmd(ref CmdQuery, ParameterBlock, Marshal.SizeOf(Data), Marshal.SizeOf(Data), this.WaitTimeForACommand);
             // 2000 is the same success code written as 0x7d0 elsewhere; any other reply gives -2.
             if (2000 != CmdQuery)
@@ -202,7 +202,7 @@ namespace TalleVik
                 return -2;
             }
             // The reply overwrites the same buffer and is read as a TNightFlag from offset 0.
-            NF = (TNightFlag) this.RawDeserialize(ParameterBlock, 0, typeof(TNightFlag));
+            NF = (TNightFlag) RawDeserialize(ParameterBlock, 0, typeof(TNightFlag));
             // Only a Flag byte of exactly 1 reports 1. Any other value leaves NightFlag unchanged,
             // which is 0 when called from GetNightFlag_Spa.
             if (1 == NF.Flag)
@@ -246,7 +246,7 @@ namespace TalleVik
             NightFlagStr.Flag = (byte) NF;
             int ParameterLen = Marshal.SizeOf(NightFlagStr);
             byte[] ParameterBlock = new byte[ParameterLen];
-            byte[] Param = this.RawSerialize(NightFlagStr);
+            byte[] Param = RawSerialize(NightFlagStr);
             Array.Copy(Param, ParameterBlock, ParameterLen);
             this.myInterface.SendCmd(ref Cmd, ParameterBlock, ParameterLen, ParameterLen, this.WaitTimeForACommand);
             if (0x7d0 != Cmd)

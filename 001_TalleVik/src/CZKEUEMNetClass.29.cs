@@ -240,7 +240,7 @@ namespace TalleVik
             }
             // Reads one TPROJECT from the cursor and moves the cursor by its marshalled size. The
             // next call therefore lands on the following record.
-            TPROJECT tproject = (TPROJECT) this.RawDeserialize(this.ProjectBuffer, this.cProjectBuffer, typeof(TPROJECT));
+            TPROJECT tproject = (TPROJECT) RawDeserialize(this.ProjectBuffer, this.cProjectBuffer, typeof(TPROJECT));
             this.cProjectBuffer += Marshal.SizeOf(tproject);
             Array.Copy(tproject.Code, ProjectCode, 8);
             // The code field is capped at 8 bytes and the name at 40, with explicit terminators.
@@ -314,7 +314,7 @@ namespace TalleVik
             {
                 return -2;
             }
-            info = (TPROJECT) this.RawDeserialize(txBuffer, 0, typeof(TPROJECT));
+            info = (TPROJECT) RawDeserialize(txBuffer, 0, typeof(TPROJECT));
             Array.Copy(info.Name, NAME, 40);
             NAME[40] = 0;
             Array.Copy(info.StartDate, StartDate, 10);
@@ -467,7 +467,7 @@ namespace TalleVik
             Array.Copy(StartDate, project.StartDate, project.StartDate.Length);
             Array.Copy(FinishDate, project.FinishDate, project.FinishDate.Length);
             byte[] txBuffer = new byte[Marshal.SizeOf(project)];
-            Array.Copy(this.RawSerialize(project), txBuffer, Marshal.SizeOf(project));
+            Array.Copy(RawSerialize(project), txBuffer, Marshal.SizeOf(project));
             this.myInterface.SendCmd(ref msgId, txBuffer, Marshal.SizeOf(project), Marshal.SizeOf(project), this.WaitTimeForACommand);
             if (msgId == 0x7d0)
             {

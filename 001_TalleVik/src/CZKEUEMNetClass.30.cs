@@ -212,7 +212,7 @@ namespace TalleVik
             if (this.cJobNumberBuffer < this.JobNumberSize)
             {
                 TJOBNUMBER din = new TJOBNUMBER();
-                TJOBNUMBER din2 = (TJOBNUMBER)this.RawDeserialize(this.JobNumberBuffer, this.cJobNumberBuffer, typeof(TJOBNUMBER));
+                TJOBNUMBER din2 = (TJOBNUMBER)RawDeserialize(this.JobNumberBuffer, this.cJobNumberBuffer, typeof(TJOBNUMBER));
                 din = din2;
                 // The cursor advances by the marshalled record size, so records are read as packed
                 // back to back. For example, with the 4-byte header the second record starts at 4
@@ -312,7 +312,7 @@ namespace TalleVik
                     m_LastError = -2;
                     return m_LastError;
                 }
-                tj = (TJOBNUMBER)this.RawDeserialize(dataList, 0, typeof(TJOBNUMBER));
+                tj = (TJOBNUMBER)RawDeserialize(dataList, 0, typeof(TJOBNUMBER));
 
                 Array.Copy(tj.Name, JobNumberName, 40);
                 // JobNumberName must hold at least 41 bytes for the terminator at index 40.
@@ -555,7 +555,7 @@ namespace TalleVik
                 TJOBNUMBER tempFD = tj;
                 Array.Copy(tempFinishDate, tempFD.FinishDate, tempFD.FinishDate.Length);
                 byte[] buffer = new byte[Marshal.SizeOf(tj)];
-                Array.Copy(this.RawSerialize(tj), buffer, Marshal.SizeOf(tj));
+                Array.Copy(RawSerialize(tj), buffer, Marshal.SizeOf(tj));
                 myInterface.SendCmd(ref pwd_Nr, buffer, Marshal.SizeOf(tj), Marshal.SizeOf(tj), this.WaitTimeForACommand);
                 ushort check = pwd_Nr;
                 int check2 = 2000;

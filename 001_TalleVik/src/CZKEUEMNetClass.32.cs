@@ -77,7 +77,7 @@ namespace TalleVik
             lpTerminalFileData = new byte[Marshal.SizeOf(myData)];
             CmdID = 105;
             MyDataLength = Marshal.SizeOf(myData);
-            System.Array.Copy(this.RawSerialize(myData), lpTerminalFileData, Marshal.SizeOf(myData));
+            System.Array.Copy(RawSerialize(myData), lpTerminalFileData, Marshal.SizeOf(myData));
 
             // The whole serialized record is both the payload and the expected length.
             this.myInterface.SendCmd(ref CmdID, lpTerminalFileData, MyDataLength, Marshal.SizeOf(myData), this.WaitTimeForACommand);
@@ -111,7 +111,7 @@ namespace TalleVik
             CmdID = 104;
             this.myInterface.SendCmd(ref CmdID, lpReturnTerminalFileData, Marshal.SizeOf(typeof(TRELPROJECTJOBNUMBERS)) + 1 + 20, 22, this.WaitTimeForACommand);
             if (CmdID != 2000) return -2;
-            TRELPROJECTJOBNUMBERS lstTRELPROJECTJOBNUMBERS = (TRELPROJECTJOBNUMBERS)this.RawDeserialize(lpReturnTerminalFileData, 0, typeof(TRELPROJECTJOBNUMBERS));
+            TRELPROJECTJOBNUMBERS lstTRELPROJECTJOBNUMBERS = (TRELPROJECTJOBNUMBERS)RawDeserialize(lpReturnTerminalFileData, 0, typeof(TRELPROJECTJOBNUMBERS));
 
             return 1;
         }
@@ -383,7 +383,7 @@ namespace TalleVik
 
 
             TRELJOBNUMBTASKS lstTRELJOBNUMBTASKS = new TRELJOBNUMBTASKS();
-            lstTRELJOBNUMBTASKS = (TRELJOBNUMBTASKS)this.RawDeserialize(this.RelJobNumbTaskBuffer, this.cRelJobNumbTaskBuffer, typeof(TRELJOBNUMBTASKS));
+            lstTRELJOBNUMBTASKS = (TRELJOBNUMBTASKS)RawDeserialize(this.RelJobNumbTaskBuffer, this.cRelJobNumbTaskBuffer, typeof(TRELJOBNUMBTASKS));
             // The cursor advances by exactly one marshaled TRELJOBNUMBTASKS, so records must be
             // packed back to back in the buffer.
             this.cRelJobNumbTaskBuffer += Marshal.SizeOf(lstTRELJOBNUMBTASKS);
@@ -478,7 +478,7 @@ namespace TalleVik
             if (CmdID != 2000) return -2;
 
             // The reply overwrites the request buffer and is decoded from offset 0.
-            myData = (TRELJOBNUMBTASKS)this.RawDeserialize(lpReturnTerminalFileData, 0, typeof(TRELJOBNUMBTASKS));
+            myData = (TRELJOBNUMBTASKS)RawDeserialize(lpReturnTerminalFileData, 0, typeof(TRELJOBNUMBTASKS));
             Array.Copy(myData.RelNameTask, TaskName, MAX_TASK_NAME_LEN);
             // The caller's TaskName must be at least MAX_TASK_NAME_LEN + 1 bytes for this
             // terminator. The caller passes 31.
@@ -619,7 +619,7 @@ namespace TalleVik
             Array.Copy(StdTime, 6, myData.RelSeconds, 0, 2);
 
             lpSendTerminalFileData = new byte[Marshal.SizeOf(myData)];
-            Array.Copy(this.RawSerialize(myData), lpSendTerminalFileData, Marshal.SizeOf(myData));
+            Array.Copy(RawSerialize(myData), lpSendTerminalFileData, Marshal.SizeOf(myData));
 
             IMyInterface myi = this.myInterface;
             CmdID = 102;

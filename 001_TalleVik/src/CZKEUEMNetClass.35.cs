@@ -59,7 +59,7 @@ namespace TalleVik
             info.extbellDelay = extBellDelay;
             // The whole struct is both the outgoing payload and the expected reply size. Success
             // depends only on the returned cmd, not on the value of num.
-            int num = this.myInterface.SendCmd(ref cmd, this.RawSerialize(info), Marshal.SizeOf(info), Marshal.SizeOf(info), this.WaitTimeForACommand);
+            int num = this.myInterface.SendCmd(ref cmd, RawSerialize(info), Marshal.SizeOf(info), Marshal.SizeOf(info), this.WaitTimeForACommand);
             if (cmd != 0x7d0)
             {
                 return -2;
@@ -266,7 +266,7 @@ namespace TalleVik
             {
                 return 0;
             }
-            TBellInfo info = (TBellInfo) this.RawDeserialize(this.BellBuffer, this.cBellBuffer, typeof(TBellInfo));
+            TBellInfo info = (TBellInfo) RawDeserialize(this.BellBuffer, this.cBellBuffer, typeof(TBellInfo));
             // The cursor moves forward by one struct size, so each call yields the next record in
             // buffer order.
             this.cBellBuffer += Marshal.SizeOf(info);
@@ -335,7 +335,7 @@ namespace TalleVik
             Array.Copy(Encoding.Default.GetBytes(sWaveFileName), data.Name, sWaveFileName.Length);
             // UseCustVoice is set to 1 so the record is sent as an active custom voice.
             data.UseCustVoice = 1;
-            num3 = this.myInterface.SendCmd(ref cmd, this.RawSerialize(data), Marshal.SizeOf(data), Marshal.SizeOf(data), this.WaitTimeForACommand);
+            num3 = this.myInterface.SendCmd(ref cmd, RawSerialize(data), Marshal.SizeOf(data), Marshal.SizeOf(data), this.WaitTimeForACommand);
             if (cmd != 0x7d0)
             {
                 return -2;
@@ -478,7 +478,7 @@ namespace TalleVik
                 // UseCustState = 1 sends the state as an active custom state together with its new
                 // value.
                 data.UseCustState = 1;
-                this.myInterface.SendCmd(ref cmd, this.RawSerialize(data), Marshal.SizeOf(data), Marshal.SizeOf(data), this.WaitTimeForACommand);
+                this.myInterface.SendCmd(ref cmd, RawSerialize(data), Marshal.SizeOf(data), Marshal.SizeOf(data), this.WaitTimeForACommand);
                 if (cmd != 0x7d0)
                 {
                     return -2;

@@ -548,7 +548,7 @@ namespace TalleVik
                 {
                     continue;
                 }
-                TCommuFaceTmp pTCommuFaceTmp = (TCommuFaceTmp) this.RawDeserialize(by2, 0, typeof(TCommuFaceTmp));
+                TCommuFaceTmp pTCommuFaceTmp = (TCommuFaceTmp) RawDeserialize(by2, 0, typeof(TCommuFaceTmp));
                 // The record count is the returned byte length divided by the struct size. For
                 // example, a length of three struct sizes gives lines with indexes 0, 1 and 2. A
                 // remainder is ignored.

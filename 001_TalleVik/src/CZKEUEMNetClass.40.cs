@@ -374,7 +374,7 @@ namespace TalleVik
                 s = new string(Encoding.ASCII.GetChars(Line));
                 // The table entry holds a type character followed by the field index. For example,
                 // "i3" stores 3 at sBuf[i + 2] and 'i' as the type character.
-                sBuf[i + 2] = (byte)atoi(s.Substring(1));
+                sBuf[i + 2] = (byte)atoi(s.Substring(1) + "\x1");
 
                 //save to z-structure
                 TDataField t2 = new TDataField();

@@ -334,7 +334,8 @@ namespace TalleVik
         /// name and 5-byte card. The constructor allocates each array at its SizeConst length, so
         /// marshalling never meets an array of the wrong size.
         /// </summary>
-        private class User_1
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public class TUser
         {
             public ushort PIN;
             public byte Privillege;
@@ -345,10 +346,10 @@ namespace TalleVik
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
             public byte[] Card;
             public byte Group;
-            public byte TimeZones;
+            public ushort TimeZones;
             public uint PIN2;
 
-            public User_1()
+            public TUser()
             {
                 Password = new byte[5];
                 Name = new byte[8];
@@ -360,7 +361,8 @@ namespace TalleVik
         /// Wider user record: 8-byte password, 24-byte name, 4-byte card, four ushort time zones
         /// and a 24-byte PIN2. The constructor allocates each array at its SizeConst length.
         /// </summary>
-        private class _SSR_User_1
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public class SSR_TUser
         {
             public ushort PIN;
             public byte Privillege;
@@ -376,7 +378,7 @@ namespace TalleVik
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 24)]
             public byte[] PIN2;
 
-            public _SSR_User_1()
+            public SSR_TUser()
             {
                 Password = new byte[8];
                 Name = new byte[24];

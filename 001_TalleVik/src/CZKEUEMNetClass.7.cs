@@ -43,7 +43,7 @@ namespace TalleVik
             }
             byte[] raw = new byte[Marshal.SizeOf(template)];
             Array.Copy(this.Buffer, start, raw, 0, readLen);
-            template = (TTemplate) this.RawDeserialize(raw, 0, typeof(TTemplate));
+            template = (TTemplate) RawDeserialize(raw, 0, typeof(TTemplate));
             // A finger ID outside 0 to 9 or a validity flag outside 0 to 1 means Buffer does not
             // hold the standard layout, so the walk switches to Buffer_Aux, whose first header
             // sits at 49. From then on, start == 49 marks this alternate layout for the rest of
@@ -53,7 +53,7 @@ namespace TalleVik
                 start = 49;
                 raw = new byte[Marshal.SizeOf(template)];
                 Array.Copy(this.Buffer_Aux, start, raw, 0, readLen);
-                template = (TTemplate) this.RawDeserialize(raw, 0, typeof(TTemplate));
+                template = (TTemplate) RawDeserialize(raw, 0, typeof(TTemplate));
                 this.Buffer = this.Buffer_Aux;
                 this.TmpSize = template.Size;
             }
@@ -127,7 +127,7 @@ namespace TalleVik
                 if (readLen > 5)
                 {
                     byte[] quick = new byte[Marshal.SizeOf(template)];
-                    Array.Copy(this.RawSerialize(template), quick, Marshal.SizeOf(template));
+                    Array.Copy(RawSerialize(template), quick, Marshal.SizeOf(template));
                     Array.Copy(BitConverter.GetBytes(readLen - 6), quick, readLen - 6);
                     // The payload length is the record size minus its 6-byte header. For example,
                     // a Size of 506 gives 500 bytes.
@@ -135,7 +135,7 @@ namespace TalleVik
                     if (TmpLength > 0)
                     {
                         Flag = template.Valid;
-                        Array.Copy(this.RawSerialize(template), 6, TmpData, 0, TmpLength);
+                        Array.Copy(RawSerialize(template), 6, TmpData, 0, TmpLength);
                     }
                     return 1;
                 }
@@ -146,7 +146,7 @@ namespace TalleVik
             int valid = 0;
             // Each pass compares the current header against the wanted PIN and finger. If it does
             // not match, the pass moves to the next record at start + current Size + offset.
-            while ((template != null) && ((uint) BitConverter.ToInt32(this.RawSerialize(template), 0) > (uint) (this.TmpBuffer + this.TmpSize)))
+            while ((template != null) && ((uint) BitConverter.ToInt32(RawSerialize(template), 0) > (uint) (this.TmpBuffer + this.TmpSize)))
             {
                 // In the alternate layout, the first record's validity flag is remembered, and
                 // every later header must carry the same flag to count as plausible.
@@ -158,7 +158,7 @@ namespace TalleVik
                 {
                     raw = new byte[Marshal.SizeOf(template)];
                     Array.Copy(this.Buffer, (start + readLen) - 6, raw, 0, readLen);
-                    template = (TTemplate) this.RawDeserialize(raw, 0, typeof(TTemplate));
+                    template = (TTemplate) RawDeserialize(raw, 0, typeof(TTemplate));
                     // After the first record, TmpLength already holds the matched record's Size
                     // (set at the bottom of the loop), so subtracting 6 yields the same payload
                     // length the first-record branch computes.
@@ -199,7 +199,7 @@ namespace TalleVik
                     }
                     raw = new byte[Marshal.SizeOf(template)];
                     Array.Copy(this.Buffer, (start + template.Size) + offset, raw, 0, readLen);
-                    TTemplate next = (TTemplate) this.RawDeserialize(raw, 0, typeof(TTemplate));
+                    TTemplate next = (TTemplate) RawDeserialize(raw, 0, typeof(TTemplate));
                     if ((next.PIN == 0) && (next.Size == 0) && (next.FingerID == 0) && (next.Valid == 0) && (next.Template == null))
                     {
                         return 0;
@@ -227,7 +227,7 @@ namespace TalleVik
                                 }
                                 raw = new byte[Marshal.SizeOf(template)];
                                 Array.Copy(this.Buffer, (start + template.Size) + offset, raw, 0, readLen);
-                                next = (TTemplate) this.RawDeserialize(raw, 0, typeof(TTemplate));
+                                next = (TTemplate) RawDeserialize(raw, 0, typeof(TTemplate));
                                 if ((next.PIN == 0) && (next.Size == 0) && (next.FingerID == 0) && (next.Valid == 0) && (next.Template == null))
                                 {
                                     found = false;
@@ -253,7 +253,7 @@ namespace TalleVik
                 // 500-byte record at start 4, the next header is read at 504 and offset becomes
                 // 500.
                 offset += template.Size;
-                template = (TTemplate) this.RawDeserialize(raw, 0, typeof(TTemplate));
+                template = (TTemplate) RawDeserialize(raw, 0, typeof(TTemplate));
                 if (offset != 0)
                 {
                     TmpLength = template.Size;
@@ -520,13 +520,13 @@ namespace TalleVik
             {
                 if (existing == null)
                 {
-                    Array.Copy(this.RawSerialize(user), 0, this.BatchTmpUserInfo, this.BatchTmpSize + 4, Marshal.SizeOf(user));
+                    Array.Copy(RawSerialize(user), 0, this.BatchTmpUserInfo, this.BatchTmpSize + 4, Marshal.SizeOf(user));
                     this.BatchTmpSize += Marshal.SizeOf(user);
                 }
                 // Each queued operation is one opcode byte (the low byte of 2) followed by the
                 // serialized user. A user of size S therefore advances UserInfoOpBufLen by S + 1.
                 Array.Copy(BitConverter.GetBytes(2), 0, this.UserInfoOpBuf, this.UserInfoOpBufLen, 1);
-                Array.Copy(this.RawSerialize(user), 0, this.UserInfoOpBuf, this.UserInfoOpBufLen + 1, Marshal.SizeOf(user));
+                Array.Copy(RawSerialize(user), 0, this.UserInfoOpBuf, this.UserInfoOpBufLen + 1, Marshal.SizeOf(user));
                 this.UserInfoOpBufLen += Marshal.SizeOf(user) + 1;
                 this.m_LastError = 1;
                 return true;
@@ -534,13 +534,13 @@ namespace TalleVik
             // Outside a batch, the full serialized user is sent at once with command 8, and only
             // reply 0x7d0 counts as success.
             byte[] DestinationArray = new byte[Marshal.SizeOf(user)];
-            Array.Copy(this.RawSerialize(user), DestinationArray, Marshal.SizeOf(user));
+            Array.Copy(RawSerialize(user), DestinationArray, Marshal.SizeOf(user));
             this.myInterface.SendCmd(ref command, DestinationArray, Marshal.SizeOf(user), Marshal.SizeOf(user), 0x7d0 + this.WaitTimeForACommand);
             if (command == 0x7d0)
             {
                 if (existing == null)
                 {
-                    existing = (TUser) this.RawDeserialize(this.UserBuffer, 4, typeof(TUser));
+                    existing = (TUser) RawDeserialize(this.UserBuffer, 4, typeof(TUser));
                 }
                 existing = user;
                 this.m_LastError = 1;

@@ -535,8 +535,8 @@ namespace TalleVik
 		private int RealEticketSize;
 		private int STATE_NAME_LEN;
 		/// <summary>
-		/// tuser and tssr_user hold struct values inside each instance; assigning them copies the
-		/// value fields, while their array fields still refer to the same arrays.
+		/// tuser and tssr_user hold user records; assigning one to another variable shares the
+		/// record rather than copying it.
 		/// </summary>
 		private TUser tuser;
 		private SSR_TUser tssr_user;
@@ -559,7 +559,7 @@ namespace TalleVik
 		/// managed array, so password, group and the time fields each hold one UTF-16 char, and
 		/// menuitem6 is null until an array is assigned.
 		/// </summary>
-		public unsafe struct TUser
+		public unsafe struct User_1
 		{
 			public int cardno;	/* user card number */
 			public int pin;	//* PIN to display before the user privilege symbol */
@@ -585,7 +585,7 @@ namespace TalleVik
 		/// strPIN and Password are char arrays that are null in a default-constructed value, so
 		/// they must be assigned before use.
 		/// </summary>
-		public unsafe struct SSR_TUser
+		public unsafe struct _SSR_User_1
 		{
 			public int PIN;
 			public char[] strPIN;
@@ -617,6 +617,7 @@ namespace TalleVik
 			public int WGFailID;
 			public int WGbuzzerDelay;
 			public int ZKFPVersion;
+			public int ZKFACEVersion;
 			public int ZKFPSensor;
 			public int ZKFPFakeFunOn;
 			public int ZKFPEngineVer;
@@ -725,10 +726,10 @@ namespace TalleVik
 		/// An event with no subscribers is null, so code that raises one of these must check for
 		/// null first.
 		/// </summary>
-		public event OnAttTransactionEvent OnAttTransaction;
-		public event OnAttTransactionExEvent OnAttTransactionEx;
-		public event OnJobCostingTransactionExEvent OnJobCostingTransactionEx;
-		public event OnFingerEvent OnFinger;
+		public event OnAttTransactionEvent OnAttTransaction { add { h += value; } remove { h -= value; } }
+		public event OnAttTransactionExEvent OnAttTransactionEx { add { i += value; } remove { i -= value; } }
+		public event OnJobCostingTransactionExEvent OnJobCostingTransactionEx { add { j += value; } remove { j -= value; } }
+		public event OnFingerEvent OnFinger { add { k += value; } remove { k -= value; } }
 		#endregion
 	}
 }
