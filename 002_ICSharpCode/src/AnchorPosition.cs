@@ -2,7 +2,6 @@ using System.Drawing.Imaging;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using com.yes.nordalia.iclock.sdk.util;
 
 /// <summary>
 /// Top anchors are 0 to 2 and bottom anchors 3 to 5, each in left, centre, right order.

@@ -2,7 +2,7 @@ using System.Drawing.Design;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using com.yes.nordalia.iclock.sdk.util;
+using nr = ICSharpCode.SharpZipLib.Core.ScanEventArgs;
 using ICSharpCode.SharpZipLib.Zip;
 
 /// <summary>

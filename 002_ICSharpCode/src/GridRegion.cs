@@ -2,7 +2,6 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Windows.Forms;
-using com.yes.nordalia.iclock.sdk.util;
 
 /// <summary>
 /// Members and values match GridBorderStyle one for one, so the two map by number.

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Xml.Serialization;
 
 [XmlType("Image")]
@@ -7,25 +8,31 @@ public sealed class ImageElement : PdfResource
     {
     }
 
-    public override string __ncbe5cfdf7c2118a9c3d78ef1()
+    public override string ResourceKey
     {
-        return StringTable.GetCachedString4273();
+        get
+        {
+            return StringTable.GetCachedString4273();
+        }
     }
 
     /// <summary>
     /// The file is read through PdfReader and passed to the sink with no page selection.
     /// </summary>
-    public override void LoadInto(ResourceSink sink)
+    public override void Apply(ResourceSink sink)
     {
-        sink.gbv(PdfReader.hxx(FileUtil.apo(fis())));
+        sink.gbv(PdfReader.Open(File.OpenRead(FilePath)));
     }
 
-    public override void Initialize()
+    public override void Refresh()
     {
     }
 
-    public override bool __ndabd3aff769f07eb2965401e()
+    public override bool IsValid
     {
-        return true;
+        get
+        {
+            return true;
+        }
     }
 }

@@ -22,7 +22,7 @@ internal sealed class PagesObject : PdfElement
         // Only elements of type cd are listed as children; other document elements are skipped.
         foreach (PdfElement item in app.imw)
         {
-            if (item is cd)
+            if (item is PdfPage)
             {
                 length += ColorFormatter.aop(stream, item.apr(), false);
             }

@@ -106,7 +106,7 @@ public sealed class PdfLine : PdfElement
         return stringBuilder.ToString();
     }
 
-    internal override int WriteTo(Stream stream)
+    internal override int WriteObject(Stream stream)
     {
         // The stream length is the character count of content; ASCII encoding keeps it equal to
         // the byte count written.

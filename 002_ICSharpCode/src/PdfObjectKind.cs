@@ -1,5 +1,4 @@
 using System.IO;
-using ICSharpCode.iText.Pdf.Intern;
 
 internal enum PdfObjectKind
 {

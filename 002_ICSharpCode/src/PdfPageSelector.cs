@@ -100,7 +100,7 @@ public sealed class PdfPageSelector : PdfResource
     {
         if (pageCount < 0)
         {
-            this.ReadPageCount();
+            this.Refresh();
         }
         return pageCount;
     }
@@ -114,43 +114,49 @@ public sealed class PdfPageSelector : PdfResource
     public PdfPageSelector(string path)
         : this()
     {
-        fir(path);
+        SetFilePath(path);
     }
 
-    public override string __ncbe5cfdf7c2118a9c3d78ef1()
+    public override string ResourceKey
     {
-        return StringTable.LookupString3710();
+        get
+        {
+            return StringTable.LookupString3710();
+        }
     }
 
-    public override void LoadInto(ResourceSink sink)
+    public override void Apply(ResourceSink sink)
     {
-        string path = fis();
+        string path = FilePath;
         using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
         {
-            PdfReader reader = PdfReader.hxx(stream);
+            PdfReader reader = PdfReader.Open(stream);
             sink.gbv(reader, GetPageIndices(true));
         }
     }
 
-    public override void ReadPageCount()
+    public override void Refresh()
     {
-        string path = fis();
+        string path = FilePath;
         using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
         {
-            PdfReader reader = PdfReader.hxx(stream);
+            PdfReader reader = PdfReader.Open(stream);
             // An unreadable file raises PdfParseException naming the file rather than recording a
             // page count.
-            if (reader.hxy())
+            if (reader.GetIsEncrypted())
             {
-                throw new PdfParseException(string.Format(StringTable.LookupString3711(), Path.GetFileName(fis())));
+                throw new PdfParseException(string.Format(StringTable.LookupString3711(), Path.GetFileName(FilePath)));
             }
 
-            pageCount = reader.hya();
+            pageCount = reader.GetObjectCount();
         }
     }
 
-    public override bool __ndabd3aff769f07eb2965401e()
+    public override bool IsValid
     {
-        return GetPageCount() != 0;
+        get
+        {
+            return GetPageCount() != 0;
+        }
     }
 }

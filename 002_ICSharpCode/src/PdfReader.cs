@@ -98,7 +98,7 @@ public sealed class PdfReader
     {
         PdfStreamEntry trailerEntry = new PdfStreamEntry(this);
         trailerEntry.cbi("");
-        trailerEntry.cau = 0;
+        trailerEntry.ObjectID = 0;
         trailerEntry.cbi(PdfObjectKind.Trailer);
         this.pdfStream.Seek(offset, SeekOrigin.Begin);
         StreamReader streamReader = new StreamReader(this.pdfStream);
@@ -150,7 +150,7 @@ public sealed class PdfReader
                         else
                         {
                             PdfStreamEntry entry = pendingRef.CreateEntry(this);
-                            if (entry.caw == this.startXref)
+                            if (entry.Address == this.startXref)
                             {
                                 this.trailer = entry;
                             }
@@ -321,7 +321,7 @@ public sealed class PdfReader
         {
             foreach (PdfStreamEntry current4 in current3.cbv())
             {
-                dictionary[current4.cau] = current4;
+                dictionary[current4.ObjectID] = current4;
             }
         }
         return dictionary;

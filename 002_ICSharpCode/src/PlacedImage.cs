@@ -105,7 +105,7 @@ public sealed class PlacedImage : FontNode
     /// Writes the image to the pdf stream
     /// </summary>
     /// <param name="writer">the pdf stream</param>
-    internal override void WriteTo2(Stream writer, double pageHeight)
+    internal override void WriteTo(Stream writer, double pageHeight)
     {
         // The StreamWriter is flushed but not disposed, so the underlying stream stays open for
         // the caller.

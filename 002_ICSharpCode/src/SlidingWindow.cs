@@ -1,4 +1,5 @@
 using System;
+using ByteSource = ICSharpCode.SharpZipLib.Zip.Compression.Streams.StreamManipulator;
 
 /// <summary>
 /// Circular buffer of 32768 bytes. windowEnd is the next write slot; windowFilled counts bytes not
@@ -56,18 +57,18 @@ public sealed class SlidingWindow {
 	}
 	
 	public int ReadInput(ByteSource input, int length) {
-		length = Math.Min(Math.Min(length, WindowSize - windowFilled), input.bxs());
+		length = Math.Min(Math.Min(length, WindowSize - windowFilled), input.AvailableBytes);
 		int copied;
 
 		if (windowEnd + length <= WindowSize) {
-			copied = input.bxr(window, windowEnd, length);
+			copied = input.CopyBytes(window, windowEnd, length);
 		} else {
 			// We have to copy in two parts (one part to end of window,
 			// another part to start of window)
-			copied = input.bxr(window, windowEnd, WindowSize - windowEnd);
+			copied = input.CopyBytes(window, windowEnd, WindowSize - windowEnd);
 			// The second part is read only if the first part filled to the buffer end.
 			if (copied == WindowSize - windowEnd) {
-				int more = input.bxr(window, 0, length - copied);
+				int more = input.CopyBytes(window, 0, length - copied);
 				copied += more;
 			}
 		}

@@ -2,7 +2,6 @@ using System.Drawing.Imaging;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using com.yes.nordalia.iclock.sdk.util;
 
 public enum TextAlignment
 {

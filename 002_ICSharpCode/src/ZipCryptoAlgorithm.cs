@@ -87,6 +87,6 @@ public sealed class ZipCryptoAlgorithm : ZipCryptoBase
     public override ICryptoTransform CreateDecryptor(byte[] rgbKey, byte[] rgbIV)
     {
         keyBytes = rgbKey;
-        return new jy(Key);
+        return new ZipCryptoDecryptor(Key);
     }
 }

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Base of the program's own errors, such as ValidationException.
+/// </summary>
+internal class AppException : Exception
+{
+    internal AppException(string message) : base(message)
+    {
+    }
+}

@@ -1,0 +1,44 @@
+using System.IO;
+
+/// <summary>
+/// One numbered object of a PdfDocument2, which writes itself to the file.
+/// </summary>
+public abstract class PdfElement
+{
+	internal PdfDocument2 app;
+
+	/// <summary>
+	/// The object number.
+	/// </summary>
+	internal int apq;
+
+	internal PdfElement()
+	{
+	}
+
+	internal PdfElement(PdfDocument2 PdfDocument)
+	{
+		app = PdfDocument;
+	}
+
+	/// <summary>
+	/// Reference to this object, e.g. "4 0 R".
+	/// </summary>
+	internal string apr()
+	{
+		return apq + " 0 R";
+	}
+
+	/// <summary>
+	/// Header that opens this object, e.g. "4 0 obj".
+	/// </summary>
+	internal string aps()
+	{
+		return apq + " 0 obj";
+	}
+
+	/// <summary>
+	/// Writes the whole object and returns the number of bytes written.
+	/// </summary>
+	internal abstract int WriteObject(Stream stream);
+}
