@@ -526,6 +526,8 @@ namespace TalleVik
 
             GetRTLogLoopAddr = GetRTLogStartAddr;
             RTLogSize = BitConverter.ToInt32(ReadRTLogBuf, 0);
+            // GetRTLog walks the new records from the first.
+            GetRTLogStartPos = 0;
 
             if (RTLogSize > 0)
             {

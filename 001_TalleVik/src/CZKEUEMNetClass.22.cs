@@ -46,8 +46,8 @@ namespace TalleVik
                         }
                         if (m_PINWidth == 5)
                         {
-                            Array.Copy(DataBuffer, data, Marshal.SizeOf(DataBuffer));
-                            enrollNumber = Encoding.ASCII.GetString(data, 0, I_VThreshold);
+                            // The PIN is binary here: a u16 at 0.
+                            uint pin = BitConverter.ToUInt16(DataBuffer, 0);
                             byte[] workCodeBuffer = new byte[4];
                             Array.Copy(DataBuffer, 10, workCodeBuffer, 0, 4);
                             longEvent = BitConverter.ToInt32(workCodeBuffer, 0);
@@ -55,28 +55,28 @@ namespace TalleVik
                             {
                                 if (i != null)
                                 {
-                                    i(this, uint.Parse(enrollNumber), DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                    i(this, pin, DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                                 }
                                 if (h != null)
                                 {
-                                    h(this, uint.Parse(Encoding.ASCII.GetString(DataBuffer)), DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
+                                    h(this, pin, DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
                                 }
                             }
                             else
                             {
                                 if (i != null)
                                 {
-                                    i(this, uint.Parse(enrollNumber), 0, 0, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                    i(this, pin, 0, 0, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                                 }
                                 if (h != null)
                                 {
-                                    h(this, uint.Parse(Encoding.ASCII.GetString(DataBuffer)), 0, 0, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
+                                    h(this, pin, 0, 0, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
                                 }
                             }
                             return true;
                         }
-                        Array.Copy(DataBuffer, data, Marshal.SizeOf(DataBuffer));
-                        enrollNumber = Encoding.ASCII.GetString(data, 0, I_VThreshold);
+                        // The PIN is binary here: a u32 at 0.
+                        uint widePin = BitConverter.ToUInt32(DataBuffer, 0);
                         byte[] workCodeBytes = new byte[4];
                         Array.Copy(DataBuffer, 12, workCodeBytes, 0, 4);
                         longEvent = BitConverter.ToInt32(workCodeBytes, 0);
@@ -84,22 +84,22 @@ namespace TalleVik
                         {
                             if (i != null)
                             {
-                                i(this, uint.Parse(enrollNumber), DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                i(this, widePin, DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                             }
                             if (h != null)
                             {
-                                h(this, uint.Parse(Encoding.ASCII.GetString(DataBuffer)), DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
+                                h(this, widePin, DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
                             }
                         }
                         else
                         {
                             if (i != null)
                             {
-                                i(this, uint.Parse(enrollNumber), 0, 0, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                i(this, widePin, 0, 0, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                             }
                             if (h != null)
                             {
-                                h(this, uint.Parse(Encoding.ASCII.GetString(DataBuffer)), 0, 0, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
+                                h(this, widePin, 0, 0, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
                             }
                         }
                         break;
@@ -191,27 +191,27 @@ namespace TalleVik
                 case 0x200:
                     if (DataBuffer[0] == 0x37)
                     {
-                        v(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
+                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
                     }
                     else if (DataBuffer[0] == 0x35)
                     {
-                        u(this, new _IZKEMEvents_OnDoorEvent(DataBuffer[0]));
+                        u?.Invoke(this, new _IZKEMEvents_OnDoorEvent(DataBuffer[0]));
                     }
                     else if (DataBuffer[0] == 0x36)
                     {
-                        u(this, new _IZKEMEvents_OnDoorEvent(BitConverter.ToInt32(DataBuffer, 1)));
+                        u?.Invoke(this, new _IZKEMEvents_OnDoorEvent(BitConverter.ToInt32(DataBuffer, 1)));
                     }
                     else if (DataBuffer[0] == 0x3a)
                     {
-                        v(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
+                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
                     }
                     else if (DataBuffer[0] == 0x3b)
                     {
-                        v(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
+                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
                     }
                     else if (DataBuffer[0] == 0xffff)
                     {
-                        v(this, new _IZKEMEvents_OnAlarmEvent(BitConverter.ToInt16(DataBuffer, 1) & 0xffff, BitConverter.ToUInt32(DataBuffer, 1) >> I_FunVoice, BitConverter.ToInt32(DataBuffer, 2)));
+                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(BitConverter.ToInt16(DataBuffer, 1) & 0xffff, BitConverter.ToUInt32(DataBuffer, 1) >> I_FunVoice, BitConverter.ToInt32(DataBuffer, 2)));
                     }
                     break;
 
@@ -274,9 +274,11 @@ namespace TalleVik
             }
             int getRTLogStartPos = GetRTLogStartPos;
             byte[] getRTLogLoopAddr = GetRTLogLoopAddr;
-            int length = getRTLogLoopAddr.Length;
+            // The records end at RTLogSize, the byte count the terminal sent.
+            int length = Math.Min(RTLogSize, getRTLogLoopAddr.Length);
+            int recordSize = Is_TFTMachine == 1 ? Marshal.SizeOf(log3) : IsNewRTStru == 1 ? Marshal.SizeOf(log2) : Marshal.SizeOf(log);
 
-		while (getRTLogStartPos <= (length - Marshal.SizeOf(log3)))
+		while (getRTLogStartPos + recordSize <= length)
 		{
 			if (this.Is_TFTMachine == 1)
 			{
@@ -292,7 +294,7 @@ namespace TalleVik
 				int newLogSize = Marshal.SizeOf(log2);
 				log2 = (TNewRTLog)((TNewRTLog)RawDeserialize(this.GetRTLogLoopAddr, this.GetRTLogStartPos, typeof(TNewRTLog)));
 				EventType = log2.EventType;
-				Array.Copy(log2.Data, Data, newLogSize);
+				Array.Copy(log2.Data, Data, log2.Data.Length);
 				this.GetRTLogStartPos += newLogSize;
 				return 1;
 			}

@@ -496,6 +496,10 @@ namespace TalleVik
             m_BaudRate = BaudRate;
             if (!Z_Connect_COM(comport, dwMachineNumber, BaudRate, m_CommKey))
                 return false;
+            // The link is up: the reads below need Connected, and getDeviceBaseInfo needs the
+            // firmware version, which a fresh instance has not read yet.
+            Connected = true;
+            GetFirmwareVersion(dwMachineNumber, ref version);
             int machinenumber = 0;
             if (Z_IsNewFirmwareMachine(ref machinenumber) > 0 )
             {
