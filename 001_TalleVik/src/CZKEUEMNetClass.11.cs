@@ -51,10 +51,10 @@ namespace TalleVik {
       Z_GetTZInfo(TZIndex, Timezone);
       StringBuilder sTemp = new StringBuilder(1024);
       int i100;
-      // Each of the first 28 bytes becomes a decimal value followed by a colon. For example, bytes
-      // 8,0,17,30 give "8:0:17:30:".
+      // Each of the first 28 bytes becomes two decimal digits, the form SetTZInfo reads. For
+      // example, bytes 8,0,17,30 give "08001730".
       for (i100 = 0; i100 < 28; i100++) {
-        sTemp.AppendFormat("{0}:", Timezone[i100]);
+        sTemp.AppendFormat("{0:D2}", Timezone[i100]);
       }
       // TZ is assigned only when Z_GetTZInfo left m_LastError at 1.
       if (m_LastError == 1) {

@@ -49,20 +49,18 @@ namespace TalleVik
            else
            {
                // Other machines reply with a signed count followed by 32-bit values. A negative
-               // count is mapped back with -1 - count, so -3 becomes 2. cmdbufNum is only
-               // rewritten when it was nonzero on entry.
+               // count is mapped back with -1 - count, so -3 becomes 2, and sets cmdbufNum to 1
+               // (the group's time zones are used); otherwise cmdbufNum becomes 0.
                result = BitConverter.ToInt32(buff, 0);
                Array.Clear(cmdparams, 0, cmdparams.Length);//清空参数
                if (result < 0)
                {
                    result = -1 - result;
-                   if (cmdbufNum != 0)
-                       cmdbufNum = 1;
+                   cmdbufNum = 1;
                }
                else
                {
-                   if (cmdbufNum != 0)
-                       cmdbufNum = 0;
+                   cmdbufNum = 0;
                }
                // At most three values are copied, from offsets 4, 8 and 12, so a count of 5 still
                // fills only entries 0 to 2.
@@ -189,9 +187,8 @@ namespace TalleVik
 
            if (Is_TFTMachine != 0)//对于 TFT 机器
            {
-               // This TFT branch hands SSR_GetPIN1 the raw four bytes of cmdIndex, not its decimal
-               // text as the read paths do.
-               Array.Copy(BitConverter.GetBytes(cmdIndex), buff, 4);
+               // SSR_GetPIN1 looks the user up by the decimal text of cmdIndex, as the read paths do.
+               Array.Copy(System.Text.Encoding.Default.GetBytes(cmdIndex.ToString()), buff, cmdIndex.ToString().Length);
                iPIN1 = SSR_GetPIN1(buff);
                param[0] = iPIN1;
                param[1] = cmdNo;

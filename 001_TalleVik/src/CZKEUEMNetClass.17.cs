@@ -471,6 +471,26 @@ namespace TalleVik
 
 
         /// <summary>
+        /// SSR_GetGeneralLogData for a job-costing terminal: the work code is the job code, and the
+        /// record's four reserved bytes hold the terminal number, the units saved, the total units
+        /// and the machine number (0 for the libusb record, which has no reserved bytes).
+        /// </summary>
+        public bool SSR_GetGeneralLogData_JC(ref string dwEnrollNumber, ref int dwVerifyMode, ref int dwInOutMode, ref int dwYear, ref int dwMonth, ref int dwDay,
+            ref int dwHour, ref int dwMinute, ref int dwSecond, ref int dwJobCode, ref int dwTerminal, ref string dwSave, ref string dwTotal, ref int dwMachineNo)
+        {
+            if (!SSR_GetGeneralLogData(MachineNumber, ref dwEnrollNumber, ref dwVerifyMode, ref dwInOutMode, ref dwYear, ref dwMonth, ref dwDay, ref dwHour, ref dwMinute, ref dwSecond, ref dwJobCode))
+                return false;
+            byte[] reserved = new byte[4];
+            if (1 != libusb_flag)
+                reserved = ((SSR_TAttLog)RawDeserialize(Buffer, cALogBuffer - Marshal.SizeOf(typeof(SSR_TAttLog)), typeof(SSR_TAttLog))).reserved;
+            dwTerminal = reserved[0];
+            dwSave = reserved[1].ToString();
+            dwTotal = reserved[2].ToString();
+            dwMachineNo = reserved[3];
+            return true;
+        }
+
+        /// <summary>
         /// Sets a user's enabled state by querying the stored record and writing it back through
         /// SSR_Z_SetUserInfo with the new flag. Returns false if the query or the write does not
         /// return 1.

@@ -22,7 +22,7 @@ namespace TalleVik
             {
                 Platform = Platform.Remove(Platform.IndexOf("\0"));
             }
-            Platform = Platform.Replace("\0", "").Replace("ÿÿÿE¥çv", "").Replace("u\f\x0090É\x0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "").Replace("", "");
+            Platform = Platform.Replace("\0", "").Replace("ÿÿÿE¥çv", "").Replace("u\f\x0090É\x0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "");
             return true;
         }
 
@@ -183,7 +183,6 @@ namespace TalleVik
             string str = IPAddr.Replace("\0", "").Replace("ÿÿÿE¥çv", "").Replace("u\f\x0090É\x0004\u00A0Ø‡", "");
             string str2 = "¥";
             IPAddr = str.Replace(str2, "").Replace("*v,", "");
-            IPAddr = IPAddr.Replace("", "");
             return true;
         }
 

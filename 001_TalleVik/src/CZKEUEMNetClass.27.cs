@@ -627,6 +627,21 @@ namespace TalleVik
                 return false;
 
         }
+
+        // Sets the shortcut key that SSR_GetShortkey reads, through SetShortkey (the keyfunc,
+        // statekey, statetimezone and comanyface tables). The state name serves as the key's name,
+        // function name and description, the function name being what SSR_GetShortkey hands back
+        // as StateName.
+        public bool SSR_SetShortkey(int ShortKeyID, int ShortKeyFun, int StateCode, string StateName, int AutoChange, string AutoChangeTime)
+        {
+            // The same ID range as SSR_GetShortkey, rejected before anything is sent.
+            if (ShortKeyID < 0 || ShortKeyID > I_FunRS485)
+            {
+                m_LastError = (int)RUN_CMD_RETURN_VALUE.RUNCMD_PARAM_ERROR;
+                return false;
+            }
+            return SetShortkey(1, ShortKeyID, StateName, StateName, ShortKeyFun, StateCode, StateName, StateName, AutoChange, AutoChangeTime);
+        }
         #endregion
         #endregion
     }

@@ -352,6 +352,19 @@ namespace TalleVik
             }
         }
 
+        /// <summary>
+        /// GetGeneralLogData with the record's time as text, "yyyy-MM-dd HH:mm:ss" (seconds
+        /// included), read through GetGeneralExtLogData.
+        /// </summary>
+        public bool GetGeneralLogDataStr(int dwMachineNumber, ref int dwEnrollNumber, ref int dwVerifyMode, ref int dwInOutMode, ref string TimeStr)
+        {
+            int year = 0, month = 0, day = 0, hour = 0, minute = 0, second = 0, workCode = 0, reserved = 0;
+            if (!GetGeneralExtLogData(dwMachineNumber, ref dwEnrollNumber, ref dwVerifyMode, ref dwInOutMode, ref year, ref month, ref day, ref hour, ref minute, ref second, ref workCode, ref reserved))
+                return false;
+            TimeStr = new DateTime(year, month, day, hour, minute, second).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            return true;
+        }
+
         public bool ClearLogData(int dwMachineNumbe)
         {
             // 清除所有记录

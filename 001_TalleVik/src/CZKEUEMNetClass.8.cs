@@ -645,7 +645,15 @@ namespace TalleVik
             // An empty or zero-led reply leaves the value at 0.
             if (text.Length > 0 && text[0] > '\0')
             {
-                num3 = Convert.ToInt32(text);
+                // Only the leading number counts, as C's atoi takes it: an address such as
+                // "127.0.0.1" gives 127.
+                int sign = text[0] == '-' ? 1 : 0;
+                int end = sign;
+                while (end < text.Length && char.IsDigit(text[end]))
+                {
+                    end++;
+                }
+                num3 = end > sign ? Convert.ToInt32(text.Substring(0, end)) : 0;
             }
             // Item 3 maps three specific codes to 0, 2 and 3, and any other code to 1.
             if (InfoItem == 3)

@@ -1,14 +1,15 @@
 /*
  * The serial transport: the same frames as TCP on a serial port, 8 data bits, no parity, one stop
  * bit. The address is the port name (COM3 on Windows; a device path such as /dev/ttyS0, a pseudo
- * terminal such as /dev/pts/3 or a link to one under Mono) and portOrBaud the baud rate. The
- * protocol is in IMyInterface.cs.
+ * terminal such as /dev/pts/3 or a link to one under Mono; a bare number N means COMN) and
+ * portOrBaud the baud rate. The protocol is in IMyInterface.cs.
  */
 namespace TalleVik
 {
     using System;
     using System.IO;
     using System.IO.Ports;
+    using System.Linq;
     using System.Runtime.InteropServices;
 
     internal class commproCom : CommproLink
@@ -53,6 +54,10 @@ namespace TalleVik
 
         protected override bool Open(string address, int portOrBaud, int timeoutMs)
         {
+            // The main window passes the bare port number (3 for COM3). Under Mono COM3 is a file
+            // name in the working directory, where a link to the device stands for the port.
+            if (address.Trim() != "" && address.Trim().All(char.IsDigit))
+                address = "COM" + address.Trim();
             port = new SerialPort(address.Trim(), portOrBaud, Parity.None, 8, StopBits.One);
             // Reads wake up this often, so that Close is noticed.
             port.ReadTimeout = 200;

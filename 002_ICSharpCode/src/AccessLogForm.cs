@@ -353,10 +353,9 @@ public sealed class AccessLogForm: Form
 					// throws IndexOutOfRangeException, which the catch below turns into a stopped
 					// timer and an error message.
 					parameters=strt.Split(',');
-					// The new row lands at index i, the item count read before the add, so the
-					// sub-item calls below only address the right row while the list still appends
-					// at the end.
-					this.LogsListView.Items.Add(parameters[0]);  
+					// The list sorts a new row into place when it is added, so i becomes the index
+					// the row took, which the sub-item calls below address.
+					i=this.LogsListView.Items.Add(parameters[0]).Index;  
 					LogsListView.Items[i].SubItems.Add(parameters[1]); 
 					LogsListView.Items[i].SubItems.Add(parameters[2]); 
 					LogsListView.Items[i].SubItems.Add(parameters[3]); 
@@ -518,8 +517,7 @@ public sealed class AccessLogForm: Form
 
 	private void LView_ColumnClick(object sender, ColumnClickEventArgs e)
 	{
-		// Sorting is only allowed while polling is stopped, because a re-sort moves rows away from
-		// the index the tick handler writes its sub-items to.
+		// Sorting is only allowed while polling is stopped.
 		if(this.buttonView.Enabled == false)
 			return;
 

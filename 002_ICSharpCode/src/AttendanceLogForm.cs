@@ -1181,7 +1181,7 @@ public sealed partial class AttendanceLogForm : Form
 			// must be exactly four.
 			pdfTable.SetColumnsWidth(new int[] { 80, 130, 110, 120 });
 			pdfTable.SetContentAlignment(ContentAlignment.MiddleCenter);
-			pdfTable.Columns()[1].SetContentAlignment(ContentAlignment.MiddleLeft);
+			pdfTable.Columns[1].SetContentAlignment(ContentAlignment.MiddleLeft);
 			// Pages are added until the table reports all rows placed, so the page count follows
 			// the row count and the box height used for each table page.
 			while (!pdfTable.AllTablePagesCreated())

@@ -178,7 +178,7 @@ public class GridSelection
                 {
                     // Cells are keyed by "row,column" text, e.g. row 2 column 5 is "2,5". A
                     // missing key gives null, and the loops in the setters would then fail on it.
-                    list.Add(this.owner.AllCells[i + "," + j] as Cell);
+                    list.Add(this.owner.Cells2[i + "," + j] as Cell);
                 }
             }
             return list;
@@ -188,14 +188,14 @@ public class GridSelection
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.SetText(text);
+            cell.SetFormatString(text);
         }
     }
     public void SetValue(object obj)
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.SetValue(obj);
+            cell.SetContent(obj);
         }
     }
     public void SetForeColor(Color color)
@@ -225,70 +225,77 @@ public class GridSelection
             cell.SetBackColor(color);
         }
     }
-    public void FillBorder(Color backColor, Color stripeColor, Color baseColor)
+    public void FillBorder(Color foreColor, Color stripeColor, Color baseColor)
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.SetBackColor(backColor);
+            cell.SetForeColor(foreColor);
         }
         Color color = baseColor;
-        this.SetForeColor(color);
+        this.SetBackColor(color);
         for (int i = this.startRow; i <= this.endRow; i += 2)
         {
             for (int j = this.startColumn; j <= this.endColumn; j++)
             {
-                this.owner.GetCell(i, j).SetForeColor(stripeColor);
+                this.owner.GetCell(i, j).SetBackColor(stripeColor);
             }
         }
     }
-    public void SetCellColors(Color backColor, Color foreColor)
+    public void SetCellColors(Color foreColor, Color backColor)
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.SetBackColor(backColor);
+            cell.SetForeColor(foreColor);
         }
         foreach (Cell cell in this.Cells)
         {
-            cell.SetForeColor(foreColor);
+            cell.SetBackColor(backColor);
         }
     }
     public void SetAlignment(System.Drawing.ContentAlignment alignment)
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.ContentAlignment = alignment;
+            cell.SetAlignment(alignment);
         }
     }
+    // The names the screens use.
+    public void SetColors(Color foreColor, Color backColor) { this.SetCellColors(foreColor, backColor); }
+    public void gys(Color foreColor, Color backColor) { this.SetCellColors(foreColor, backColor); }
+    public void SetColors(Color foreColor, Color stripeColor, Color baseColor) { this.FillBorder(foreColor, stripeColor, baseColor); }
+    public void gyr(Color foreColor, Color stripeColor, Color baseColor) { this.FillBorder(foreColor, stripeColor, baseColor); }
+    public void SetContentAlignment(System.Drawing.ContentAlignment alignment) { this.SetAlignment(alignment); }
+    public void gyr(System.Drawing.ContentAlignment alignment) { this.SetAlignment(alignment); }
     public void SetFont(Font font)
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.Font = font;
+            cell.SetFont(font);
         }
     }
     public void Merge()
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.AutoFit = true;
+            cell.MarkVisible();
         }
     }
     public void SetSize(double value)
     {
         foreach (Cell cell in this.Cells)
         {
-            cell.SetSize(value);
+            cell.SetCellPadding(value);
         }
     }
     public void SetSpan()
     {
         try
         {
-            Cell cell1 = this.owner.Rows[this.startRow].GetCellToIndex(this.startColumn);
+            Cell cell1 = this.owner.Rows[this.startRow][this.startColumn];
             // Spans count inclusively, e.g. rows 2 to 4 give a row span of 3. Any failure here is
             // replaced by a single generic exception, and the original error is not kept.
             cell1.SetRowSpan(this.endRow - this.startRow + 1);
-            cell1.SetColSpan(this.endColumn - this.startColumn + 1);
+            cell1.SetColumnSpan(this.endColumn - this.startColumn + 1);
         }
         catch
         {

@@ -43,9 +43,9 @@ public sealed class DataSeries : GridSelection
     public double GetMaxValue()
     {
         double max = 0d;
-        foreach (Cell cell in Cells())
+        foreach (Cell cell in Cells)
         {
-            double value = cell.GetValue();
+            double value = cell.Width();
             if (value > max)
             {
                 max = value;

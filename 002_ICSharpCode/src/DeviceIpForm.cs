@@ -13,6 +13,11 @@ public sealed class DeviceIpForm : Form
     [DllImport("plcommpro.dll", EntryPoint = "SearchDevice")]
     private static extern int PullSearchDevice(string _Comm, string _VirNetDev, ref byte _Buffer);
 
+    public DeviceIpForm()
+    {
+        this.InitializeComponent();
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && this.components != null)

@@ -197,7 +197,7 @@ public sealed partial class DeviceSettingsForm : Form
 
 	public DeviceSettingsForm()
 	{
-		this.bea();
+		this.InitializeComponent();
 		this.ApplyLayout();
 		this.voiceIndexBox.SelectedIndex = 0;
 		this.startTimeCombo.SelectedIndex = 0;

@@ -23,9 +23,9 @@ public sealed class GridCell
 
 	internal bool isVisible;
 
-	internal PdfRectangle bounds;
+	internal PdfBox bounds;
 
-	private PdfRectangle combinedBounds;
+	private PdfBox combinedBounds;
 
 	internal Color backColor;
 
@@ -43,7 +43,7 @@ public sealed class GridCell
 	{ 
 		 get
 		{
-			return owner.gar;
+			return owner.Document;
 		}
 	}
 
@@ -51,7 +51,7 @@ public sealed class GridCell
 	{ 
 		 get
 		{
-			return owner.gbf()[row].aph();
+			return owner.Rows[row].GetMaxValue();
 		}
 	}
 
@@ -80,7 +80,7 @@ public sealed class GridCell
 	{ 
 		 get
 		{
-			return owner.gbg()[column].apl();
+			return owner.Columns[column].apl();
 		}
 	}
 
@@ -105,7 +105,7 @@ public sealed class GridCell
 		{
 			for (int c = column + 1; c < column + rowSpan; c++)
 			{
-				owner.gbd(r, c).isMerged = true;
+				owner.GetCell(r, c).isMerged = true;
 			}
 		}
 	}
@@ -129,17 +129,17 @@ public sealed class GridCell
 		{
 			for (int c = column; c < column + rowSpan; c++)
 			{
-				owner.gbd(r, c).isMerged = true;
+				owner.GetCell(r, c).isMerged = true;
 			}
 		}
 	}
 
-	internal PdfRectangle GetBounds()
+	internal PdfBox GetBounds()
 	{
 		Grid grid = owner;
 		// Joins this cell's bounds with the last cell of its span. That cell must exist in the
 		// owner grid.
-		GridCell last = grid.gbd(row + columnSpan - 1, column + rowSpan - 1);
+		GridCell last = grid.GetCell(row + columnSpan - 1, column + rowSpan - 1);
 		combinedBounds = bounds.Union(last.bounds);
 		return combinedBounds;
 	}
@@ -197,7 +197,7 @@ public sealed class GridCell
 			int num3 = num;
 			while (num3 <= num2)
 			{
-				f += owner.gbd(row, num3).RowHeight;
+				f += owner.GetCell(row, num3).RowHeight;
 				num3++;
 			}
 		}

@@ -268,8 +268,8 @@ public sealed class PdfBox
 	public BorderStyle2 CreateBorder(Color color)
 	{
 		BorderStyle2 border = new BorderStyle2();
-		border.buo(this);
-		border.bum = color;
+		border.Rectangle(this);
+		border.Color = color;
 		return border;
 	}
 
@@ -280,8 +280,8 @@ public sealed class PdfBox
 		// becomes 140x70 at origin -20,-15.
 		double num = width * 0.4;
 		double num2 = height * 0.4;
-		border.buo(Translate(num, num2));
-		border.bum = color;
+		border.Rectangle(Translate(num, num2));
+		border.Color = color;
 		return border;
 	}
 
@@ -292,9 +292,9 @@ public sealed class PdfBox
 			throw new Exception(StringTable.CachedText794());
 		}
 		BorderStyle2 border = new BorderStyle2();
-		border.buo(this);
-		border.bum = color;
-		border.bul = lineWidth;
+		border.Rectangle(this);
+		border.Color = color;
+		border.LineWidth = lineWidth;
 		return border;
 	}
 
@@ -307,9 +307,9 @@ public sealed class PdfBox
 		BorderStyle2 border = new BorderStyle2();
 		double num = width * 0.4;
 		double num2 = height * 0.4;
-		border.buo(Translate(num, num2));
-		border.bum = color;
-		border.bul = lineWidth;
+		border.Rectangle(Translate(num, num2));
+		border.Color = color;
+		border.LineWidth = lineWidth;
 		return border;
 	}
 
@@ -451,6 +451,15 @@ public sealed class PdfBox
 		}
 		PdfBoxElement element = new PdfBoxElement(document, this, color, lineWidth, fillColor);
 		return element;
+	}
+
+	/// <summary>
+	/// The same rectangle as its twin of the PdfDocument2 family, which pens, frames and lines
+	/// take.
+	/// </summary>
+	public static implicit operator PdfRectangle(PdfBox box)
+	{
+		return new PdfRectangle(box.document, box.originX, box.originY, box.width, box.height);
 	}
 
 	/// <summary>

@@ -1,4 +1,7 @@
 using System.Collections;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
 
 /// <summary>
 /// A PDF document of pages of one size, holding the objects it is written from.
@@ -17,10 +20,134 @@ public sealed class PdfDocument2
 
 	private double pageHeight;
 
+	private double pageWidth;
+
+	/// <summary>
+	/// The fonts the pages use, by their resource name (FontKey).
+	/// </summary>
+	private Hashtable fonts = new Hashtable();
+
+	/// <summary>
+	/// The object numbers of the fonts, by resource name, given out as the document is saved.
+	/// </summary>
+	internal Hashtable FontObjects = new Hashtable();
+
+	/// <summary>
+	/// The last object number given out; 1 and 2 are the catalog and the page tree.
+	/// </summary>
+	private int lastObject = 2;
+
 	public PdfDocument2(PaperSize size)
 	{
 		pageHeight = size.Height;
+		pageWidth = size.Width;
 	}
+
+	/// <summary>
+	/// A table of the given rows and columns of data, and above it on every page its header
+	/// table: one row, where the column names go (Parent).
+	/// </summary>
+	public PdfTable CreateTable(Font font, int rows, int columns, double cellPadding)
+	{
+		PdfTable table = new PdfTable(this, ContentAlignment.MiddleCenter, font, Color.Black, rows, columns, cellPadding);
+		table.Parent = new PdfTable(this, ContentAlignment.MiddleCenter, font, Color.Black, 1, columns, cellPadding);
+		table.Parent.IsRootGrid = false;
+		return table;
+	}
+
+	public PdfTable kcr(Font font, int rows, int columns, double cellPadding) { return CreateTable(font, rows, columns, cellPadding); }
+
+	/// <summary>
+	/// A new page; it becomes part of the document when it is saved to it.
+	/// </summary>
+	internal PdfPage NewPage()
+	{
+		return new PdfPage(this);
+	}
+
+	internal PdfPage kdc() { return NewPage(); }
+
+	/// <summary>
+	/// Registers a font the pages draw text in.
+	/// </summary>
+	internal void kcr(Font font)
+	{
+		fonts[FontKey.ihl(font)] = font;
+	}
+
+	/// <summary>
+	/// The resource names of the registered fonts.
+	/// </summary>
+	internal ArrayList kdb()
+	{
+		return new ArrayList(fonts.Keys);
+	}
+
+	/// <summary>
+	/// The next free object number.
+	/// </summary>
+	internal int kcv()
+	{
+		return ++lastObject;
+	}
+
+	/// <summary>
+	/// Writes the document: the catalog, the page tree, the fonts (the PDF standard font of the
+	/// font's style), the saved pages with their contents, and the cross-reference table.
+	/// </summary>
+	public void SaveToFile(string fileName)
+	{
+		FontObjects.Clear();
+		foreach (string name in fonts.Keys)
+		{
+			FontObjects[name] = kcv();
+		}
+		long[] offsets = new long[lastObject + 1];
+		string kids = "";
+		foreach (PdfElement item in imw)
+		{
+			if (item is PdfPage)
+			{
+				kids += item.apr() + " ";
+			}
+		}
+		using (FileStream stream = new FileStream(fileName, FileMode.Create))
+		{
+			long length = ColorFormatter.aop(stream, "%PDF-1.4", true);
+			offsets[1] = length;
+			length += ColorFormatter.aop(stream, "1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj", true);
+			offsets[2] = length;
+			length += ColorFormatter.aop(stream, "2 0 obj\n<< /Type /Pages /Count " + imy + " /Kids [" + kids + "] /MediaBox [0 0 "
+				+ pageWidth.ToString("0.##", CultureInfo.InvariantCulture) + " " + pageHeight.ToString("0.##", CultureInfo.InvariantCulture) + "] >>\nendobj", true);
+			foreach (DictionaryEntry font in FontObjects)
+			{
+				Font value = (Font)fonts[font.Key];
+				string style = value.Bold ? (value.Italic ? "-BoldOblique" : "-Bold") : (value.Italic ? "-Oblique" : "");
+				offsets[(int)font.Value] = length;
+				length += ColorFormatter.aop(stream, font.Value + " 0 obj\n<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica" + style + " /Encoding /WinAnsiEncoding >>\nendobj", true);
+			}
+			foreach (PdfElement item in imw)
+			{
+				PdfPage page = item as PdfPage;
+				if (page != null)
+				{
+					offsets[page.apq] = length;
+					length += page.WriteObject(stream);
+					offsets[page.apq + 1] = length;
+					length += page.WriteContents(stream);
+				}
+			}
+			ColorFormatter.aop(stream, "xref\n0 " + offsets.Length, true);
+			// Numbers given out but never written (a page not saved to the document) are free.
+			for (int i = 0; i < offsets.Length; i++)
+			{
+				ColorFormatter.aop(stream, offsets[i] > 0 ? offsets[i].ToString("D10") + " 00000 n " : "0000000000 65535 f ", true);
+			}
+			ColorFormatter.aop(stream, "trailer\n<< /Size " + offsets.Length + " /Root 1 0 R >>\nstartxref\n" + length + "\n%%EOF", true);
+		}
+	}
+
+	public void kct(string fileName) { SaveToFile(fileName); }
 
 	/// <summary>
 	/// Page height in points, against which the top-down Y of the elements is flipped.

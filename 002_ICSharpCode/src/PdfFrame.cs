@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 
 /// <summary>
 /// A frame around a PdfRectangle: its line colour and width, and a fill colour when it has one.
@@ -35,5 +36,43 @@ public sealed class PdfFrame
 	public PdfFrame(PdfDocument2 PdfDocument, PdfRectangle bounds, Color color, double lineWidth, Color fillColor) : this(PdfDocument, bounds, color, lineWidth)
 	{
 		FillColor = fillColor;
+	}
+
+	/// <summary>
+	/// The line colour and width operators, e.g. "0 0 0 RG\n1 w\n".
+	/// </summary>
+	internal string jse()
+	{
+		return ColorFormatter.aos(StrokeColor) + LineWidth.ToString("0.##", CultureInfo.InvariantCulture) + " w\n";
+	}
+
+	/// <summary>
+	/// The frame's outline, in the line colour and width set before.
+	/// </summary>
+	internal string jsf()
+	{
+		return Rectangle() + " re S\n";
+	}
+
+	/// <summary>
+	/// The frame filled with its fill colour and outlined in its line colour and width.
+	/// </summary>
+	internal string jsg()
+	{
+		return jse() + ColorFormatter.aot(FillColor) + Rectangle() + " re B\n";
+	}
+
+	/// <summary>
+	/// "x y width height" in PDF space, whose Y grows upward from the bottom of the page.
+	/// </summary>
+	private string Rectangle()
+	{
+		double[] values = { Bounds.X, Document.ina() - Bounds.Y - Bounds.Height, Bounds.Width, Bounds.Height };
+		string text = "";
+		foreach (double value in values)
+		{
+			text += (text == "" ? "" : " ") + value.ToString("0.##", CultureInfo.InvariantCulture);
+		}
+		return text;
 	}
 }

@@ -11,8 +11,8 @@ internal sealed class PdfInfoWriter : PdfElement2
 
 		internal PdfInfoWriter(PdfDocument3 PdfDocument, string subject, string title, string author)
 		{
-			this.akn = PdfDocument;
-			this.ako = akn.kcv();
+			this.app = PdfDocument;
+			this.apq = app.kcv();
 			this.subject = subject;
 			this.title = title;
 			this.author = author;
@@ -21,13 +21,13 @@ internal sealed class PdfInfoWriter : PdfElement2
 			this.creationDate = DateTime.Today.ToShortDateString();
 		}
 
-		internal override int WriteInfoDictionary(Stream outs)
+		internal override int WriteObject(Stream outs)
 		{
-			// Only subject and title go through ftq. Author and date are inserted as they are.
-			subject = PdfText.ftq(subject);
-			title = PdfText.ftq(title);
+			// Only subject and title go through aoq. Author and date are inserted as they are.
+			subject = ColorFormatter.aoq(subject);
+			title = ColorFormatter.aoq(title);
 			string value = "";
-		    value = value + this.aku() + "<<\n";
+		    value = value + this.aps() + "<<\n";
 			value = value + "/Subject (";
 			value = value + subject;
 			value = value + ")\n/Title (";

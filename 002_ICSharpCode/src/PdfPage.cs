@@ -1,30 +1,76 @@
+using System.Collections;
 using System.IO;
+using System.Text;
 
 /// <summary>
-/// One page of a PdfDocument2; PagesObject lists the pages as its kids.
+/// One page of a PdfDocument2, under the document's page tree: what is added to it is drawn in
+/// its one content stream, the object numbered after the page.
 /// </summary>
 internal sealed class PdfPage : PdfElement
 {
+	private StringBuilder content = new StringBuilder();
+
 	internal PdfPage(PdfDocument2 PdfDocument) : base(PdfDocument)
 	{
+		apq = PdfDocument.kcv();
+		PdfDocument.kcv();
 	}
 
 	/// <summary>
-	/// Writes the page object under the document's page tree and returns the number of bytes
-	/// written.
+	/// Draws a part of a table, as PdfTable.Paginate cut it, on this page.
+	/// </summary>
+	internal void Add(PdfCell tablePage)
+	{
+		content.Append(tablePage.iyq);
+	}
+
+	internal void evf(PdfCell tablePage) { Add(tablePage); }
+
+	/// <summary>
+	/// Draws a text block on this page in its font, which the document then holds.
+	/// </summary>
+	internal void Add(TextBlock text)
+	{
+		app.kcr(text.Font);
+		content.Append(text.BuildFontOperators());
+	}
+
+	internal void evf(TextBlock text) { Add(text); }
+
+	/// <summary>
+	/// Makes the page part of the document, after the pages saved before it.
+	/// </summary>
+	internal void SaveToDocument()
+	{
+		app.imw.Add(this);
+	}
+
+	internal void evh() { SaveToDocument(); }
+
+	/// <summary>
+	/// Writes the page object, with the document's fonts as its resources, and returns the number
+	/// of bytes written.
 	/// </summary>
 	internal override int WriteObject(Stream stream)
 	{
 		int length = ColorFormatter.aop(stream, aps(), true);
-		length += ColorFormatter.aop(stream, "<<\n/Type /Page", true);
-		foreach (PdfElement item in app.imw)
+		length += ColorFormatter.aop(stream, "<<\n/Type /Page\n/Parent 2 0 R\n/Contents " + (apq + 1) + " 0 R\n/Resources << /Font <<", true);
+		foreach (DictionaryEntry font in app.FontObjects)
 		{
-			if (item is PagesObject)
-			{
-				length += ColorFormatter.aop(stream, "/Parent " + item.apr(), true);
-			}
+			length += ColorFormatter.aop(stream, "/" + font.Key + " " + font.Value + " 0 R", true);
 		}
-		length += ColorFormatter.aop(stream, ">>", true);
+		length += ColorFormatter.aop(stream, ">> >>\n>>", true);
 		return length + ColorFormatter.aop(stream, "endobj", true);
+	}
+
+	/// <summary>
+	/// Writes the content stream object and returns the number of bytes written.
+	/// </summary>
+	internal int WriteContents(Stream stream)
+	{
+		byte[] bytes = Encoding.ASCII.GetBytes(content.ToString());
+		int length = ColorFormatter.aop(stream, (apq + 1) + " 0 obj\n<< /Length " + bytes.Length + " >>\nstream", true);
+		stream.Write(bytes, 0, bytes.Length);
+		return length + bytes.Length + ColorFormatter.aop(stream, "\nendstream\nendobj", true);
 	}
 }

@@ -53,11 +53,14 @@ public sealed class PdfTable : GridSelection
 		}
 	}
 
+	/// <summary>
+	/// The row of the header table (Parent), drawn above the data on every page.
+	/// </summary>
 	public DataSeries FirstRow
 	{
 		get
 		{
-			return this.Rows[0];
+			return this.Parent.Rows[0];
 		}
 	}
 
@@ -111,7 +114,7 @@ public sealed class PdfTable : GridSelection
 	/// <summary>
 	/// Fewer widths than columns is allowed, and the remaining columns keep their width. Entries
 	/// are checked one at a time, so a non-positive entry throws after earlier columns have already
-	/// changed.
+	/// changed. The widths are copied to Parent, so the header columns stand over the data columns.
 	/// </summary>
 	public void SetColumnWidths(int[] a)
 	{
@@ -126,6 +129,10 @@ public sealed class PdfTable : GridSelection
 				throw new Exception(StringTable.GetString2660());
 			}
 			this.Columns[i].kcl(a[i]);
+		}
+		if (this.Parent != null)
+		{
+			this.Parent.SetColumnWidths(a);
 		}
 	}
 
@@ -231,14 +238,13 @@ public sealed class PdfTable : GridSelection
 					// columns and c = 2, only source columns 0 to 2 are copied.
 					if (num < a.Columns.Count)
 					{
-						this.GetCell(j + b - d, k + c).khe(a.Rows[j][k]);
+						this.GetCell(j + b - d, k + c).SetContent(a.Rows[j][k]);
 					}
 				}
 				k++;
 			}
 		}
-		// Column names go into row 0 after the data and overwrite anything placed there, which
-		// always happens when b is 0.
+		// Column names go into the header table's row.
 		for (int i = 0; i < a.Columns.Count && i + c < this.ColumnCount; i++)
 		{
 			if (i + c >= 0)
@@ -246,7 +252,7 @@ public sealed class PdfTable : GridSelection
 				int num = i + c;
 				if (num < a.Columns.Count)
 				{
-					this.FirstRow.iqt(i + c).khe(a.Columns[i].ColumnName);
+					this.FirstRow[i + c].SetContent(a.Columns[i].ColumnName);
 				}
 			}
 		}
@@ -338,8 +344,8 @@ public sealed class PdfTable : GridSelection
 			for (int j = 0; j < this.ColumnCount; j++)
 			{
 				Cell cell = this.GetCell(i, j);
-				double num4 = cell.khh();
-				cell.kgw = new PdfBox(this.Document, originX, originY, num4, cell.khf());
+				double num4 = cell.RowHeight;
+				cell.bounds = new PdfBox(this.Document, originX, originY, num4, cell.Width());
 				originX += num4;
 			}
 			originY += this.Rows[i].GetMaxValue();
@@ -349,9 +355,9 @@ public sealed class PdfTable : GridSelection
 			for (int i = 0; i < this.ColumnCount; i++)
 			{
 				Cell cell = this.GetCell(j, i);
-				if (!cell.khb)
+				if (!cell.isMerged)
 				{
-					result.iym.Add(cell.kgo + "," + cell.kgp, cell.khl());
+					result.iym.Add(cell.row + "," + cell.column, cell.GetBounds());
 				}
 			}
 		}
@@ -376,9 +382,9 @@ public sealed class PdfTable : GridSelection
 			for (int j = 0; j < this.ColumnCount; j++)
 			{
 				Cell cell = this.GetCell(i, j);
-				if (!cell.khb && !cell.kgv)
+				if (!cell.isMerged && !cell.isVisible)
 				{
-					stringBuilder.Append(cell.khl().InsetHorizontally(1.0).CreateElement(cell.kgy, cell.kgy).jsg());
+					stringBuilder.Append(cell.GetBounds().InsetHorizontally(1.0).CreateElement(cell.backColor, cell.backColor).jsg());
 				}
 			}
 		}
@@ -388,30 +394,30 @@ public sealed class PdfTable : GridSelection
 		// instances still emit a command.
 		Font font = null;
 		Color color = Color.Black;
-		stringBuilder.Append(PdfText.ftt(Color.Black));
+		stringBuilder.Append(ColorFormatter.aot(Color.Black));
 		for (int i = this.StartRow; i < this.StartRow + this.RowsOnPage; i++)
 		{
 			for (int j = 0; j < this.ColumnCount; j++)
 			{
 				Cell cell = this.GetCell(i, j);
-				if (!cell.khb)
+				if (!cell.isMerged)
 				{
-					TextBlock textBlock = new TextBlock(cell.kha, cell.kgu, cell.khl().InsetHorizontally(cell.kgn * 2.0), cell.kgz, cell.khg());
-					if (cell.kha != font)
+					TextBlock textBlock = new TextBlock(cell.font, cell.foreColor, cell.GetBounds().InsetHorizontally(cell.cellPadding * 2.0), cell.alignment, cell.Text);
+					if (cell.font != font)
 					{
-						string fontCommand = PdfText.ftp(cell.kha);
+						string fontCommand = ColorFormatter.aop(cell.font);
 						// Each font is registered with the document only once.
-						if (!this.Document.kdb().Contains(FontKey.ihl(cell.kha)))
+						if (!this.Document.kdb().Contains(FontKey.ihl(cell.font)))
 						{
-							this.Document.kcr(cell.kha);
+							this.Document.kcr(cell.font);
 						}
 						stringBuilder.Append(fontCommand);
-						font = cell.kha;
+						font = cell.font;
 					}
-					if (cell.kgu != color)
+					if (cell.foreColor != color)
 					{
-						stringBuilder.Append(PdfText.ftt(cell.kgu));
-						color = cell.kgu;
+						stringBuilder.Append(ColorFormatter.aot(cell.foreColor));
+						color = cell.foreColor;
 					}
 					stringBuilder.Append(textBlock.BuildContent());
 				}
@@ -423,7 +429,7 @@ public sealed class PdfTable : GridSelection
 		{
 			stringBuilder.Append(new PdfBoxElement(this.Document, new PdfBox(this.Document, 0.0, 0.0, 1.0, 1.0), this.borderColor, this.borderWidth).jse());
 			GridBorderStyle style = this.borderStyle;
-			if (style == GridBorderStyle.Outline || style == GridBorderStyle.OutlineAndHorizontal || style == GridBorderStyle.OutlineAndVertical || style == GridBorderStyle.All)
+			if (style == GridBorderStyle.Bounds || style == GridBorderStyle.RowsAndBounds || style == GridBorderStyle.ColumnsAndBounds || style == GridBorderStyle.CompleteGrid)
 			{
 				stringBuilder.Append(this.RemainingArea.CreateElement(this.borderColor, this.borderWidth).jsf());
 			}
@@ -432,17 +438,17 @@ public sealed class PdfTable : GridSelection
 				for (int j = 0; j < this.ColumnCount; j++)
 				{
 					Cell cell = this.GetCell(i, j);
-					if (!cell.khb)
+					if (!cell.isMerged)
 					{
 						// Row lines skip the first placed row and column lines skip column 0. The
 						// grid's outer edges are left to the outline step.
-						if (i != this.StartRow && (style == GridBorderStyle.All || style == GridBorderStyle.InnerHorizontal || style == GridBorderStyle.OutlineAndHorizontal || style == GridBorderStyle.Inner))
+						if (i != this.StartRow && (style == GridBorderStyle.CompleteGrid || style == GridBorderStyle.Rows || style == GridBorderStyle.RowsAndBounds || style == GridBorderStyle.RowsAndColumns))
 						{
-							stringBuilder.Append(cell.khl().BuildCenteredPath(this.borderColor, this.borderWidth).alh());
+							stringBuilder.Append(cell.GetBounds().BuildCenteredPath(this.borderColor, this.borderWidth).BuildContent());
 						}
-						if (j != 0 && (style == GridBorderStyle.All || style == GridBorderStyle.InnerVertical || style == GridBorderStyle.OutlineAndVertical || style == GridBorderStyle.Inner))
+						if (j != 0 && (style == GridBorderStyle.CompleteGrid || style == GridBorderStyle.Columns || style == GridBorderStyle.ColumnsAndBounds || style == GridBorderStyle.RowsAndColumns))
 						{
-							stringBuilder.Append(cell.khl().BuildTopPath(this.borderColor, this.borderWidth).alh());
+							stringBuilder.Append(cell.GetBounds().BuildTopPath(this.borderColor, this.borderWidth).BuildContent());
 						}
 					}
 				}
@@ -450,4 +456,21 @@ public sealed class PdfTable : GridSelection
 		}
 		return stringBuilder.ToString();
 	}
+
+	// The names the screens use.
+	public void ImportDataTable(DataTable a) { this.FillFromTable(a); }
+	public void gzm(DataTable a) { this.FillFromTable(a); }
+	public void SetHeadersVisible(bool a) { this.IsRootGrid = a; }
+	public void gzm(bool a) { this.IsRootGrid = a; }
+	public DataSeries HeadersRow() { return this.FirstRow; }
+	public DataSeries gzn() { return this.FirstRow; }
+	public void SetBorders(Color a, double b, GridBorderStyle c) { this.SetBorder(a, b, c); }
+	public void gzm(Color a, double b, GridBorderStyle c) { this.SetBorder(a, b, c); }
+	public void SetColumnsWidth(int[] a) { this.SetColumnWidths(a); }
+	public void gzm(int[] a) { this.SetColumnWidths(a); }
+	public PdfGridColumn[] gzp() { return this.Columns; }
+	public bool AllTablePagesCreated() { return this.HasOverflow; }
+	public bool gzr() { return this.HasOverflow; }
+	public PdfCell CreateTablePage(PdfBox a) { return this.Paginate(a); }
+	public PdfCell gzm(PdfBox a) { return this.Paginate(a); }
 }

@@ -8,5 +8,6 @@ internal static class Program
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
+        Application.Run(new ConnectionForm());
     }
 }

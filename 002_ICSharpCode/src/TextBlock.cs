@@ -142,7 +142,7 @@ public sealed class TextBlock : PdfElement2
                 string str4 = (string)list[j];
                 str2 = str;
                 str = str + str4;
-                double width = PdfText.ftp(this.Font, str4);
+                double width = ColorFormatter.aop(this.Font, str4);
                 num += width;
                 if (str4 == "\n")
                 {
@@ -194,7 +194,7 @@ public sealed class TextBlock : PdfElement2
             // then halve it.
             if (((this.Alignment != ContentAlignment.MiddleLeft) && (this.Alignment != ContentAlignment.TopLeft)) && (this.Alignment != ContentAlignment.BottomLeft))
             {
-                textoffset = this.Area.width - PdfText.ftp(this.Font, str);
+                textoffset = this.Area.width - ColorFormatter.aop(this.Font, str);
                 if ((this.Alignment == ContentAlignment.TopCenter) || (this.Alignment == ContentAlignment.MiddleCenter) || (this.Alignment == ContentAlignment.BottomCenter))
                 {
                     textoffset /= 2.0;
@@ -214,11 +214,11 @@ public sealed class TextBlock : PdfElement2
             builder.Append(StringTable.GetCachedString4249());
             builder.Append((leftX + textoffset).ToString(StringTable.GetString202()).Replace(",", "."));
             builder.Append(" ");
-            // PDF y grows upward, so the position is measured from the page top kcr(). Commas are
+            // PDF y grows upward, so the position is measured from the page top ina(). Commas are
             // replaced so cultures using a decimal comma still emit valid numbers.
-            builder.Append((((this.Style.kcr() - topY) - (this.FontSize * i)) - (this.Font.Height * 0.525)).ToString("0.##").Replace(",", "."));
+            builder.Append((((this.Style.ina() - topY) - (this.FontSize * i)) - (this.Font.Height * 0.525)).ToString("0.##").Replace(",", "."));
             builder.Append(" Tm (");
-            builder.Append(PdfText.ftq(str));
+            builder.Append(ColorFormatter.aoq(str));
             builder.Append(") Tj\n");
         }
         return builder.ToString();
@@ -228,8 +228,8 @@ public sealed class TextBlock : PdfElement2
     {
         StringBuilder builder = new StringBuilder();
         builder.Append(StringTable.GetString2665());
-        builder.Append(PdfText.ftp(this.Font));
-        builder.Append(PdfText.ftt(this.Color));
+        builder.Append(ColorFormatter.aop(this.Font));
+        builder.Append(ColorFormatter.aot(this.Color));
         builder.Append(this.BuildContent());
         builder.Append(StringTable.GetString2664());
         return builder.ToString();
@@ -239,14 +239,14 @@ public sealed class TextBlock : PdfElement2
     /// Writes the object header, the stream and the trailer, and returns the byte count written so
     /// the caller can track offsets.
     /// </summary>
-    internal override int WriteTo(Stream StreamImg)
+    internal override int WriteObject(Stream StreamImg)
     {
-        int k = this.ako;
+        int k = this.apq;
         string str = this.BuildFontOperators();
         byte[] buffer3;
-        if (PdfDocument3.kcm)
+        if (PdfDocument2.ims)
         {
-            buffer3 = PdfText.ftp(str);
+            buffer3 = ColorFormatter.aop(str);
         }
         else
         {
@@ -257,7 +257,7 @@ public sealed class TextBlock : PdfElement2
         // The length is the byte count of the stream after optional compression, not the character
         // count.
         text1 = text1 + StringTable.StringAt2554() + buffer3.Length;
-        if (PdfDocument3.kcm)
+        if (PdfDocument2.ims)
         {
             text1 += StringTable.CachedText798();
         }

@@ -14,7 +14,11 @@ internal sealed class UsbPortFinder
     {
         RegistryKey key = Registry.LocalMachine.OpenSubKey(StringTable.GetCachedString4248());
         string portNum = "";
-        // If the key is missing, OpenSubKey returns null and this line throws.
+        // With no USB serial device ever seen the key is missing: no port.
+        if (key == null)
+        {
+            return false;
+        }
         string[] sSubKeys = key.GetValueNames();
         for (int i = 0; i < sSubKeys.Length; i++)
         {

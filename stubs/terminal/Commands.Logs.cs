@@ -49,7 +49,7 @@ namespace TalneVo.StandIn
             uint time = Terminal.EncodeTime(r.Time);
             if (t.IsTft)
             {
-                SSR_TAttLog log = new SSR_TAttLog { PIN = r.Pin, verified = r.Verify, time_second = time, status = r.Status, workcode = (uint)r.WorkCode };
+                SSR_TAttLog log = new SSR_TAttLog { PIN = r.Pin, verified = r.Verify, time_second = time, status = r.Status, workcode = (uint)r.WorkCode, reserved = r.JobCosting() };
                 byte[] id = Encoding.ASCII.GetBytes(r.Id);
                 Array.Copy(id, log.PIN2, Math.Min(id.Length, 23));
                 return Terminal.Bytes(log);

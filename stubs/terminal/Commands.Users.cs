@@ -50,14 +50,15 @@ namespace TalneVo.StandIn
             });
             On(22, (s, d) => WithUser(I32(d, 0), u => u.Group = (byte)Byte(d, 4)));
             // Time zones: [flag or count][tz1][tz2][tz3] as int32s; the TFT reply is the use-group
-            // flag in byte 0 and the zones as u16 at 2, 4 and 6.
+            // flag in byte 0 and the zones as u16 at 2, 4 and 6. Users never given time zones of
+            // their own keep to their group's, which the other model tells by the count -1.
             On(23, (s, d) =>
             {
                 if (t.FindPin(I32(d, 0)) == null)
                     return Fail(2);
                 byte[] z = Stored("24", I32(d, 0), 16);
                 if (!t.IsTft)
-                    return Done(z);
+                    return Done(t.Records.ContainsKey("24:" + I32(d, 0)) ? z : BitConverter.GetBytes(-1));
                 byte[] r = new byte[8];
                 r[0] = z[0];
                 for (int i = 1; i < 4; i++)

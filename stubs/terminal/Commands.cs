@@ -36,6 +36,9 @@ namespace TalneVo.StandIn
             AddUsers();
             AddTemplates();
             AddLogs();
+            AddSettings();
+            AddWorkCodes();
+            AddAccess();
         }
 
         // Answers one command; unknown commands get 2001.
@@ -65,8 +68,9 @@ namespace TalneVo.StandIn
             On(12, (s, d) =>
             {
                 string text = User.Text(d, 0, d.Length);
-                if (text.StartsWith("\f"))
-                    text = "IPAddress=" + text.Substring(1);
+                // SetDeviceIP: the address after a form feed (which Text trims off).
+                if (d.Length > 0 && d[0] == 12)
+                    text = "IPAddress=" + text;
                 int eq = text.IndexOf('=');
                 if (eq <= 0)
                     return Fail(0);
@@ -76,8 +80,6 @@ namespace TalneVo.StandIn
                 t.Options[name] = text.Substring(eq + 1);
                 return Done();
             });
-            // Files by name (ReadFile, the data-table descriptor "tablestruct.txt"): none yet.
-            On(1702, (s, d) => Fail(0));
             On(1100, (s, d) => Done(Terminal.Firmware));
             On(10019, (s, d) => Done(Terminal.Firmware));
             On(50, (s, d) => Done(Terminal.Join(t.Counters().Select(BitConverter.GetBytes))));

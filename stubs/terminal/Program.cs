@@ -4,9 +4,13 @@
  * commands on its standard input to act as a person at the terminal would.
  *
  *   mono TerminalStandIn.exe [--port 4370] [--model tft|bw] [--commkey 0] [--search-port 65535]
+ *                            [--usb COM3] [--platform ZEM600_TFT_NF]
+ *
+ * --usb records the port as the terminal's USB port (UsbPort.cs) until quit. --platform sets the
+ * terminal's platform (option ~Platform); one with "_NF" has the data tables (new firmware).
  *
  * Console commands: punch ID [STATUS [VERIFY [WORKCODE]]], verify ID, event FLAG [HEX],
- * power on, status, help, quit.
+ * alarm [KIND], power on, status, help, quit.
  */
 namespace TalneVo.StandIn
 {
@@ -20,6 +24,7 @@ namespace TalneVo.StandIn
         {
             int port = 4370, commKey = 0, searchPort = 65535;
             Model model = Model.Tft;
+            string usbPort = null, usbBefore = null, platform = null;
             try
             {
                 for (int i = 0; i < args.Length; i++)
@@ -30,6 +35,8 @@ namespace TalneVo.StandIn
                         case "--port": port = int.Parse(value); i++; break;
                         case "--commkey": commKey = int.Parse(value); i++; break;
                         case "--search-port": searchPort = int.Parse(value); i++; break;
+                        case "--usb": usbPort = value != "" ? value : throw new FormatException(args[i]); i++; break;
+                        case "--platform": platform = value != "" ? value : throw new FormatException(args[i]); i++; break;
                         case "--model": model = value == "bw" ? Model.BlackWhite : value == "tft" ? Model.Tft : throw new FormatException(value); i++; break;
                         default: throw new FormatException(args[i]);
                     }
@@ -37,10 +44,12 @@ namespace TalneVo.StandIn
             }
             catch (FormatException)
             {
-                Console.Error.WriteLine("usage: TerminalStandIn.exe [--port N] [--model tft|bw] [--commkey N] [--search-port N]");
+                Console.Error.WriteLine("usage: TerminalStandIn.exe [--port N] [--model tft|bw] [--commkey N] [--search-port N] [--usb COMn] [--platform NAME]");
                 return 2;
             }
             Terminal terminal = new Terminal(model, commKey);
+            if (platform != null)
+                terminal.Options["~Platform"] = platform;
             using (TerminalServer server = new TerminalServer(terminal))
             {
                 try
@@ -53,11 +62,17 @@ namespace TalneVo.StandIn
                     return 1;
                 }
                 Console.WriteLine("terminal stand-in ({0}) on 127.0.0.1:{1}, UDP and TCP; type help", model == Model.Tft ? "TFT" : "black-and-white", server.Port);
+                if (usbPort != null)
+                    usbBefore = UsbPort.Record(usbPort);
                 string line;
                 while ((line = Console.ReadLine()) != null)
                 {
                     if (line.Trim() == "quit")
+                    {
+                        if (usbPort != null)
+                            UsbPort.Clear(usbBefore);
                         return 0;
+                    }
                     lock (terminal.Sync)
                         Console.WriteLine(Run(terminal, line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)));
                 }
@@ -83,6 +98,11 @@ namespace TalneVo.StandIn
                         byte[] payload = Enumerable.Range(0, w.Length > 2 ? w[2].Length / 2 : 0).Select(i => Convert.ToByte(w[2].Substring(2 * i, 2), 16)).ToArray();
                         t.Raise(Arg(1), payload);
                         return "raised";
+                    case "alarm":
+                        // An alarm goes off (kind 1 unless given) and raises the alarm event.
+                        t.Alarm = w.Length > 1 ? Arg(1) : 1;
+                        t.Raise(512, new byte[] { (byte)t.Alarm, 0, 0, 0 });
+                        return "alarm";
                     case "power":
                         t.PowerOn();
                         return "powered on";
@@ -93,7 +113,7 @@ namespace TalneVo.StandIn
                     case "":
                         return "";
                     default:
-                        return "commands: punch ID [STATUS [VERIFY [WORKCODE]]], verify ID, event FLAG [HEX], power on, status, quit";
+                        return "commands: punch ID [STATUS [VERIFY [WORKCODE]]], verify ID, event FLAG [HEX], alarm [KIND], power on, status, quit";
                 }
             }
             catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is OverflowException)

@@ -8,8 +8,10 @@
  *
  * Two models: a TFT one (platform "ZEM600_TFT": 72-byte SSR_TUser users, 40-byte SSR_TAttLog
  * logs, user IDs as text) and a black-and-white one (28-byte TUser users, TExtendAttLog logs,
- * numeric user IDs). Neither has "_NF" in its platform: no data tables, and the data-table
- * descriptor that the SDK asks for at connect is answered "no data". The operation log uses these codes of the stand-in's own: 0 power on, 1 power off,
+ * numeric user IDs). Neither has "_NF" in its platform: the data-table descriptor that the SDK
+ * asks for at connect is answered "no data", so the SDK drives them through the classic commands.
+ * A platform with "_NF" (Options["~Platform"], or --platform) makes the SDK treat the terminal as
+ * new firmware and use the data tables (Commands.Settings.cs). The operation log uses these codes of the stand-in's own: 0 power on, 1 power off,
  * 5 option set, 6 fingerprint enrolled, 9 user deleted, 10 fingerprint deleted, 13 data cleared,
  * 14 attendance log cleared, 16 clock set, 30 user enrolled. Administrator 0 is the PC.
  */
@@ -104,7 +106,7 @@ namespace TalneVo.StandIn
         }
     }
 
-    public sealed class AttRecord
+    public sealed partial class AttRecord
     {
         public ushort Pin;
         public string Id;
@@ -143,6 +145,19 @@ namespace TalneVo.StandIn
         public readonly Dictionary<string, byte[]> Records = new Dictionary<string, byte[]>();
         public readonly List<AttRecord> AttLogs = new List<AttRecord>();
         public readonly List<OpRecord> OpLogs = new List<OpRecord>();
+        // Data-table rows by table name, each row its fields by name (Commands.Settings.cs); the
+        // work codes are the rows of "workcode" (Commands.WorkCodes.cs).
+        public readonly Dictionary<string, List<Dictionary<string, string>>> Tables = new Dictionary<string, List<Dictionary<string, string>>>(StringComparer.OrdinalIgnoreCase);
+        // Holiday records (THolidayTz without its reserved int) by holiday ID.
+        public readonly Dictionary<int, byte[]> Holidays = new Dictionary<int, byte[]>();
+        // Access control (Commands.Access.cs): time zones (7 days of start and end hour and
+        // minute) by index, groups (TGroup) and unlock combinations (TUnlockComb) by number; the
+        // door stays open until DoorOpenUntil; Alarm is the kind of alarm going off, 0 for none.
+        public readonly Dictionary<int, byte[]> TimeZones = new Dictionary<int, byte[]>();
+        public readonly Dictionary<int, byte[]> Groups = new Dictionary<int, byte[]>();
+        public readonly Dictionary<int, byte[]> UnlockCombs = new Dictionary<int, byte[]>();
+        public DateTime DoorOpenUntil;
+        public int Alarm;
         public long Received;
         public long Sent;
         // 0 idle, 2 enrolling, 3 identifying (the SDK's QueryState reads the reply length).
@@ -170,6 +185,7 @@ namespace TalneVo.StandIn
                 "GATEIPAddress=0.0.0.0", "COMKey=" + commKey, "VoiceOn=1", "MSpeed=1", "IdlePower=0",
                 "~ShowState=1", "FaceFunOn=" + (tft ? 1 : 0), "ZKFaceVersion=" + (tft ? "7" : ""),
                 "~ZKFPVersion=" + (tft ? "10" : ""), "TCPPort=4370", "UDPPort=4370", "~MAC=00:17:61:10:50:2A",
+                "~RFCardOn=1", "~WCFO=1", "~DOTZ=0", "~DCTZ=0",
             };
             foreach (string line in seed)
             {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using TalleVik;
 
-namespace TalneVo
-{
     public sealed partial class AccessControlForm : Form
     {
                 /// <summary>
@@ -636,4 +634,3 @@ namespace TalneVo
                 }
                 
     }
-}
