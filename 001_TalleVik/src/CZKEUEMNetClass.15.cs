@@ -223,6 +223,16 @@ public partial class CZKEUEMNetClass
             return false;
         }
     }
+
+    /// <summary>
+    /// GetSuperLogData under the name whose slots read Params4, Params1, Params2, the operation
+    /// and Params3: the same four operation parameters (dwUser[3], [0], [1] and [2]) in the same
+    /// places, so it hands on to GetSuperLogData.
+    /// </summary>
+    public bool GetSuperLogData2(int dwMachineNumber, ref int dwTMachineNumber, ref int dwSEnrollNumber, ref int Params4, ref int Params1, ref int Params2, ref int dwManipulation, ref int Params3, ref int dwYear, ref int dwMonth, ref int dwDay, ref int dwHour, ref int dwMinute, ref int dwSecond)
+    {
+        return GetSuperLogData(dwMachineNumber, ref dwTMachineNumber, ref dwSEnrollNumber, ref Params4, ref Params1, ref Params2, ref dwManipulation, ref Params3, ref dwYear, ref dwMonth, ref dwDay, ref dwHour, ref dwMinute, ref dwSecond);
+    }
     
     /// <summary>
     /// Only stores the key for later connections. Nothing is sent to the device, and the method

@@ -343,6 +343,8 @@ namespace TalleVik
         {
             byte[] buffer3 = new byte[24];
             Array.Copy(System.Text.Encoding.Default.GetBytes(dwEnrollNumber), buffer3, dwEnrollNumber.Length);
+            // The helper reads at most TmpLength bytes: as much as TmpData holds.
+            TmpLength = TmpData.Length;
             this.m_LastError = SSR_Z_QueryUserTemp(buffer3, dwFingerIndex, ref TmpData, ref TmpLength);
             if (1 == this.m_LastError)
             { 

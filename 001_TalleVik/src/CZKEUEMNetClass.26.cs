@@ -319,24 +319,21 @@ public partial class CZKEUEMNetClass
             {
                 Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 3, TmpLen.ToString().Length);
                 ptr[5] = (Byte)(dwFingerIndex2);
-                Array.Copy(BitConverter.GetBytes(Tmplength), TmpData, Tmplength);
-                Array.Copy(TmpData2, TmpData, TmpLen);
+                Array.Copy(TmpData2, 0, TmpData, Tmplength, TmpLen);
                 Tmplength += TmpLen;
             }
             if (Tmplength != 0 && (this.Z_FPTempLength(TmpData3, ref TmpLen) == 1))
             {
                 Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 6, TmpLen.ToString().Length);
                 ptr[8] = (Byte)(dwFingerIndex3);
-                Array.Copy(BitConverter.GetBytes(Tmplength), TmpData, Tmplength);
-                Array.Copy(TmpData3, TmpData, TmpLen);
+                Array.Copy(TmpData3, 0, TmpData, Tmplength, TmpLen);
                 Tmplength += TmpLen;
             }
             if (Tmplength != 0 && (this.Z_FPTempLength(TmpData4, ref TmpLen) == 1))
             {
                 Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 9, TmpLen.ToString().Length);
                 ptr[11] = (Byte)(dwFingerIndex4);
-                Array.Copy(BitConverter.GetBytes(Tmplength), TmpData, Tmplength);
-                Array.Copy(TmpData4, TmpData, TmpLen);
+                Array.Copy(TmpData4, 0, TmpData, Tmplength, TmpLen);
                 Tmplength += TmpLen;
             }
             this.m_LastError = this.Z_MFWrite(dwEnrollNumber, ptr, TmpData);
@@ -376,21 +373,19 @@ public partial class CZKEUEMNetClass
             }
             if (m_PINWidth > 5)
             {
-                Array.Copy(BitConverter.GetBytes((int)dwEnrollNumber), tb, dwEnrollNumber);
+                Array.Copy(BitConverter.GetBytes((int)dwEnrollNumber), tb, 4);
                 m = 4;
             }
             else
             {
-                Array.Copy(BitConverter.GetBytes(dwEnrollNumber), tb, dwEnrollNumber);
+                Array.Copy(BitConverter.GetBytes(dwEnrollNumber), tb, 2);
                 m = 2;
             }
 
-            sigdatalen = (Byte)(sigdata[0]) + (Byte)(sigdata[3]) + sigdata[6] + sigdata[9];
-            Array.Copy(BitConverter.GetBytes(m), tb, m);
+            sigdatalen = BitConverter.ToUInt16(sigdata, 0) + BitConverter.ToUInt16(sigdata, 3) + BitConverter.ToUInt16(sigdata, 6) + BitConverter.ToUInt16(sigdata, 9);
 
-            Array.Copy(sigdata, tb, 12);//直接加载12位[数据字头指纹索引信息]
-            Array.Copy(BitConverter.GetBytes(m + 12), tb, BitConverter.GetBytes(m + 12).Length);
-            Array.Copy(sigdata, tb, sigdata.Length);
+            Array.Copy(sigdata, 0, tb, m, 12);//直接加载12位[数据字头指纹索引信息]
+            Array.Copy(pTmpData, 0, tb, m + 12, sigdatalen);
 
             if (this.myInterface.ZEMBPRO_SENDDATA(tb, m + 12 + sigdatalen, 2500) == true)
             {

@@ -41,7 +41,7 @@ namespace TalleVik
             if (1 == m_LastError)
             {
                 ShortKeyFun = System.Text.Encoding.Default.GetString(_ShortKeyFun);
-                ShortKeyFun = ShortKeyFun.Replace("\0", "").Replace("u\u000C\u0090É\u0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "").Replace("", "");
+                ShortKeyFun = ShortKeyFun.Replace("\0", "").Replace("u\u000C\u0090É\u0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "");
                 if (ShortKeyFun.IndexOf("\0") != -1)
                 {
                     ShortKeyFun = ShortKeyFun.Remove(ShortKeyFun.IndexOf("\0"));

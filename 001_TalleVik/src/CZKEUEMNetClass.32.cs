@@ -210,6 +210,23 @@ namespace TalleVik
             }
         }
 
+        /// <summary>
+        /// Clears every job-number/task link at once: command 14 with the table id
+        /// FCT_RELJOBNUMBTASKS, as Z_ClearAllRelProjectJobNumber clears the project links.
+        /// </summary>
+        public bool SSR_ClearAllRelJobNumberTask_JC()
+        {
+            if (!this.Connected)
+            {
+                this.m_LastError = -1;
+                return false;
+            }
+            ushort lnCommand = 14;
+            this.myInterface.SendCmd(ref lnCommand, new byte[] { FCT_RELJOBNUMBTASKS }, 1, 1, 3000 + this.WaitTimeForACommand);
+            this.m_LastError = lnCommand == 2000 ? 1 : -2;
+            return lnCommand == 2000;
+        }
+
         public bool ReadAllRelJobNumberTaskID_JC()
         {
             return this.Z_ReadRelJobNumberTaskInfo();

@@ -343,6 +343,8 @@ namespace TalleVik
                         WaitTimeFor1KData = 20000;
                         BufferLen = 512;
                     }
+                    if (p != null)
+                        p(this);
                     return true;
                 }
                 catch
@@ -401,6 +403,8 @@ namespace TalleVik
                         EmKeyOptions.ZKFPVersion = int.Parse(strZKFPVersion);
                     WaitTimeFor1KData = 10000;
                     getLanguage();
+                    if (p != null)
+                        p(this);
                     return true;
                 }
                 catch
@@ -452,6 +456,8 @@ namespace TalleVik
                     EmKeyOptions.ZKFPVersion = int.Parse(strZKFPVersion);
                 // The serial link gets the longest 1K-data timeout of the three connect paths.
                 WaitTimeFor1KData = 80000;
+                if (p != null)
+                    p(this);
                 return true;
             }
             catch

@@ -81,6 +81,8 @@ public sealed class CardManagementForm : Form
         {
             components.Dispose();
         }
+        if (disposing)
+            HookEvents(false);
         base.Dispose(disposing);
     }
 
@@ -639,6 +641,7 @@ public sealed class CardManagementForm : Form
         this.Controls.Add(this.gbWriteCard);
         this.ForeColor = System.Drawing.Color.Black;
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+        this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CurrentForm_KeyPress);
         this.Name = "CardMainTFT";
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = "LorbeVel SDK Tools - Card Management";
@@ -1205,7 +1208,7 @@ public sealed class CardManagementForm : Form
         job.dataLength = 0;
         job.enabledFlag = false;
         job.userIdKey = dwEnrollNumber.ToString();
-        job.deviceHandle = new CardReaderDevice();
+        job.deviceHandle = new TalleVik.CZKEUEMNetClass();
         // The card read runs on a new thread so the event handler does not block the UI. The job
         // object gets a fresh device instance, so it does not share one with the form.
         System.Threading.Thread worker = new System.Threading.Thread(new System.Threading.ThreadStart(job.RunWorker));
@@ -1247,6 +1250,41 @@ public sealed class CardManagementForm : Form
         cbNewPrivilege.SelectedIndex = 0;
 
         LoadScreenOption();
+
+        // The card events come once the terminal is asked for every kind of event, through the
+        // SDK that the kind picks.
+        HookEvents(true);
+        if (ConnectionForm.GetSdkKind() == StringTable.GetString0())
+            ConnectionForm.GetSerialDevice().RegEvent(ConnectionForm.GetLastMachineNumber(), 65535);
+        else
+            ConnectionForm.GetNetDevice().RegEvent(ConnectionForm.GetLastMachineNumber(), 65535);
+    }
+
+    /// <summary>
+    /// The main window opens the card screen with its device type, which the screen does not use.
+    /// </summary>
+    public CardManagementForm(int TFT_Type) : this()
+    {
+    }
+
+    /// <summary>
+    /// Adds the card sinks to the events of the SDK object whose form they fit, or takes them off
+    /// again: HID card number, empty card, write card and job costing on the C# SDK, the same and
+    /// attendance on the COM SDK.
+    /// </summary>
+    private void HookEvents(bool hook)
+    {
+        TalleVik.CZKEUEMNetClass net = ConnectionForm.GetNetDevice();
+        zkeuemkeeper.CZKEUEMClass com = ConnectionForm.GetSerialDevice();
+        if (hook) { net.OnHIDNum += PrintInfoOnHIDNumEvent; } else { net.OnHIDNum -= PrintInfoOnHIDNumEvent; }
+        if (hook) { net.OnEmptyCard += EmptyCard; } else { net.OnEmptyCard -= EmptyCard; }
+        if (hook) { net.OnWriteCard += ShowWriteCard; } else { net.OnWriteCard -= ShowWriteCard; }
+        if (hook) { net.OnJobCostingTransactionEx += ShowJobCostingTrasactionEx; } else { net.OnJobCostingTransactionEx -= ShowJobCostingTrasactionEx; }
+        if (hook) { com.OnHIDNum += PrintHIDNum; } else { com.OnHIDNum -= PrintHIDNum; }
+        if (hook) { com.OnEmptyCard += ShowEmptyCard; } else { com.OnEmptyCard -= ShowEmptyCard; }
+        if (hook) { com.OnWriteCard += PrintCheckCard; } else { com.OnWriteCard -= PrintCheckCard; }
+        if (hook) { com.OnAttTransactionEx += PrintOnAttTransactionEx; } else { com.OnAttTransactionEx -= PrintOnAttTransactionEx; }
+        if (hook) { com.OnJobCostingTransactionEx += PrintOnJobCostingTrasactionEx; } else { com.OnJobCostingTransactionEx -= PrintOnJobCostingTrasactionEx; }
     }
 
     private void LoadScreenOption()
@@ -1670,7 +1708,7 @@ public sealed class CardManagementForm : Form
             {
                 while (ConnectionForm.GetNetDevice().SSR_GetAllUserInfo(ConnectionForm.GetLastMachineNumber(), ref sdwEnrollNumber, ref sName, ref sPassword, ref iPrivilege, ref bEnabled))
                 {
-                    if (ConnectionForm.GetNetDevice().GetStrCardNumber(ref sCardNumber))
+                    if (ConnectionForm.GetNetDevice().GetStrCardNumber(out sCardNumber))
                     {
                         ListViewItem lvItem = new ListViewItem();
                         lvItem.Text = sdwEnrollNumber;
@@ -2238,7 +2276,7 @@ public sealed class CardManagementForm : Form
         public int requestCount;
         public bool requestEnabled;
         public string requestNote;
-        public CardReaderDevice requestDevice;
+        public TalleVik.CZKEUEMNetClass requestDevice;
     }
 
     private sealed class CardWriteJob
@@ -2248,13 +2286,13 @@ public sealed class CardManagementForm : Form
         public int dataLength;
         public bool enabledFlag;
         public string userIdKey;
-        public CardReaderDevice deviceHandle;
+        public TalleVik.CZKEUEMNetClass deviceHandle;
 
         public void RunWorker()
         {
             // Blocks this worker thread until the device call returns. The results are written
             // only into this job's own fields.
-            deviceHandle.kua(ConnectionForm.GetLastMachineNumber(), userIdKey, ref userIdText, ref cardDataText, ref dataLength, ref enabledFlag);
+            deviceHandle.SSR_GetUserInfo(ConnectionForm.GetLastMachineNumber(), userIdKey, ref userIdText, ref cardDataText, ref dataLength, ref enabledFlag);
         }
     }
 

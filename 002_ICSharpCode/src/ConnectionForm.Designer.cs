@@ -37,6 +37,8 @@ public sealed partial class ConnectionForm : Form
         optionsMenu = new ToolStripMenuItem();
         closeOtherFormsItem = new ToolStripMenuItem();
         pullToolsItem = new ToolStripMenuItem();
+        dataFilesItem = new ToolStripMenuItem();
+        templateFilesItem = new ToolStripMenuItem();
         connectionGroup = new GroupBox();
         mainTabs = new TabControl();
         netTab = new TabPage();
@@ -139,7 +141,7 @@ public sealed partial class ConnectionForm : Form
         // 
         // mainMenu
         // 
-        mainMenu.Items.AddRange(new ToolStripItem[] { optionsMenu, pullToolsItem });
+        mainMenu.Items.AddRange(new ToolStripItem[] { optionsMenu, pullToolsItem, dataFilesItem, templateFilesItem });
         mainMenu.Location = new Point(0, 0);
         mainMenu.Name = "mainMenu";
         mainMenu.Size = new Size(664, 24);
@@ -162,6 +164,18 @@ public sealed partial class ConnectionForm : Form
         pullToolsItem.Name = "pullToolsItem";
         pullToolsItem.Text = "Access Panels";
         pullToolsItem.Click += new EventHandler(OnPullToolsOpenClick);
+        // 
+        // dataFilesItem
+        // 
+        dataFilesItem.Name = "dataFilesItem";
+        dataFilesItem.Text = "Pen-Drive Files";
+        dataFilesItem.Click += new EventHandler(OnDataFilesOpenClick);
+        // 
+        // templateFilesItem
+        // 
+        templateFilesItem.Name = "templateFilesItem";
+        templateFilesItem.Text = "Pen-Drive Files (TFT)";
+        templateFilesItem.Click += new EventHandler(OnTemplateFilesOpenClick);
         // 
         // connectionGroup
         // 
@@ -1006,5 +1020,38 @@ public sealed partial class ConnectionForm : Form
         form = new PullToolsForm();
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private ToolStripMenuItem dataFilesItem;
+
+    private ToolStripMenuItem templateFilesItem;
+
+    /// <summary>
+    /// The offline pen-drive data-file tools, opened as ConnectionForm.4.cs opens DeviceToolForm.
+    /// </summary>
+    private void OnDataFilesOpenClick(object sender, EventArgs e)
+    {
+        DeviceManagerForm form = (DeviceManagerForm)FindOpenForm(typeof(DeviceManagerForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new DeviceManagerForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnTemplateFilesOpenClick(object sender, EventArgs e)
+    {
+        TemplateManagerForm form = (TemplateManagerForm)FindOpenForm(typeof(TemplateManagerForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new TemplateManagerForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 }

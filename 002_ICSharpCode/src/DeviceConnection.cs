@@ -156,6 +156,14 @@ internal static partial class DeviceConnection
     }
 
     /// <summary>
+    /// Writes records given as text: a line a row, its "Column=value" pairs split by tabs.
+    /// </summary>
+    public static int SetDeviceData(string table, string data, string options)
+    {
+        return PullSetDeviceData(handle, table, data, options);
+    }
+
+    /// <summary>
     /// Deletes the records that match a row on the listed (key) columns, in packages of
     /// packageSize rows.
     /// </summary>

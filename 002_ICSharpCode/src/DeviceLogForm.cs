@@ -64,6 +64,64 @@ public sealed partial class DeviceLogForm : Form
             // InitializeComponent.
             InitializeComponent();
             InitialEffects();
+            // The terminal sends the session every kind of event once asked to, through the SDK
+            // that the kind picks, as MonitorRealTimeLog does.
+            HookEvents(true);
+            if (ConnectionForm.GetSdkKind() == StringTable.GetString0())
+                ConnectionForm.GetSerialDevice().RegEvent(ConnectionForm.GetLastMachineNumber(), 65535);
+            else
+                ConnectionForm.GetNetDevice().RegEvent(ConnectionForm.GetLastMachineNumber(), 65535);
+            myMonitorThread = new Thread(new ThreadStart(RunMonitor));
+            myMonitorThread.Start();
+        }
+
+        /// <summary>
+        /// The main window opens the monitor with its device type, which the monitor does not use.
+        /// </summary>
+        public DeviceLogForm(int TFT_Type) : this()
+        {
+        }
+
+        /// <summary>
+        /// Adds every sink below to the event of its name on the SDK object whose form it fits (the
+        /// overloads with a sender on the C# SDK, the plain ones on the COM SDK), or takes them
+        /// off again. The C# SDK's OnEnrollFingerEx has no sink of its form here.
+        /// </summary>
+        private void HookEvents(bool hook)
+        {
+            TalleVik.CZKEUEMNetClass net = ConnectionForm.GetNetDevice();
+            zkeuemkeeper.CZKEUEMClass com = ConnectionForm.GetSerialDevice();
+            if (hook) { net.OnConnected += OnConnected; } else { net.OnConnected -= OnConnected; }
+            if (hook) { net.OnVerify += OnVerify; } else { net.OnVerify -= OnVerify; }
+            if (hook) { net.OnAttTransaction += OnAttTransaction; } else { net.OnAttTransaction -= OnAttTransaction; }
+            if (hook) { net.OnAttTransactionEx += OnAttTransactionEx; } else { net.OnAttTransactionEx -= OnAttTransactionEx; }
+            if (hook) { net.OnJobCostingTransactionEx += OnJobCostingTransactionEx; } else { net.OnJobCostingTransactionEx -= OnJobCostingTransactionEx; }
+            if (hook) { net.OnFingerFeature += OnFingerFeature; } else { net.OnFingerFeature -= OnFingerFeature; }
+            if (hook) { net.OnEnrollFinger += OnEnrollFinger; } else { net.OnEnrollFinger -= OnEnrollFinger; }
+            if (hook) { net.OnKeyPress += OnKeyPress; } else { net.OnKeyPress -= OnKeyPress; }
+            if (hook) { net.OnDeleteTemplate += OnDeleteTemplate; } else { net.OnDeleteTemplate -= OnDeleteTemplate; }
+            if (hook) { net.OnNewUser += OnNewUser; } else { net.OnNewUser -= OnNewUser; }
+            if (hook) { net.OnHIDNum += OnHIDNum; } else { net.OnHIDNum -= OnHIDNum; }
+            if (hook) { net.OnAlarm += OnAlarm; } else { net.OnAlarm -= OnAlarm; }
+            if (hook) { net.OnDoor += OnDoor; } else { net.OnDoor -= OnDoor; }
+            if (hook) { net.OnEmptyCard += OnEmptyCard; } else { net.OnEmptyCard -= OnEmptyCard; }
+            if (hook) { net.OnWriteCard += OnWriteCard; } else { net.OnWriteCard -= OnWriteCard; }
+            if (hook) { com.OnConnected += OnConnected; } else { com.OnConnected -= OnConnected; }
+            if (hook) { com.OnVerify += OnVerify; } else { com.OnVerify -= OnVerify; }
+            if (hook) { com.OnAttTransaction += OnAttTransaction; } else { com.OnAttTransaction -= OnAttTransaction; }
+            if (hook) { com.OnAttTransactionEx += OnAttTransactionEx; } else { com.OnAttTransactionEx -= OnAttTransactionEx; }
+            if (hook) { com.OnJobCostingTransactionEx += OnJobCostingTransactionEx; } else { com.OnJobCostingTransactionEx -= OnJobCostingTransactionEx; }
+            if (hook) { com.OnFingerFeature += OnFingerFeature; } else { com.OnFingerFeature -= OnFingerFeature; }
+            if (hook) { com.OnEnrollFinger += OnEnrollFinger; } else { com.OnEnrollFinger -= OnEnrollFinger; }
+            if (hook) { com.OnEnrollFingerEx += OnEnrollFingerEx; } else { com.OnEnrollFingerEx -= OnEnrollFingerEx; }
+            if (hook) { com.OnKeyPress += OnKeyPress; } else { com.OnKeyPress -= OnKeyPress; }
+            if (hook) { com.OnDeleteTemplate += OnDeleteTemplate; } else { com.OnDeleteTemplate -= OnDeleteTemplate; }
+            if (hook) { com.OnNewUser += OnNewUser; } else { com.OnNewUser -= OnNewUser; }
+            if (hook) { com.OnHIDNum += OnHIDNum; } else { com.OnHIDNum -= OnHIDNum; }
+            if (hook) { com.OnAlarm += OnAlarm; } else { com.OnAlarm -= OnAlarm; }
+            if (hook) { com.OnDoor += OnDoor; } else { com.OnDoor -= OnDoor; }
+            if (hook) { com.OnEmptyCard += OnEmptyCard; } else { com.OnEmptyCard -= OnEmptyCard; }
+            if (hook) { com.OnWriteCard += OnWriteCard; } else { com.OnWriteCard -= OnWriteCard; }
         }
 
         #region SDK Sample Codes
@@ -807,11 +865,12 @@ public sealed partial class DeviceLogForm : Form
 
         private void DeviceLogForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            HookEvents(false);
             try
             {
-                // The thread is aborted only on the polling path, because on the timer path it may
-                // never have been started. Any exception from Abort is swallowed so closing the
-                // form always goes ahead.
+                // The thread is aborted only on the polling path, because on the timer path its
+                // loop never ran. Any exception from Abort is swallowed so closing the form always
+                // goes ahead.
                 if (!boolIsUsingTimer)
                 {
                     myMonitorThread.Abort();

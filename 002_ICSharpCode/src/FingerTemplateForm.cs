@@ -557,14 +557,15 @@ public sealed class FingerTemplateForm : System.Windows.Forms.Form
 						listViewItem.SubItems.Add(dataRow["Size"].ToString());
 						listViewItem.SubItems.Add(dataRow["Resverd"].ToString());
 						listViewItem.SubItems.Add(dataRow["EndTag"].ToString());
-						// A cell is still added when there is no offset, so the template always
-						// stays at subitem 8 of the item.
+						// From device type 2 on a cell is still added when there is no offset, so
+						// the template stays at subitem 8. Below type 2 the constructor removed
+						// the offset column, and the template is subitem 7.
 						bool flag5 = DeviceConnection.GetDeviceType() >= 2 && !this.isMA500Device;
 						if (flag5)
 						{
 							listViewItem.SubItems.Add(dataRow["RecordOffset"].ToString());
 						}
-						else
+						else if (DeviceConnection.GetDeviceType() >= 2)
 						{
 							listViewItem.SubItems.Add("");
 						}

@@ -1344,7 +1344,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				endTimeLabel.Text = "EndDatetime";
 				endDateTimeBox.Visible = true;
 				endDateTimeBox.MaxLength = 19;
-				endDateTimeBox.KeyPress += new KeyPressEventHandler(ClearFields);
+				endDateTimeBox.KeyPress += new KeyPressEventHandler(FilterDateTimeKeys);
 				toolTip.SetToolTip(endTimeLabel, "Format: DateTime\nYYYY-MM-DDTHH:MM:SS");
 				toolTip.SetToolTip(endDateTimeBox, "Format: DateTime\nYYYY-MM-DDTHH:MM:SS");
 				endTimeLabel.Location = new Point(endTimeLabel.Location.X + 26, endTimeLabel.Location.Y);

@@ -3,82 +3,27 @@ using System.Windows.Forms;
 
 public sealed partial class MainForm4 : Form {
 	/// <summary>
-	/// Allows only digits, '-', 'T', ':' and control keys. Letters are uppercased first so a typed
-	/// 't' passes the filter below.
+	/// The date-time key filter under its older name; FilterDateTimeKeys does the work.
 	/// </summary>
 	void onKeyPress(object sender, KeyPressEventArgs e)
 	{
-		if (char.IsLetter(e.KeyChar))
-		{
-			e.Handled = false;
-			e.KeyChar = e.KeyChar.ToString().ToUpper()[0];
-		}
-		if (!char.IsControl(e.KeyChar))
-		{
-			if ((!char.IsDigit(e.KeyChar) && e.KeyChar != '-') && e.KeyChar != 'T' && e.KeyChar != ':')
-			{
-				e.Handled = true;
-			}
-		}
-
-		// The counters track the same key pressed in a row: a third '-' or ':' in a row, or a
-		// second 'T', is rejected and the counter stays at its limit. Any other key, even a
-		// rejected one, resets the counter.
-		if (e.KeyChar == '-')
-		{
-			iyc = iyc + 1;
-			if (iyc > 2)
-			{
-				e.Handled = true;
-				iyc = 2;
-			}
-		}
-		else
-		{
-			iyc = 0;
-		}
-		if (e.KeyChar == ':')
-		{
-			iyd = iyd + 1;
-			if (iyd > 2)
-			{
-				e.Handled = true;
-				iyd = 2;
-			}
-		}
-		else
-		{
-			iyd = 0;
-		}
-		if (e.KeyChar == 'T')
-		{
-			this.iyb = this.iyb + 1;
-			if (this.iyb > 1)
-			{
-				e.Handled = true;
-				this.iyb = 1;
-			}
-		}
-		else
-		{
-			this.iyb = 0;
-		}
+		FilterDateTimeKeys(sender, e);
 	}
 
 	/// <summary>
 	/// The pressed button's name, prefixed with "t" or "l", finds its paired text box or label. Any
 	/// exception is swallowed, so a missing control just does nothing.
 	/// </summary>
-	void onbtnClick(object sender, EventArgs e)
+	void FieldButtonClick(object sender, EventArgs e)
 		{
 			try
 			{
-				if (ixu == StringTable.LookupString1109() || ixu == StringTable.LookupString1105())
+				if (commandMode == StringTable.LookupString1109() || commandMode == StringTable.LookupString1105())
 				{
-					PickerForm cpt1 = new PickerForm(ixu);
+					PickerForm cpt1 = new PickerForm(commandMode);
 					cpt1.ShowDialog();
 				}
-				else if (ixu == StringTable.GetString448())
+				else if (commandMode == StringTable.GetString448())
 				{
 					string time = ((TextBox)this.Controls[StringTable.GetString3836()].Controls["t" + ((Button)sender).Name]).Text.Trim();
 				ValueEditDialog cpt3 = new ValueEditDialog("TimeZone", time);
@@ -90,7 +35,7 @@ public sealed partial class MainForm4 : Form {
 						((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text = cpt3.fnh;
 					}
 				}
-				else if (ixu == "transaction")
+				else if (commandMode == "transaction")
 				{
 					if (((Label)this.Controls["gbTableParams"].Controls["l" + ((Button)sender).Name]).Text.Trim().ToLower() == "verified")
 					{
@@ -108,7 +53,7 @@ public sealed partial class MainForm4 : Form {
 						}
 					}
 				}
-				else if (ixu == "user")
+				else if (commandMode == "user")
 				{
 				string str = ((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text.Trim();
 				ValueEditDialog cpt3 = new ValueEditDialog("User", str);
@@ -128,7 +73,7 @@ public sealed partial class MainForm4 : Form {
 		/// The form stays open until ValidateInput passes. Cancel closes without setting IsActive,
 		/// so only OK leaves it true.
 		/// </summary>
-		void onbtnOK_Click(object sender, EventArgs e)
+		void Button4Click(object sender, EventArgs e)
 		{
 			if (ValidateInput())
 			{
@@ -137,12 +82,12 @@ public sealed partial class MainForm4 : Form {
 			}
 		}
 
-		void onbtnCancel_Click(object sender, EventArgs e)
+		void Button1Click(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		private void execForrDesign()
+		private void FinishLayout()
 		{
 			// When MessageDialog.imc is false, both controls keep their current visibility and no
 			// animator is created.
@@ -155,7 +100,7 @@ public sealed partial class MainForm4 : Form {
 			effectManager.kem(BoxStyle.CreateFramed());
 			effectManager.kem(0.06f);
 
-			GroupBox edt = (this.isw);
+			GroupBox edt = (this.detailsGroup);
 			// EDT stand for the control that the animation applies on
 			edt.Visible = false;
 			effectManager.kem(edt, false, null);
@@ -163,7 +108,7 @@ public sealed partial class MainForm4 : Form {
 			FadeAnimator labelEffectManager = new FadeAnimator();
 			labelEffectManager.kem(BoxStyle.CreateShifted());
 			labelEffectManager.kem(0.06f);
-            this.ixr.Visible = false;
-			labelEffectManager.kem(this.ixr, false, null);
+            this.hintLabel.Visible = false;
+			labelEffectManager.kem(this.hintLabel, false, null);
 		}
 }

@@ -29,6 +29,12 @@ public sealed class PullToolsForm : Form
     private Label driverLabel;
     private ComboBox driverBox;
     private Button ipConfigButton;
+    private Button faceTemplateButton;
+    private Button fingerTemplateButton;
+    private Button veinUserButton;
+    private Button userInfoButton;
+    private Button recordLogButton;
+    private Button deviceFileButton;
 
     public PullToolsForm()
     {
@@ -115,6 +121,12 @@ public sealed class PullToolsForm : Form
         driverLabel = new Label();
         driverBox = new ComboBox();
         ipConfigButton = new Button();
+        faceTemplateButton = new Button();
+        fingerTemplateButton = new Button();
+        veinUserButton = new Button();
+        userInfoButton = new Button();
+        recordLogButton = new Button();
+        deviceFileButton = new Button();
         ((System.ComponentModel.ISupportInitialize)portBox).BeginInit();
         ((System.ComponentModel.ISupportInitialize)timeoutBox).BeginInit();
         SuspendLayout();
@@ -217,13 +229,50 @@ public sealed class PullToolsForm : Form
         ipConfigButton.TabIndex = 11;
         ipConfigButton.Text = "Network Configuration";
         ipConfigButton.Click += new EventHandler(IpConfigButton_Click);
+        faceTemplateButton.Location = new Point(12, 281);
+        faceTemplateButton.Name = "faceTemplateButton";
+        faceTemplateButton.Size = new Size(170, 25);
+        faceTemplateButton.TabIndex = 12;
+        faceTemplateButton.Text = "Face Templates";
+        faceTemplateButton.Click += (sender, e) => Open(typeof(FaceTemplateForm), () => new FaceTemplateForm());
+        fingerTemplateButton.Location = new Point(188, 281);
+        fingerTemplateButton.Name = "fingerTemplateButton";
+        fingerTemplateButton.Size = new Size(170, 25);
+        fingerTemplateButton.TabIndex = 13;
+        fingerTemplateButton.Text = "Fingerprint Templates";
+        fingerTemplateButton.Click += (sender, e) => Open(typeof(FingerTemplateForm), () => new FingerTemplateForm(false));
+        veinUserButton.Location = new Point(12, 312);
+        veinUserButton.Name = "veinUserButton";
+        veinUserButton.Size = new Size(170, 25);
+        veinUserButton.TabIndex = 14;
+        veinUserButton.Text = "Finger Vein Templates";
+        veinUserButton.Click += (sender, e) => Open(typeof(VeinUserForm), () => new VeinUserForm());
+        userInfoButton.Location = new Point(188, 312);
+        userInfoButton.Name = "userInfoButton";
+        userInfoButton.Size = new Size(170, 25);
+        userInfoButton.TabIndex = 15;
+        userInfoButton.Text = "User Management";
+        userInfoButton.Click += (sender, e) => Open(typeof(UserInfoForm), () => new UserInfoForm());
+        recordLogButton.Location = new Point(12, 343);
+        recordLogButton.Name = "recordLogButton";
+        recordLogButton.Size = new Size(170, 25);
+        recordLogButton.TabIndex = 16;
+        recordLogButton.Text = "Record Logs";
+        recordLogButton.Click += (sender, e) => Open(typeof(RecordLogForm), () => new RecordLogForm());
+        deviceFileButton.Location = new Point(188, 343);
+        deviceFileButton.Name = "deviceFileButton";
+        deviceFileButton.Size = new Size(170, 25);
+        deviceFileButton.TabIndex = 17;
+        deviceFileButton.Text = "Device Files";
+        deviceFileButton.Click += (sender, e) => Open(typeof(MainForm3), () => new MainForm3());
         AutoScaleDimensions = new SizeF(6F, 13F);
         AutoScaleMode = AutoScaleMode.Font;
-        ClientSize = new Size(370, 285);
+        ClientSize = new Size(370, 378);
         Controls.AddRange(new Control[] {
             ipAddressLabel, ipAddressBox, portLabel, portBox, timeoutLabel, timeoutBox, passwordLabel, passwordBox,
             deviceTypeLabel, deviceTypeBox, connectButton, stateLabel, accessLogButton, deviceControlButton,
-            deviceDataButton, deviceIpButton, driverLabel, driverBox, ipConfigButton});
+            deviceDataButton, deviceIpButton, driverLabel, driverBox, ipConfigButton, faceTemplateButton,
+            fingerTemplateButton, veinUserButton, userInfoButton, recordLogButton, deviceFileButton});
         FormBorderStyle = FormBorderStyle.FixedSingle;
         MaximizeBox = false;
         Name = "IxreVik_PullTools";

@@ -55,7 +55,7 @@ internal sealed class RecordCodec2
         // bytes at offset 16 back.
         Array.Copy(buffer2, record.Hash, 4);
         record.Mode = (byte)FUserCount;
-        FRecordCount = record.Count;
+        record.Count = (ushort)FRecordCount;
         record.Length = (ushort)FAttackCount;
         // The struct is assumed to marshal to at least 28 bytes; only the first 28 bytes are sent.
         Array.Copy(NativeConverter.StructToBytes(record), 0, SENDDATA, 0, 28);

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text;
+using TalleVik;
 
 /// <summary>
 /// Converts fixed-layout terminal records to fields and back. Every text field uses
@@ -99,11 +100,11 @@ internal sealed class RecordCodec3
     public void HexToBytes(out byte[] buffer, int dwLen, int dwReserved, int wAct, int flag, string strDataContent)
     {
         buffer = new byte[dwLen];
-        PackedRecord sNameType = new PackedRecord();
+        PayloadRecord sNameType = new PayloadRecord();
         sNameType.Width = (ushort)dwLen;
         sNameType.Height = (ushort)dwReserved;
-        sNameType.Depth = (byte)wAct;
-        sNameType.Flags = (byte)flag;
+        sNameType.Format = (byte)wAct;
+        sNameType.Level = (byte)flag;
         Array.Copy(NativeConverter.StructToBytes(sNameType), buffer, 6);
 
         strDataContent = strDataContent.Replace(" ", "");
@@ -131,12 +132,12 @@ internal sealed class RecordCodec3
     public void DecodeTimestamp(byte[] buffer, out int TZid, out int sYear, out int eYear, out int SDOW, out string sdate, out string Name)
     {
         Byte[] bytName = new Byte[321];
-        PackedDescriptor uTime = (PackedDescriptor)NativeConverter.BytesToStruct(buffer, typeof(PackedDescriptor));
-        TZid = uTime.Code;
-        sYear = uTime.First;
-        eYear = uTime.Second;
-        SDOW = uTime.Third;
-        int uTimeTmp = (int)uTime.Size;
+        TSmsNew uTime = (TSmsNew)NativeConverter.BytesToStruct(buffer, typeof(TSmsNew));
+        TZid = uTime.Tag;
+        sYear = uTime.ID;
+        eYear = uTime.ValidMinutes;
+        SDOW = uTime.reserved;
+        int uTimeTmp = (int)uTime.StartTime;
         int uSecond = uTimeTmp % 60;
         uTimeTmp = uTimeTmp / 60;
         int uMinute = uTimeTmp % 60;
@@ -169,22 +170,22 @@ internal sealed class RecordCodec3
 
     /// <summary>
     /// Only the last two digits of the year are kept, so 2105 encodes the same as 2005. A name
-    /// longer than the Buffer field throws.
+    /// longer than the Content field throws.
     /// </summary>
     public void EncodeTimestamp(out byte[] buffer, int TZid, int sYear, int eYear, int SDOW, string Time, string Name)
     {
         buffer = new byte[332];
-        PackedDescriptor uTime = new PackedDescriptor();
-        uTime.Code = (byte)TZid;
-        uTime.First = (ushort)sYear;
-        uTime.Second = (ushort)eYear;
-        uTime.Third = (ushort)SDOW;
+        TSmsNew uTime = new TSmsNew();
+        uTime.Tag = (byte)TZid;
+        uTime.ID = (ushort)sYear;
+        uTime.ValidMinutes = (ushort)eYear;
+        uTime.reserved = (ushort)SDOW;
         DateTime sDatetime = Convert.ToDateTime(Time);
         //年月日时分秒
         int uTimeTmp = (sDatetime.Year % 100 * 12 * 31 + (sDatetime.Month - 1) * 31 + sDatetime.Day - 1) * 24 * 60 * 60 + (sDatetime.Hour * 60 + sDatetime.Minute) * 60 + sDatetime.Second;
-        uTime.Size = (uint)uTimeTmp;
+        uTime.StartTime = (uint)uTimeTmp;
         byte[] bufferT = Encoding.Default.GetBytes(Name);
-        Array.Copy(bufferT, uTime.Buffer, bufferT.Length);
+        Array.Copy(bufferT, uTime.Content, bufferT.Length);
         byte[] tmp = NativeConverter.StructToBytes(uTime);
         Array.Copy(tmp, buffer, Marshal.SizeOf((object)uTime));
     }

@@ -44,6 +44,39 @@ internal sealed class DateRecord
 		Parts = new ushort[4];
 	}
 }
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+internal sealed class PackedHeader
+{
+	public ushort Version;
+
+	public byte Kind;
+
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+	public byte[] Prefix;
+
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 24)]
+	public byte[] Payload;
+
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+	public byte[] Checksum;
+
+	public byte Mode;
+
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+	public byte[] Indices;
+
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 24)]
+	public byte[] Tail;
+
+	public PackedHeader()
+	{
+		Prefix = new byte[8];
+		Payload = new byte[24];
+		Checksum = new byte[4];
+		Indices = new byte[8];
+		Tail = new byte[24];
+	}
+}
 internal sealed class RecordCodec
 {
 	public const int HeaderSize = 160;

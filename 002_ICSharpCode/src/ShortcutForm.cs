@@ -150,7 +150,7 @@ public sealed class ShortcutForm : System.Windows.Forms.Form {
             Cursor = System.Windows.Forms.Cursors.WaitCursor;
             int j = numberComboBox.SelectedIndex;
             if (ConnectionForm.GetSdkKind() == StringTable.GetString0()) {
-    if (ConnectionForm.GetSerialDevice().SSR_DeleteProfShortkey(j)) {
+    if (ConnectionForm.GetSerialDevice().SSR_DeleteJobCostShortkey(j)) {
       MessageDialog.ShowMessage(StringTable.GetString189(), StringTable.GetString188(), StringTable.GetString189());
       LoadButton_Click(sender, e);
     }else {
@@ -158,7 +158,7 @@ public sealed class ShortcutForm : System.Windows.Forms.Form {
     }
             }
             else {
-                if (ConnectionForm.GetNetDevice().SSR_DeleteProfShortkey(j)) {
+                if (ConnectionForm.GetNetDevice().SSR_DeleteJobCostShortkey(j)) {
                     MessageDialog.ShowMessage(StringTable.GetString189(), StringTable.GetString188(), StringTable.GetString189());
                     LoadButton_Click(sender, e);
                 }

@@ -14,6 +14,7 @@ public sealed partial class UserInfoForm : Form
     private ColumnHeader PIN;
     private ColumnHeader Privilege;
     private Button btUploadUserInfo;
+    private Button btRecordEditor;
     private ToolTip ttMessages;
     private ColumnHeader TZ;
     private ColumnHeader S;
@@ -123,6 +124,7 @@ public sealed partial class UserInfoForm : Form
                 monthCalFD.Location = new Point(monthCalFD.Location.X - 138, monthCalFD.Location.Y - 50);
 
                 btUploadUserInfo.Location = new Point(413, 76);
+                btRecordEditor.Location = new Point(561, 76);
 
                 btClose.Location = new Point(719, 426);
             }
@@ -585,6 +587,41 @@ public sealed partial class UserInfoForm : Form
         }
     }
 
+    /// <summary>
+    /// Opens the table record editor on a new user record. The record it builds on OK is written
+    /// as it stands, so a Pin already on the device replaces that user.
+    /// </summary>
+    private void btRecordEditor_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            if (DeviceConnection.IsConnected() != true)
+            {
+                MessageDialog.Show(StringTable.GetString7(), StringTable.GetString183(), StringTable.GetString7());
+                return;
+            }
+
+            using (MainForm4 editor = new MainForm4(DeviceConnection.GetSDKRunCondition(), "User", null, 0))
+            {
+                editor.ShowDialog(this);
+                if (editor.IsActive != true)
+                    return;
+                int y = DeviceConnection.SetDeviceData("User", editor.LogBuilder.ToString(), "");
+                if (y < 0)
+                {
+                    MessageDialog.Show("Error", "Save User Record (SetDeviceData) operation failed! Error Code = " + y.ToString() + "." + DeviceConnection.GetResultText(y), "Error");
+                    return;
+                }
+                MessageDialog.Show("Success", "Save User Record (SetDeviceData) operation successfull!", "Success");
+                btGetUsersInfo_Click(sender, e);
+            }
+        }
+        catch (Exception ex)
+        {
+            MessageDialog.Show("Error", ex.Message, "Error");
+        }
+    }
+
     private void btGetRecordCount_Click(object sender, EventArgs e)
     {
         try
@@ -814,6 +851,15 @@ public sealed partial class UserInfoForm : Form
     #endregion
     #region Terminal
     /// <summary>
+    /// Reads the user table that btUploadUserInfo_Click writes, every field of every row, into
+    /// table. A negative return is an error code, and exceptions propagate to the caller.
+    /// </summary>
+    private int GetUserInfoFromTerminal(out DataTable table)
+    {
+        return MessageDialog.GetDeviceData("User", out table, "*", "", "");
+    }
+
+    /// <summary>
     /// Sends the rows of table to the device's delete call, keyed by the single column in the list.
     /// The caller passes exactly one row per call. A negative return is an error code, and
     /// exceptions propagate to the caller.
@@ -889,6 +935,7 @@ public sealed partial class UserInfoForm : Form
         this.Group = new System.Windows.Forms.ColumnHeader();
         this.PW = new System.Windows.Forms.ColumnHeader();
         this.btUploadUserInfo = new System.Windows.Forms.Button();
+        this.btRecordEditor = new System.Windows.Forms.Button();
         this.TZ = new System.Windows.Forms.ColumnHeader();
         this.S = new System.Windows.Forms.ColumnHeader();
         this.PIN = new System.Windows.Forms.ColumnHeader();
@@ -980,6 +1027,17 @@ public sealed partial class UserInfoForm : Form
         this.ttMessages.SetToolTip(this.btUploadUserInfo, "SetDeviceData(IntPtr h, \"User\", string data, \"\")");
         this.btUploadUserInfo.UseVisualStyleBackColor = true;
         this.btUploadUserInfo.Click += new System.EventHandler(this.btUploadUserInfo_Click);
+        // 
+        // btRecordEditor
+        // 
+        this.btRecordEditor.Location = new System.Drawing.Point(786, 45);
+        this.btRecordEditor.Name = "btRecordEditor";
+        this.btRecordEditor.Size = new System.Drawing.Size(75, 23);
+        this.btRecordEditor.TabIndex = 12;
+        this.btRecordEditor.Text = "Editor...";
+        this.ttMessages.SetToolTip(this.btRecordEditor, "Type a user record in the table record editor and save it");
+        this.btRecordEditor.UseVisualStyleBackColor = true;
+        this.btRecordEditor.Click += new System.EventHandler(this.btRecordEditor_Click);
         // 
         // TZ
         // 
@@ -1191,6 +1249,7 @@ public sealed partial class UserInfoForm : Form
         this.gbUserInfo.Controls.Add(this.cbPrivilege);
         this.gbUserInfo.Controls.Add(this.lbPassword);
         this.gbUserInfo.Controls.Add(this.btUploadUserInfo);
+        this.gbUserInfo.Controls.Add(this.btRecordEditor);
         this.gbUserInfo.Controls.Add(this.tbPassword);
         this.gbUserInfo.Controls.Add(this.tbUserName);
         this.gbUserInfo.Controls.Add(this.lbUserName);

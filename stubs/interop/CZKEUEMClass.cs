@@ -18,7 +18,7 @@ namespace zkeuemkeeper
     using System.Configuration;
     using TalleVik;
 
-    public class CZKEUEMClass
+    public partial class CZKEUEMClass
     {
         /// <summary>
         /// Where Connect_P4P finds the terminal, "host:port".
@@ -446,6 +446,11 @@ namespace zkeuemkeeper
             return net.GetStrCardNumber(out ACardNumber);
         }
 
+        public bool GetSuperLogData2(int dwMachineNumber, ref int dwTMachineNumber, ref int dwSEnrollNumber, ref int Params4, ref int Params1, ref int Params2, ref int dwManipulation, ref int Params3, ref int dwYear, ref int dwMonth, ref int dwDay, ref int dwHour, ref int dwMinute, ref int dwSecond)
+        {
+            return net.GetSuperLogData2(dwMachineNumber, ref dwTMachineNumber, ref dwSEnrollNumber, ref Params4, ref Params1, ref Params2, ref dwManipulation, ref Params3, ref dwYear, ref dwMonth, ref dwDay, ref dwHour, ref dwMinute, ref dwSecond);
+        }
+
         public bool GetSysOption(int dwMachineNumber, string Option, out string Value)
         {
             Value = null;
@@ -580,6 +585,11 @@ namespace zkeuemkeeper
             return net.RefreshData(dwMachineNumber);
         }
 
+        public bool RegEvent(int dwMachineNumber, int EventMask)
+        {
+            return net.RegEvent(dwMachineNumber, EventMask);
+        }
+
         public bool RestartDevice(int dwMachineNumber)
         {
             return net.RestartDevice(dwMachineNumber);
@@ -700,6 +710,11 @@ namespace zkeuemkeeper
             return net.SSR_ClearAllProjects_JC();
         }
 
+        public bool SSR_ClearAllRelJobNumberTask_JC()
+        {
+            return net.SSR_ClearAllRelJobNumberTask_JC();
+        }
+
         public bool SSR_ClearAllRelProjectJobNumber_JC()
         {
             return net.SSR_ClearAllRelProjectJobNumber_JC();
@@ -735,14 +750,14 @@ namespace zkeuemkeeper
             return net.SSR_DeleteBarCode(Length);
         }
 
+        public bool SSR_DeleteJobCostShortkey(int ShortKeyID)
+        {
+            return net.SSR_DeleteJobCostShortkey(ShortKeyID);
+        }
+
         public bool SSR_DeleteJobNumber_JC(string JobNumberCode)
         {
             return net.SSR_DeleteJobNumber_JC(JobNumberCode);
-        }
-
-        public bool SSR_DeleteProfShortkey(int ShortKeyID)
-        {
-            return net.SSR_DeleteProfShortkey(ShortKeyID);
         }
 
         public bool SSR_DeleteProject_JC(string ProjectCode)

@@ -76,7 +76,7 @@ enum { E_HANDLE = -1, E_ARG = -2, E_CONNECT = -3, E_PASSWORD = -4, E_BUFFER = -5
 
 /* Table name and fields in output order: "!" marks a key field, "=x" a default (else empty). */
 static const char *table_specs[][2] = {
-    { "user", "UID CardNo=0 !Pin Password Group=0 StartTime=0 EndTime=0 Name SuperAuthorize=0 Privilege=0" },
+    { "user", "UID CardNo=0 !Pin Password Group=0 StartTime=0 EndTime=0 Name SuperAuthorize=0 Privilege=0 StartDatetime EndDatetime" },
     { "userauthorize", "!Pin !AuthorizeTimezoneId AuthorizeDoorId=15" },
     { "holiday", "!Holiday HolidayType=1 Loop=1" },
     { "timezone", NULL },   /* !TimezoneId, then {Sun..Sat,Hol1..Hol3}Time{1..3}=0, made in init */

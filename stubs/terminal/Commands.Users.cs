@@ -146,13 +146,6 @@ namespace TalneVo.StandIn
                 return Done();
             });
             On(152, (s, d) => t.Faces.Remove(Terminal.Key(PinOf(d), Byte(d, 25))) ? Done() : Fail(2));
-            // The card in the reader: written from an upload, emptied by 78.
-            On(76, (s, d) =>
-            {
-                t.Records["76:0"] = s.TakeUpload();
-                return Done();
-            });
-            On(78, (s, d) => t.Records.Remove("76:0") ? Done() : Fail(2));
         }
 
         private Reply UserTable()

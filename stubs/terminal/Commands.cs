@@ -39,6 +39,8 @@ namespace TalneVo.StandIn
             AddSettings();
             AddWorkCodes();
             AddAccess();
+            AddCards();
+            AddJobCosting();
         }
 
         // Answers one command; unknown commands get 2001.

@@ -124,7 +124,7 @@ namespace TalneVo.StandIn
         public ushort[] Users = new ushort[4];
     }
 
-    public sealed class Terminal
+    public sealed partial class Terminal
     {
         public const int UserCapacity = 3000;
         public const int FingerCapacity = 3000;
@@ -183,7 +183,7 @@ namespace TalneVo.StandIn
                 "~SerialNumber=" + (tft ? "TVT6011042301" : "TVB6011042302"), "~DeviceName=" + (tft ? "TV-TFT" : "TV-BW"),
                 "~ProductTime=2011-04-11 10:00:00", "IPAddress=127.0.0.1", "NetMask=255.255.255.0",
                 "GATEIPAddress=0.0.0.0", "COMKey=" + commKey, "VoiceOn=1", "MSpeed=1", "IdlePower=0",
-                "~ShowState=1", "FaceFunOn=" + (tft ? 1 : 0), "ZKFaceVersion=" + (tft ? "7" : ""),
+                "~ShowState=1", "AlwaysShowState=1", "FaceFunOn=" + (tft ? 1 : 0), "ZKFaceVersion=" + (tft ? "7" : ""),
                 "~ZKFPVersion=" + (tft ? "10" : ""), "TCPPort=4370", "UDPPort=4370", "~MAC=00:17:61:10:50:2A",
                 "~RFCardOn=1", "~WCFO=1", "~DOTZ=0", "~DCTZ=0",
             };

@@ -2,12 +2,11 @@ extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using standin::TalneVo.StandIn;
 using Xunit;
+using static PullHost;
 
 /// <summary>
 /// The access-panel hub and its screens, driven through their controls on an STA thread against
@@ -18,75 +17,15 @@ public class AccessPanelTests
 {
     private readonly List<string> messages = new List<string>();
 
-    // The open windows of this thread (other tests run windows on their own threads).
-    private static List<Form> Mine()
+    private void Answer(Form open)
     {
-        return Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList();
+        messages.Add(open.Text + ": " + string.Join(" ", open.Controls.OfType<Label>().Select(l => l.Text)));
+        open.DialogResult = DialogResult.OK;
     }
 
-    private void Answer()
-    {
-        foreach (Form open in Mine().Where(f => f.Modal))
-        {
-            messages.Add(open.Text + ": " + string.Join(" ", open.Controls.OfType<Label>().Select(l => l.Text)));
-            open.DialogResult = DialogResult.OK;
-        }
-    }
-
-    // Runs the steps on an STA thread with the hub open (connected when asked), then closes all.
     private void OnHub(bool connect, Action<Form> steps, Func<Form> open = null)
     {
-        StaThread.Run(() =>
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) => Answer();
-            timer.Start();
-            try
-            {
-                var hub = (open ?? (() => new PullToolsForm()))();
-                hub.Show();
-                if (connect)
-                    Click(hub, "connectButton");
-                steps(hub);
-            }
-            finally
-            {
-                Mine().ForEach(f => f.Close());
-                timer.Dispose();
-            }
-        });
-    }
-
-    private static T Find<T>(Form form, string name) where T : Control
-    {
-        return (T)form.Controls.Find(name, true).Single();
-    }
-
-    private static void Click(Form form, string button)
-    {
-        Find<Button>(form, button).PerformClick();
-    }
-
-    private static T Screen<T>(Form hub, string button) where T : Form
-    {
-        Click(hub, button);
-        return Mine().OfType<T>().Single();
-    }
-
-    // What the panel holds: the rows of a table that match the filter.
-    private static int Rows(string table, string filter)
-    {
-        return MessageDialog.GetDeviceData(table, out DataTable rows, "*", filter, "");
-    }
-
-    private static void Pump(Func<bool> done, int milliseconds = 5000)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!done() && clock.ElapsedMilliseconds < milliseconds)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
+        PullHost.Run(connect, steps, Answer, open);
     }
 
     [Fact]

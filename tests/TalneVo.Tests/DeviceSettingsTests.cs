@@ -2,8 +2,6 @@ extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using standin::TalneVo.StandIn;
 using Xunit;
@@ -56,48 +54,13 @@ public class DeviceSettingsTests : IDisposable
     // and closes it; message boxes and previews are recorded and closed.
     private void OnScreen(Action<Form> steps, string kind = "C#", Func<Form> open = null)
     {
-        ExceptionDispatchInfo error = null;
-        var thread = new Thread(() =>
+        ScreenHost.Run(server.Port, open ?? (() => new DeviceSettingsForm()), steps, shown =>
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form shown in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal && f.DialogResult == DialogResult.None).ToList())
-                {
-                    messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.Cast<Control>().Where(c => c is Label || c is TextBox).Select(c => c.Text)));
-                    shown.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            ConnectionForm.SetSdkKind(kind);
-            ConnectionForm.SetLastMachineNumber(1);
-            bool com = kind == "C++";
-            bool connected = com ? ConnectionForm.GetSerialDevice().Connect_Net("127.0.0.1", server.Port) : ConnectionForm.GetNetDevice().Connect_Net("127.0.0.1", server.Port);
-            ConnectionForm.SetLastConnectStatus(connected);
-            Form form = open?.Invoke() ?? new DeviceSettingsForm();
-            try
-            {
-                form.Show();
-                steps(form);
-            }
-            catch (Exception e)
-            {
-                error = ExceptionDispatchInfo.Capture(e);
-            }
-            finally
-            {
-                if (!form.IsDisposed)
-                    form.Close();
-                ConnectionForm.GetNetDevice().Disconnect();
-                ConnectionForm.GetSerialDevice().Disconnect();
-                ConnectionForm.SetLastConnectStatus(false);
-                timer.Dispose();
-            }
-        });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
-        error?.Throw();
+            if (shown.DialogResult != DialogResult.None)
+                return;
+            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.Cast<Control>().Where(c => c is Label || c is TextBox).Select(c => c.Text)));
+            shown.DialogResult = DialogResult.OK;
+        }, kind);
     }
 
     [Fact]

@@ -74,42 +74,17 @@ public class LogScreensTests : IDisposable
     // Opens the screen with the net SDK connected, runs the steps, closes it.
     private void OnScreen(Func<Form> open, Action<Form> steps)
     {
-        StaThread.Run(() =>
+        ScreenHost.Run(server.Port, open, steps, shown =>
         {
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            if (shown.Name == "CustomMessageForm")
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form shown in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    {
-                        if (shown.Name == "CustomMessageForm" && shown.DialogResult == DialogResult.None)
-                        {
-                            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
-                            shown.DialogResult = DialogResult.Yes;
-                        }
-                        else if (shown.Name != "CustomMessageForm")
-                        {
-                            shown.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = saveAs;
-                            shown.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                        }
-                    }
-                };
-                timer.Start();
-                ConnectionForm.SetSdkKind("C#");
-                ConnectionForm.SetLastMachineNumber(1);
-                ConnectionForm.SetLastConnectStatus(ConnectionForm.GetNetDevice().Connect_Net("127.0.0.1", server.Port));
-                Form form = open();
-                try
-                {
-                    form.Show();
-                    steps(form);
-                }
-                finally
-                {
-                    form.Close();
-                    ConnectionForm.GetNetDevice().Disconnect();
-                    ConnectionForm.SetLastConnectStatus(false);
-                }
+                messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
+                shown.DialogResult = DialogResult.Yes;
+            }
+            else
+            {
+                shown.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = saveAs;
+                shown.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
             }
         });
     }

@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+/// <summary>
+/// Opens a screen on an STA thread with the main window's SDK of the given kind ("C#" the net
+/// SDK, "C++" the COM SDK) connected to a terminal stand-in, runs the steps and closes it; every
+/// 50 ms each modal box still open (message box, preview, save dialog) is handed to answer, also
+/// one given a result that has not closed yet.
+/// </summary>
+internal static class ScreenHost
+{
+    public static void Run(int port, Func<Form> open, Action<Form> steps, Action<Form> answer, string kind = "C#")
+    {
+        StaThread.Run(() =>
+        {
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form shown in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal && f.Visible).ToList())
+                        answer(shown);
+                };
+                timer.Start();
+                ConnectionForm.SetSdkKind(kind);
+                ConnectionForm.SetLastMachineNumber(1);
+                bool com = kind == "C++";
+                ConnectionForm.SetLastConnectStatus(com ? ConnectionForm.GetSerialDevice().Connect_Net("127.0.0.1", port) : ConnectionForm.GetNetDevice().Connect_Net("127.0.0.1", port));
+                Form form = open();
+                try
+                {
+                    form.Show();
+                    steps(form);
+                }
+                finally
+                {
+                    if (!form.IsDisposed)
+                        form.Close();
+                    ConnectionForm.GetNetDevice().Disconnect();
+                    ConnectionForm.GetSerialDevice().Disconnect();
+                    ConnectionForm.SetLastConnectStatus(false);
+                }
+            }
+        });
+    }
+}
