@@ -105,8 +105,14 @@ public class PenDriveFileTests : IDisposable
         }
     }
 
-    // Opens the main window, opens the screen from its menu, runs the steps and closes both.
+    // Opens the main window, opens the screen from its menu (or as open says), runs the steps and
+    // closes both.
     private void OnScreen(string menuItem, Action<Form> steps)
+    {
+        OnScreen(main => Field<ToolStripMenuItem>(main, menuItem).PerformClick(), steps);
+    }
+
+    private void OnScreen(Action<ConnectionForm> open, Action<Form> steps)
     {
         StaThread.Run(() =>
         {
@@ -116,7 +122,7 @@ public class PenDriveFileTests : IDisposable
                 timer.Tick += (s, e) => Answer();
                 timer.Start();
                 main.Show();
-                Field<ToolStripMenuItem>(main, menuItem).PerformClick();
+                open(main);
                 Form screen = Application.OpenForms.Cast<Form>().Last(f => !f.InvokeRequired);
                 try
                 {
@@ -235,5 +241,55 @@ public class PenDriveFileTests : IDisposable
             Refused(form, "opLogSaveButton", "saved_oplog.dat");
         });
         Assert.Equal(new[] { "Error: Data Error! Please check whether you have chosen the right file!" }, messages);
+    }
+
+    private static string Pad(string text, int length)
+    {
+        return text.PadRight(length, '\0');
+    }
+
+    // Every save of this tool and its opening of short messages are given a hidden file filter,
+    // so only its opens are driven here, on files made by the codecs the tool writes with. Its
+    // opener (ConnectionForm.4.cs) is not in the build yet: the test opens it as that does.
+    [Fact]
+    public void DeviceToolOpensEachFileKindAndRefusesItsHiddenFilters()
+    {
+        Write("user.dat", (byte[])Codec("RecordCodec3", "EncodeRecord", null, 7, 14, Pad("12345", 8), Pad("Ann Lee", 24), 1001, 1, "5678", Pad("1", 24))[0], (byte[])Codec("RecordCodec3", "EncodeRecord", null, 8, 0, Pad("2", 8), Pad("Bob Ray", 24), 0, 0, "0000", Pad("2", 24))[0]);
+        Write("short_user.dat", new byte[73]);
+        Write("attlog.dat", (byte[])Codec("RecordCodec2", "FormatTabLine", null, 0, "2002", "2026-12-18 08:01:00", "1", "0", "1", "0")[0], (byte[])Codec("RecordCodec2", "FormatTabLine", null, 0, "2001", "2026-12-18 17:30:00", "1", "5", "2", "7")[0]);
+        Write("template.dat", (byte[])Codec("RecordCodec2", "BuildRecordHash", null, 7, 3, 6, 1, "0A0B0C")[0], (byte[])Codec("RecordCodec2", "BuildRecordHash", null, 8, 0, 4, 1, "0D0E")[0]);
+        Write("template.fp10", (byte[])Codec("RecordCodec3", "HexToBytes", null, 1070, 7, 3, 1, "0A0B0C")[0], (byte[])Codec("RecordCodec3", "HexToBytes", null, 1070, 9, 1, 1, "0E")[0]);
+        Write("oplog.dat", Record("CounterRecord", 0, 6, 0, Stamp(2026, 12, 18, 9, 30), new ushort[] { 2001, 0, 6, 512 }), Record("CounterRecord", 1, 21, 0, Stamp(2026, 12, 18, 9, 31), new ushort[] { 2026, 12, 18, 0 }));
+        Write("workcode.dat", new byte[1024], (byte[])Codec("RecordCodec3", "EncodeNames", null, 2, Pad("12", 8), Pad("Repair", 24))[0], (byte[])Codec("RecordCodec3", "EncodeNames", null, 1, Pad("11", 8), Pad("Install", 24))[0]);
+        Write("short_workcode.dat", new byte[1083]);
+        OnScreen(main => new DeviceToolForm(0).Show(), form =>
+        {
+            // Access group, name, password, privilege, enroll number, enabled, card, user ID.
+            Click(form, "buttonUsersLoad", "user.dat");
+            Assert.Equal(new[] { "1|Ann Lee|1001|14|12345|1|5678|7", "2|Bob Ray|0|0|2|0|0000|8" }, Rows(form, "listViewUsers"));
+            Click(form, "buttonUsersLoad", "short_user.dat");
+            Assert.Empty(Rows(form, "listViewUsers"));
+            Click(form, "buttonAttLogLoad", "attlog.dat");
+            Assert.Equal(new[] { "2001|2026-12-18 17:30:00|1|5|2|7", "2002|2026-12-18 08:01:00|1|0|1|0" }, Rows(form, "listViewAttLog"));
+            Field<ListView>(form, "listViewAttLog").Items[0].Selected = true;
+            Assert.Equal("5: Break-IN|2: RF", Field<Label>(form, "labelStatusValue").Text + "|" + Field<Label>(form, "labelVerifyValue").Text);
+            Click(form, "buttonTemplateLoad", "template.dat");
+            Assert.Equal(new[] { "7|3|6|1|0A0B0C", "8|0|4|1|0D0E" }, Templates(form, "listViewTemplate"));
+            Click(form, "buttonTemplate10Load", "template.fp10");
+            Assert.Equal(new[] { "1070|7|3|1|0A0B0C", "1070|9|1|1|0E" }, Templates(form, "listViewTemplate10"));
+            Refused(form, "buttonSmsLoad", "sms.dat");
+            Refused(form, "buttonUserSmsLoad", "udata.dat");
+            Click(form, "buttonOpLogLoad", "oplog.dat");
+            Assert.Equal(new[] { "1|2001|6|2001|0|6|512|18-12-2026 09:30:00", "1|1|21|2026|12|18|0|18-12-2026 09:31:00" }, Rows(form, "listViewOpLog"));
+            Field<ListView>(form, "listViewOpLog").Items[0].Selected = true;
+            Assert.Equal("Register a Fingerprint|0: Success", Field<Label>(form, "labelOperationValue").Text + "|" + Field<Label>(form, "labelParam2Value").Text);
+            Click(form, "buttonWorkCodeLoad", "workcode.dat");
+            Assert.Equal(new[] { "11|Install|1", "12|Repair|2" }, Rows(form, "listViewWorkCode"));
+            Click(form, "buttonWorkCodeLoad", "short_workcode.dat");
+            Assert.Empty(Rows(form, "listViewWorkCode"));
+            foreach (string save in new[] { "buttonUsersSave", "buttonAttLogSave", "buttonTemplateSave", "buttonTemplate10Save", "buttonSmsSave", "buttonUserSmsSave", "buttonOpLogSave", "buttonWorkCodeSave" })
+                Refused(form, save, "saved.dat");
+        });
+        Assert.Equal(new[] { "[7]: [630]", "Error: Data Error! Please check whether you have chosen the right file!" }, messages);
     }
 }
