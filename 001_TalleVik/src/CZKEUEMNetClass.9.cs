@@ -390,6 +390,15 @@ namespace TalleVik
             return false;
         }
         
+        public bool GetUserTmp(int dwMachineNumber, string dwEnrollNumber, int dwFingerIndex, ref byte[] TmpData, ref int TmpLength)
+        {
+            // Z_GetUserTmp reads at most as many bytes as TmpData holds and sets TmpLength to the
+            // number read.
+            TmpLength = TmpData.Length;
+            Z_GetUserTmp(int.Parse(dwEnrollNumber), dwFingerIndex, TmpData, ref TmpLength);
+            return 1 == m_LastError;
+        }
+
         public bool GetUserTmpStr(int dwMachineNumber, int dwEnrollNumber, int dwFingerIndex, ref string TmpData, ref int TmpLength)
         {
             // Z_GetUserTmp fills TmpByte and updates TmpLength to the number of bytes read.

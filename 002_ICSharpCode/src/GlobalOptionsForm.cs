@@ -75,7 +75,7 @@ public sealed class GlobalOptionsForm : Form
 								var array2 = tbOptions.Lines[j].Trim().Split("=".ToCharArray());
 								text2 = array2[0].Trim();
 							}
-							if (text == text2)
+							if (text == text2 && tbOptions.Lines[j].Contains("="))
 							{
 								MessageDialog.ShowMessage("Option Key repeated", "The Option in Line " + (i + 1) + " is repeated with Option in Line " + (j + 1) + ".", "Alert");
 								return;

@@ -227,7 +227,7 @@ public sealed class OnlineEnrollForm : System.Windows.Forms.Form
                 OleDbCommand myCommand = new OleDbCommand(sdwEnrollNumber, myConn);
                 myCommand.Parameters.AddWithValue("@UserID", iUserID.ToString());
                 myCommand.Parameters.AddWithValue("@FingerID", iFingerID.ToString());
-                myCommand.Parameters.AddWithValue("@Template", bTmpData.ToString());
+                myCommand.Parameters.AddWithValue("@Template", bTmpData);
                 myCommand.Parameters.AddWithValue("@TmpLen", iFlag.ToString());
                 try
                 {
@@ -264,7 +264,7 @@ public sealed class OnlineEnrollForm : System.Windows.Forms.Form
                 OleDbCommand myCommand = new OleDbCommand(sdwEnrollNumber, myConn);
                 myCommand.Parameters.AddWithValue("@UserID", iUserID.ToString());
                 myCommand.Parameters.AddWithValue("@FingerID", iFingerID.ToString());
-                myCommand.Parameters.AddWithValue("@Template", bTmpData.ToString());
+                myCommand.Parameters.AddWithValue("@Template", bTmpData);
                 myCommand.Parameters.AddWithValue("@TmpLen", iFlag.ToString());
                 try
                 {

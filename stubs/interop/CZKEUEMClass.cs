@@ -121,6 +121,17 @@ namespace zkeuemkeeper
         }
 
         /// <summary>
+        /// As SSR_GetUserTmp: only the first byte of the template comes back in the caller's buffer.
+        /// </summary>
+        public bool GetUserTmp(int dwMachineNumber, int dwEnrollNumber, int dwFingerIndex, ref byte TmpData, ref int TmpLength)
+        {
+            byte[] buffer = new byte[4096];
+            bool done = net.GetUserTmp(dwMachineNumber, dwEnrollNumber.ToString(), dwFingerIndex, ref buffer, ref TmpLength);
+            TmpData = buffer[0];
+            return done;
+        }
+
+        /// <summary>
         /// Each template comes as one byte by ref, which is all the managed SDK gets of it.
         /// </summary>
         public bool WriteCard(int dwMachineNumber, int dwEnrollNumber, int dwFingerIndex1, ref byte TmpData1, int dwFingerIndex2, ref byte TmpData2, int dwFingerIndex3, ref byte TmpData3, int dwFingerIndex4, ref byte TmpData4)

@@ -186,6 +186,8 @@ namespace TalneVo.StandIn
                 "~ShowState=1", "AlwaysShowState=1", "FaceFunOn=" + (tft ? 1 : 0), "ZKFaceVersion=" + (tft ? "7" : ""),
                 "~ZKFPVersion=" + (tft ? "10" : ""), "TCPPort=4370", "UDPPort=4370", "~MAC=00:17:61:10:50:2A",
                 "~RFCardOn=1", "~WCFO=1", "~DOTZ=0", "~DCTZ=0",
+                "MustChoiceProject=1", "MustChoiceTask=1", "DefaultProject=1", "DefaultTask=1", "VerifyJobNumber=0", "VerifyRelJobNumberTask=0",
+                "MustChoiceUnits=0", "JobCostType=0", "MaxStartEndTime=1200", "CloseTimeType=0", "BarcodeJobCheck=0", "AutomaticStartJob=0",
             };
             foreach (string line in seed)
             {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using standin::TalneVo.StandIn;
 using Xunit;
+using static ScreenHost;
 
 /// <summary>
 /// The job-costing screens (projects, job numbers, tasks, short keys) driven through their own
@@ -31,21 +32,7 @@ public class JobCostScreensTests : IDisposable
 
     private void OnScreen(Func<Form> open, Action<Form> steps)
     {
-        ScreenHost.Run(server.Port, open, steps, shown =>
-        {
-            if (shown.DialogResult != DialogResult.None)
-                return;
-            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
-            shown.DialogResult = DialogResult.OK;
-        });
-    }
-
-    // Fills boxes (field, text, ...) and clicks the button named last.
-    private static void Do(Form form, params string[] steps)
-    {
-        for (int i = 0; i + 1 < steps.Length; i += 2)
-            Sdk.Get<Control>(form, steps[i]).Text = steps[i + 1];
-        Sdk.Get<Button>(form, steps.Last()).PerformClick();
+        ScreenHost.Record(server.Port, messages, open, steps);
     }
 
     private static string[] Rows(Form form, string list)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -42,5 +43,25 @@ internal static class ScreenHost
                 }
             }
         });
+    }
+
+    // Runs the steps as Run does, answering each box OK and recording it as "title: text" (its labels).
+    public static void Record(int port, List<string> messages, Func<Form> open, Action<Form> steps, string kind = "C#")
+    {
+        Run(port, open, steps, shown =>
+        {
+            if (shown.DialogResult != DialogResult.None)
+                return;
+            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
+            shown.DialogResult = DialogResult.OK;
+        }, kind);
+    }
+
+    // Fills boxes (field, text, ...) and clicks the button named last.
+    public static void Do(Form form, params string[] steps)
+    {
+        for (int i = 0; i + 1 < steps.Length; i += 2)
+            Sdk.Get<Control>(form, steps[i]).Text = steps[i + 1];
+        Sdk.Get<Button>(form, steps.Last()).PerformClick();
     }
 }
