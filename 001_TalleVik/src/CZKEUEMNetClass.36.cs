@@ -368,6 +368,36 @@ namespace TalleVik
             return true;
         }
 
+        // The names of the photos taken between the times (flag 1) or of all (flag 0), each ended by a
+        // tab; the terminal ends each with a new line.
+        public bool GetPhotoNamesByTime(int dwMachineNumber, int iFlag, string sTime, string eTime, ref string AllPhotoName)
+        {
+            var text = "";
+            m_LastError = Z_GetPicList(1, iFlag, ref sTime, ref eTime, ref text);
+            if (m_LastError != 1)
+            {
+                return false;
+            }
+            AllPhotoName = text.Replace('\n', '\t');
+            return true;
+        }
+
+        // One photo by its name, read as GetCapturePics reads each picture; PhotoLength is its size.
+        public bool GetPhotoByName(int dwMachineNumber, string PhotoName, ref byte[] PhotoData, ref int PhotoLength)
+        {
+            ushort iStatus = 3001;
+            if (!Connected)
+            {
+                m_LastError = -1;
+                return false;
+            }
+            var name = Encoding.Default.GetBytes(PhotoName + "\0");
+            Array.Copy(name, 0, PhotoData, 0, name.Length);
+            PhotoLength = myInterface.ZEMBPRO_READDATA(ref iStatus, PhotoData, PhotoData.Length, name.Length, BlockSize, 2000 + WaitTimeFor1KData);
+            m_LastError = iStatus == 2000 ? 1 : -2;
+            return m_LastError == 1;
+        }
+
         private int Z_GetPicList(int devid, int pictype, ref string lpBegin, ref string lpEnd, ref string pslist)
         {
             ushort iStatus = 3002;
@@ -475,6 +505,13 @@ namespace TalleVik
                 return true;
             }
             return false;
+        }
+
+        // Deletes the photos taken between the times (flag 1) or all of them (flag 0).
+        public bool ClearPhotoByTime(int dwMachineNumber, int iFlag, string sTime, string eTime)
+        {
+            m_LastError = Z_DelPics(1, iFlag, ref sTime, ref eTime);
+            return m_LastError == 1;
         }
 
         private int Z_DelPics(int devid, int pictype, ref string lpbegin, ref string lpend)

@@ -10,7 +10,7 @@
  * does, at the address in the setting P4PServer (App.config, "host:port"), and keeps the link
  * only when the terminal's serial number (option ~SerialNumber) is the UID asked for;
  * SetManufacturerData writes the name and value as a system option of the terminal. Members that
- * can only forward once CZKEUEMNetClass has them (WriteLCD, GetPhotoByName, ...) are not here yet.
+ * can only forward once CZKEUEMNetClass has them (WriteLCD, ...) are not here yet.
  */
 namespace zkeuemkeeper
 {
@@ -402,6 +402,29 @@ namespace zkeuemkeeper
         {
             Count = 0;
             return net.GetPhotoCount(dwMachineNumber, ref Count, iFlag);
+        }
+
+        /// <summary>
+        /// The COM call passes the first byte of the caller's buffer; only that byte comes back here.
+        /// </summary>
+        public bool GetPhotoByName(int dwMachineNumber, string PhotoName, out byte PhotoData, out int PhotoLength)
+        {
+            byte[] buffer = new byte[61440];
+            PhotoLength = 0;
+            bool done = net.GetPhotoByName(dwMachineNumber, PhotoName, ref buffer, ref PhotoLength);
+            PhotoData = buffer[0];
+            return done;
+        }
+
+        public bool GetPhotoNamesByTime(int dwMachineNumber, int iFlag, string sTime, string eTime, out string AllPhotoName)
+        {
+            AllPhotoName = null;
+            return net.GetPhotoNamesByTime(dwMachineNumber, iFlag, sTime, eTime, ref AllPhotoName);
+        }
+
+        public bool ClearPhotoByTime(int dwMachineNumber, int iFlag, string sTime, string eTime)
+        {
+            return net.ClearPhotoByTime(dwMachineNumber, iFlag, sTime, eTime);
         }
 
         public bool GetPlatform(int dwMachineNumber, ref string Platform)

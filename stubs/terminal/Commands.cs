@@ -41,6 +41,8 @@ namespace TalneVo.StandIn
             AddAccess();
             AddCards();
             AddJobCosting();
+            AddMessages();
+            AddPhotos();
         }
 
         // Answers one command; unknown commands get 2001.

@@ -390,6 +390,7 @@ namespace TalneVo.StandIn
                 return false;
             AttRecord r = new AttRecord { Pin = u.Pin, Id = u.Id, Time = Now, Status = (byte)status, Verify = (byte)verify, WorkCode = workCode };
             AttLogs.Add(r);
+            TakePhoto(u.Id);
             Raise(2, new byte[0]);
             Raise(1, AttEvent(r));
             return true;
@@ -403,6 +404,8 @@ namespace TalneVo.StandIn
                 User u = FindId(id);
                 if (!Enabled || PoweredOff)
                     return false;
+                if (u == null)
+                    TakePhoto(null);
                 Raise(128, BitConverter.GetBytes(u == null ? -1 : Number(u)));
                 return u != null;
             }

@@ -11,23 +11,8 @@ using Xunit;
 /// terminal stand-in, with the main window's SDK connected to it. Message boxes and previews are
 /// answered and recorded. Net SDK messages that come from StringTable show its placeholders.
 /// </summary>
-public class DeviceSettingsTests : IDisposable
+public class DeviceSettingsTests : ScreenTest
 {
-    private readonly List<string> messages = new List<string>();
-    private readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
-
-    public DeviceSettingsTests()
-    {
-        server.Start(0, 0);
-    }
-
-    public void Dispose()
-    {
-        server.Dispose();
-    }
-
-    private Terminal T => server.Terminal;
-
     private static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();
@@ -39,7 +24,7 @@ public class DeviceSettingsTests : IDisposable
     }
 
     // Sets boxes by name and value, then clicks the last name, a button, on its page.
-    private static void Do(Form form, params string[] steps)
+    private static new void Do(Form form, params string[] steps)
     {
         for (int i = 0; i + 1 < steps.Length; i += 2)
             Find<Control>(form, steps[i]).Text = steps[i + 1];

@@ -1,6 +1,9 @@
+extern alias standin;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using standin::TalneVo.StandIn;
 
 /// <summary>
 /// Opens a screen on an STA thread with the main window's SDK of the given kind ("C#" the net
@@ -42,5 +45,46 @@ internal static class ScreenHost
                 }
             }
         });
+    }
+}
+
+/// <summary>
+/// A test of screens against its own terminal stand-in: message boxes are answered and recorded
+/// in messages as "title: text" (their labels).
+/// </summary>
+public abstract class ScreenTest : IDisposable
+{
+    protected readonly List<string> messages = new List<string>();
+    protected readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
+
+    protected ScreenTest()
+    {
+        server.Start(0, 0);
+    }
+
+    public void Dispose()
+    {
+        server.Dispose();
+    }
+
+    protected Terminal T => server.Terminal;
+
+    protected void OnScreen(Func<Form> open, Action<Form> steps)
+    {
+        ScreenHost.Run(server.Port, open, steps, shown =>
+        {
+            if (shown.DialogResult != DialogResult.None)
+                return;
+            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
+            shown.DialogResult = DialogResult.OK;
+        });
+    }
+
+    // Fills boxes (field, text, ...) and clicks the button named last.
+    protected static void Do(Form form, params string[] steps)
+    {
+        for (int i = 0; i + 1 < steps.Length; i += 2)
+            Sdk.Get<Control>(form, steps[i]).Text = steps[i + 1];
+        Sdk.Get<Button>(form, steps.Last()).PerformClick();
     }
 }
