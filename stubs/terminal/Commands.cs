@@ -42,6 +42,8 @@ namespace TalneVo.StandIn
             AddCards();
             AddJobCosting();
             AddConcepts();
+            AddMessages();
+            AddPhotos();
         }
 
         // Answers one command; unknown commands get 2001.

@@ -12,28 +12,9 @@ using static ScreenHost;
 /// controls against the terminal stand-in, with the main window's net SDK connected to it.
 /// Message boxes are answered and recorded as "title: text"; StringTable texts show placeholders.
 /// </summary>
-public class JobCostScreensTests : IDisposable
+public class JobCostScreensTests : ScreenTest
 {
-    private readonly List<string> messages = new List<string>();
-    private readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
     private readonly string today = DateTime.Now.ToString("dd-MM-yyyy");
-
-    public JobCostScreensTests()
-    {
-        server.Start(0, 0);
-    }
-
-    public void Dispose()
-    {
-        server.Dispose();
-    }
-
-    private Terminal T => server.Terminal;
-
-    private void OnScreen(Func<Form> open, Action<Form> steps)
-    {
-        ScreenHost.Record(server.Port, messages, open, steps);
-    }
 
     private static string[] Rows(Form form, string list)
     {

@@ -1,7 +1,9 @@
+extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using standin::TalneVo.StandIn;
 
 /// <summary>
 /// Opens a screen on an STA thread with the main window's SDK of the given kind ("C#" the net
@@ -63,5 +65,32 @@ internal static class ScreenHost
         for (int i = 0; i + 1 < steps.Length; i += 2)
             Sdk.Get<Control>(form, steps[i]).Text = steps[i + 1];
         Sdk.Get<Button>(form, steps.Last()).PerformClick();
+    }
+}
+
+/// <summary>
+/// A test of screens against its own terminal stand-in: message boxes are answered and recorded
+/// in messages as "title: text" (their labels).
+/// </summary>
+public abstract class ScreenTest : IDisposable
+{
+    protected readonly List<string> messages = new List<string>();
+    protected readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
+
+    protected ScreenTest()
+    {
+        server.Start(0, 0);
+    }
+
+    public void Dispose()
+    {
+        server.Dispose();
+    }
+
+    protected Terminal T => server.Terminal;
+
+    protected void OnScreen(Func<Form> open, Action<Form> steps)
+    {
+        ScreenHost.Record(server.Port, messages, open, steps);
     }
 }
