@@ -604,18 +604,20 @@ namespace TalleVik
 		{
 			// Command 10015 sends the serialized TBellInfo, with the weekday in schInfo and the
 			// index in bellID, and uses the struct's size as both the send length and the expected
-			// reply length.
+			// reply length; the reply is read back into beu.
 			ushort cmdOut = 10015;
 			if( Connected == false ) return -1;
 			TBellInfo beu = new TBellInfo();
 			beu.schInfo = (byte)whichday;
 			beu.bellID = (uint)whichid;
-			myInterface.SendCmd( ref cmdOut, RawSerialize(beu),
+			byte[] data = RawSerialize(beu);
+			myInterface.SendCmd( ref cmdOut, data,
 				Marshal.SizeOf(beu), Marshal.SizeOf(beu), WaitTimeForACommand);
 			if( cmdOut != 2000 )
 			{
 				return -2;
 			}	
+			beu = (TBellInfo)RawDeserialize(data, 0, typeof(TBellInfo));
 			Enable  = beu.valid;
 			// bellTime holds hours and minutes as HHMM, so 830 gives hour 8 and min 30.
 			hour = (int)(beu.bellTime/100);

@@ -190,9 +190,9 @@ namespace TalleVik
                 }
                 return -2;
             }
-            // The record size comes from the single first byte of the reply, so it is at most 255.
-            // It must be at least 4 and must fit inside both the received size and the buffer.
-            int bellSize = this.Buffer[0];
+            // The size of the reply, these four bytes included, comes first. It must be at least
+            // 4 and must fit inside both the received size and the buffer.
+            int bellSize = BitConverter.ToInt32(this.Buffer, 0);
             if ((bellSize < 4) || (bellSize > Size) || (bellSize > this.BufferLen))
             {
                 return -2;

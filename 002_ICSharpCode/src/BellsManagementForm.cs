@@ -875,7 +875,7 @@ public sealed class BellsManagementForm : Form
 		{
 			// The weekday mask stays 0 here, so the single-bell query passes weekday 0 with the
 			// entered bell ID as the index.
-			if (ConnectionForm.GetSerialDevice().GetBellSchDataEx(ConnectionForm.GetLastMachineNumber(), weekdays, bellId, out enabled, out hour, out minute, out voice, out bellType, out internalDelay, out externalDelay))
+			if (!ConnectionForm.GetSerialDevice().GetBellSchDataEx(ConnectionForm.GetLastMachineNumber(), weekdays, bellId, out enabled, out hour, out minute, out voice, out bellType, out internalDelay, out externalDelay))
 			{
 				this.Cursor = Cursors.Default;
 				ConnectionForm.GetSerialDevice().GetLastError(ref errorCode);
@@ -925,7 +925,7 @@ public sealed class BellsManagementForm : Form
 			MessageDialog.ShowMessage(StringTable.GetString189(), StringTable.LookupString3205(), StringTable.GetString189());
 			return;
 		}
-		if (ConnectionForm.GetNetDevice().GetBellSchDataEx(ConnectionForm.GetLastMachineNumber(), weekdays, bellId, ref enabled, ref hour, ref minute, ref voice, ref bellType, ref internalDelay, ref externalDelay))
+		if (!ConnectionForm.GetNetDevice().GetBellSchDataEx(ConnectionForm.GetLastMachineNumber(), weekdays, bellId, ref enabled, ref hour, ref minute, ref voice, ref bellType, ref internalDelay, ref externalDelay))
 		{
 			this.Cursor = Cursors.Default;
 			ConnectionForm.GetNetDevice().GetLastError(ref errorCode);

@@ -193,7 +193,7 @@ using System.Windows.Forms;
             this.cmdPhotosDeviceDownload.Text = "Download";
             this.ToolTip1.SetToolTip(this.cmdPhotosDeviceDownload, "Download the User Picture");
             this.cmdPhotosDeviceDownload.UseVisualStyleBackColor = true;
-            this.cmdPhotosDeviceDownload.Click += new System.EventHandler(this.cmdPhotosDownload_Click);
+            this.cmdPhotosDeviceDownload.Click += new System.EventHandler(this.cmdPhotosDeviceDownload_Click);
             // 
             // cmdThemeDownload
             // 
@@ -204,7 +204,7 @@ using System.Windows.Forms;
             this.cmdThemeDownload.Text = "Download Wallpaper";
             this.ToolTip1.SetToolTip(this.cmdThemeDownload, "Download an Wallpaper Theme from the Device to the PC");
             this.cmdThemeDownload.UseVisualStyleBackColor = true;
-            this.cmdThemeDownload.Click += new System.EventHandler(this.cmdPhotosDeviceDownload_Click);
+            this.cmdThemeDownload.Click += new System.EventHandler(this.cmdPhotosDownload_Click);
             // 
             // cmdPhotosDeviceDelete
             // 

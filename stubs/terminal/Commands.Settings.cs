@@ -2,9 +2,10 @@
  * Stand-in for a fingerprint time-attendance terminal: the device settings commands. Holidays
  * (91, 92), files by name (1702: only "tablestruct.txt", the data-table descriptor) and, on a
  * platform with "_NF" (new firmware), the data tables the SDK reads and writes with 10002 and
- * 10001: the short keys (keyfunc, statekey, statelist, statetimezone, comanyface) and the work
- * codes (workcode). The rows are kept in Terminal.Tables; a row written with the key (first)
- * field of a row already there replaces that row's fields, any other row is added.
+ * 10001: the short keys (keyfunc, statekey, statelist, statetimezone, comanyface), the work
+ * codes (workcode) and the roles (Commands.Pictures.cs). The rows are kept in Terminal.Tables; a
+ * row written with the key (first) field of a row already there replaces that row's fields, any
+ * other row is added.
  */
 namespace TalneVo.StandIn
 {
@@ -24,7 +25,11 @@ namespace TalneVo.StandIn
             "statekey=11,statecode=i1,funcname=s2,statename=s3,autochange=i4,mon=i5,tue=i6,wed=i7,thu=i8,fri=i9,sat=i10,sun=i11\r\n" +
             "statelist=12,funcname=s1,statetimezonename=s2\r\n" +
             "statetimezone=13,statetimezonename=s1,montime=i2,tuetime=i3,wedtime=i4,thutime=i5,fritime=i6,sattime=i7,suntime=i8\r\n" +
-            "comanyface=14,statetimezonename=s1,funcname=s2\r\n";
+            "comanyface=14,statetimezonename=s1,funcname=s2\r\n" +
+            "app_func=15,ID=i1,app_name=s2,func_name=s3\r\n" +
+            "app_permission=16,ID=i1,app_name=s2,permission=i3\r\n" +
+            "func_permission=17,ID=i1,func_name=s2,permission=i3\r\n" +
+            "role=18,role_name=s1,permission=i2,status=i3\r\n";
 
         private void AddSettings()
         {

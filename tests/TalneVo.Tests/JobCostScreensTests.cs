@@ -31,13 +31,7 @@ public class JobCostScreensTests : IDisposable
 
     private void OnScreen(Func<Form> open, Action<Form> steps)
     {
-        ScreenHost.Run(server.Port, open, steps, shown =>
-        {
-            if (shown.DialogResult != DialogResult.None)
-                return;
-            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
-            shown.DialogResult = DialogResult.OK;
-        });
+        ScreenHost.Run(server.Port, open, steps, ScreenHost.Recording(messages));
     }
 
     // Fills boxes (field, text, ...) and clicks the button named last.

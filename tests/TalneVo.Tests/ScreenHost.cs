@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -42,5 +43,18 @@ internal static class ScreenHost
                 }
             }
         });
+    }
+
+    // An answer that records each box not yet answered as "title: its labels' texts" and closes
+    // it with the result.
+    public static Action<Form> Recording(List<string> messages, DialogResult result = DialogResult.OK)
+    {
+        return shown =>
+        {
+            if (shown.DialogResult != DialogResult.None)
+                return;
+            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
+            shown.DialogResult = result;
+        };
     }
 }
