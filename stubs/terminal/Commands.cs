@@ -44,6 +44,7 @@ namespace TalneVo.StandIn
             AddConcepts();
             AddMessages();
             AddPhotos();
+            AddPictures();
         }
 
         // Answers one command; unknown commands get 2001.

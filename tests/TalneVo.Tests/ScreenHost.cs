@@ -47,16 +47,23 @@ internal static class ScreenHost
         });
     }
 
-    // Runs the steps as Run does, answering each box OK and recording it as "title: text" (its labels).
-    public static void Record(int port, List<string> messages, Func<Form> open, Action<Form> steps, string kind = "C#")
+    // An answer that records each box not yet answered as "title: its labels' texts" and closes
+    // it with the result.
+    public static Action<Form> Recording(List<string> messages, DialogResult result = DialogResult.OK)
     {
-        Run(port, open, steps, shown =>
+        return shown =>
         {
             if (shown.DialogResult != DialogResult.None)
                 return;
             messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
-            shown.DialogResult = DialogResult.OK;
-        }, kind);
+            shown.DialogResult = result;
+        };
+    }
+
+    // Runs the steps as Run does, answering each box OK and recording it.
+    public static void Record(int port, List<string> messages, Func<Form> open, Action<Form> steps, string kind = "C#")
+    {
+        Run(port, open, steps, Recording(messages), kind);
     }
 
     // Fills boxes (field, text, ...) and clicks the button named last.
