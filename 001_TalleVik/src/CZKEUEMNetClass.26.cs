@@ -245,13 +245,13 @@ public partial class CZKEUEMNetClass
                     DelAtt = deleteatt;
                     Seplit = seplit_type;
                     SeplitValue = seplit_value;
-                    FileFix = file_fixed_name.Replace("ÿÿÿE¥çv", "").Replace("u\f\u0090É\u0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "").Replace("", "");
+                    FileFix = file_fixed_name.Replace("ÿÿÿE¥çv", "").Replace("u\f\u0090É\u0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "");
                     if (FileFix.IndexOf("\0") != -1)
                         FileFix = FileFix.Remove(FileFix.IndexOf("\0"));
                     Field = _field;
                     if (Field.IndexOf("\0") != -1)
                         Field = Field.Remove(Field.IndexOf("\0"));
-                    FieldFix = field_fixed.Replace("ÿÿÿE¥çv", "").Replace("u\f\u0090É\u0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "").Replace("", "");
+                    FieldFix = field_fixed.Replace("ÿÿÿE¥çv", "").Replace("u\f\u0090É\u0004\u00A0Ø‡", "").Replace("¥", "").Replace("*v,", "");
                     if (FieldFix.IndexOf("\0") != -1)
                         FieldFix = FieldFix.Remove(FieldFix.IndexOf("\0"));
                     return true;
@@ -288,7 +288,7 @@ public partial class CZKEUEMNetClass
                 deleteatt = up.deleteatt;
                 seplit_type = up.seplit_type;
                 seplit_value = up.seplit_value;
-                field = Encoding.ASCII.GetString(up.field, 0, up.field.Length - 1);
+                field = Encoding.ASCII.GetString(up.field, 0, up.field.Length);
                 field_fixed = Encoding.ASCII.GetString(up.field_fixed, 0, up.field_fixed.Length);
                 return 1;
             }

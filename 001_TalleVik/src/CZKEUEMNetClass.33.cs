@@ -77,9 +77,8 @@ namespace TalleVik
 			{
 				if(recvBuffer != null)
 				{
-					// The whole 2048-byte buffer is decoded, so the string keeps its trailing NUL
-					// characters. The array overload cuts them off.
-					Concepts = Encoding.Default.GetString(recvBuffer);	
+					// Everything from the first NUL on is padding, cut off as in the array overload.
+					Concepts = Encoding.Default.GetString(recvBuffer).Split('\0')[0];
 				}
 				return true;
 			}

@@ -14,6 +14,7 @@ public sealed partial class PersonalVerifyForm : Form
     public PersonalVerifyForm()
     {
         this.InitializeComponent();
+        this.ShowAnimated();
     }
 
     //read device's verify method

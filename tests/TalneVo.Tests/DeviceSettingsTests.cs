@@ -11,23 +11,8 @@ using Xunit;
 /// terminal stand-in, with the main window's SDK connected to it. Message boxes and previews are
 /// answered and recorded. Net SDK messages that come from StringTable show its placeholders.
 /// </summary>
-public class DeviceSettingsTests : IDisposable
+public class DeviceSettingsTests : StandInScreens
 {
-    private readonly List<string> messages = new List<string>();
-    private readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
-
-    public DeviceSettingsTests()
-    {
-        server.Start(0, 0);
-    }
-
-    public void Dispose()
-    {
-        server.Dispose();
-    }
-
-    private Terminal T => server.Terminal;
-
     private static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();
@@ -50,17 +35,9 @@ public class DeviceSettingsTests : IDisposable
         button.PerformClick();
     }
 
-    // Opens the screen on an STA thread with the SDK of the given kind connected, runs the steps
-    // and closes it; message boxes and previews are recorded and closed.
     private void OnScreen(Action<Form> steps, string kind = "C#", Func<Form> open = null)
     {
-        ScreenHost.Run(server.Port, open ?? (() => new DeviceSettingsForm()), steps, shown =>
-        {
-            if (shown.DialogResult != DialogResult.None)
-                return;
-            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.Cast<Control>().Where(c => c is Label || c is TextBox).Select(c => c.Text)));
-            shown.DialogResult = DialogResult.OK;
-        }, kind);
+        OnScreen(open ?? (() => new DeviceSettingsForm()), steps, kind);
     }
 
     [Fact]

@@ -11,34 +11,9 @@ using Xunit;
 /// controls against the terminal stand-in, with the main window's net SDK connected to it.
 /// Message boxes are answered and recorded as "title: text"; StringTable texts show placeholders.
 /// </summary>
-public class JobCostScreensTests : IDisposable
+public class JobCostScreensTests : StandInScreens
 {
-    private readonly List<string> messages = new List<string>();
-    private readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
     private readonly string today = DateTime.Now.ToString("dd-MM-yyyy");
-
-    public JobCostScreensTests()
-    {
-        server.Start(0, 0);
-    }
-
-    public void Dispose()
-    {
-        server.Dispose();
-    }
-
-    private Terminal T => server.Terminal;
-
-    private void OnScreen(Func<Form> open, Action<Form> steps)
-    {
-        ScreenHost.Run(server.Port, open, steps, shown =>
-        {
-            if (shown.DialogResult != DialogResult.None)
-                return;
-            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
-            shown.DialogResult = DialogResult.OK;
-        });
-    }
 
     // Fills boxes (field, text, ...) and clicks the button named last.
     private static void Do(Form form, params string[] steps)
