@@ -35,17 +35,9 @@ public class DeviceSettingsTests : ScreenTest
         button.PerformClick();
     }
 
-    // Opens the screen on an STA thread with the SDK of the given kind connected, runs the steps
-    // and closes it; message boxes and previews are recorded and closed.
     private void OnScreen(Action<Form> steps, string kind = "C#", Func<Form> open = null)
     {
-        ScreenHost.Run(server.Port, open ?? (() => new DeviceSettingsForm()), steps, shown =>
-        {
-            if (shown.DialogResult != DialogResult.None)
-                return;
-            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.Cast<Control>().Where(c => c is Label || c is TextBox).Select(c => c.Text)));
-            shown.DialogResult = DialogResult.OK;
-        }, kind);
+        OnScreen(open ?? (() => new DeviceSettingsForm()), steps, kind);
     }
 
     [Fact]

@@ -13,24 +13,9 @@ using static ScreenHost;
 /// through their own controls against the terminal stand-in. Message boxes are answered and
 /// recorded as "title: text"; StringTable texts show placeholders.
 /// </summary>
-public class OptionsTests : IDisposable
+public class OptionsTests : ScreenTest
 {
-    private readonly List<string> messages = new List<string>();
-    private readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
-
-    public OptionsTests()
-    {
-        server.Start(0, 0);
-    }
-
-    public void Dispose()
-    {
-        server.Dispose();
-    }
-
-    private Terminal T => server.Terminal;
-
-    private void OnScreen(Func<Form> open, Action<Form> steps, string kind = "C#")
+    private new void OnScreen(Func<Form> open, Action<Form> steps, string kind = "C#")
     {
         messages.Clear();
         ScreenHost.Record(server.Port, messages, open, steps, kind);
@@ -109,7 +94,7 @@ public class OptionsTests : IDisposable
             Do(form, "conceptTextBox", string.Join("\r\n", Enumerable.Range(1, 21)), "setButton");
             Assert.Empty(T.Concepts);
             Do(form, "conceptTextBox", "Lunch\r\n\r\nDinner", "setButton");
-            Assert.Equal(new[] { "Lunch", "Dinner" }, T.Concepts);
+            Assert.Equal("Lunch#Dinner", T.Concepts);
             Do(form, "clearButton");
             Assert.Equal("", Sdk.Get<TextBox>(form, "conceptTextBox").Text);
         });

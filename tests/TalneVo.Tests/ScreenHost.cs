@@ -47,15 +47,15 @@ internal static class ScreenHost
         });
     }
 
-    // An answer that records each box not yet answered as "title: its labels' texts" and closes
-    // it with the result.
+    // An answer that records each box not yet answered as "title: the texts of its labels and text
+    // boxes" and closes it with the result.
     public static Action<Form> Recording(List<string> messages, DialogResult result = DialogResult.OK)
     {
         return shown =>
         {
             if (shown.DialogResult != DialogResult.None)
                 return;
-            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
+            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.Cast<Control>().Where(c => c is Label || c is TextBox).Select(c => c.Text)));
             shown.DialogResult = result;
         };
     }
@@ -96,8 +96,8 @@ public abstract class ScreenTest : IDisposable
 
     protected Terminal T => server.Terminal;
 
-    protected void OnScreen(Func<Form> open, Action<Form> steps)
+    protected void OnScreen(Func<Form> open, Action<Form> steps, string kind = "C#")
     {
-        ScreenHost.Record(server.Port, messages, open, steps);
+        ScreenHost.Record(server.Port, messages, open, steps, kind);
     }
 }
