@@ -55,7 +55,7 @@ namespace TalleVik
             return true;
         }
 
-        public Boolean GetHoliday(int dwMachineNumber, string Holiday)
+        public Boolean GetHoliday(int dwMachineNumber, ref string Holiday)
         {
             byte[] buffer = new byte[210];
             byte[] btHoliday = new byte[210];
@@ -80,7 +80,7 @@ namespace TalleVik
             int Holi;
             THoliday holi;
             if (Connected == false) return -1;
-            Array.Copy(BitConverter.GetBytes(HTZID), buffer, HTZID);
+            Array.Copy(BitConverter.GetBytes(HTZID), buffer, 4);
             myInterface.SendCmd(ref Command, buffer, buffer.Length, 4, WaitTimeForACommand);
             if (Command != 2000)
                 return -2;

@@ -1,6 +1,7 @@
 /*
  * Configures shortcut keys and state keys on terminals with new firmware, writes a short text
- * message to the terminal screen, and clears the terminal's concept information. SetShortkey
+ * message to the terminal screen (also at a row and column, WriteLCD, and cleared, ClearLCD),
+ * and clears the terminal's concept information. SetShortkey
  * checks its arguments and queries the device through Z_GetDeviceData, then writes the keyfunc,
  * statekey, statetimezone and comanyface records in that order through Z_SetDeviceData. It stops
  * at the first write that does not return 1. Every public method records its outcome in
@@ -259,6 +260,24 @@ namespace TalleVik
                     return false;
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes text on the terminal screen at a row and column through the screen-message
+        /// command (3000), which carries text only: the row goes before it as line breaks and the
+        /// column as spaces. m_LastError as for CustomWriteTFT.
+        /// </summary>
+        public bool WriteLCD(int Row, int Col, string Text)
+        {
+            return CustomWriteTFT(new string('\n', Row) + new string(' ', Col) + Text);
+        }
+
+        /// <summary>
+        /// Clears what the screen-message command wrote (3038, as CustomClearConceptInfo).
+        /// </summary>
+        public bool ClearLCD()
+        {
+            return CustomClearConceptInfo();
         }
 
         /// <summary>

@@ -1784,7 +1784,7 @@ public sealed partial class DeviceSettingsForm : Form
 	}
 
 	// The numbers from first to last as text in format ("" for plain, "D2" for two digits).
-	private static object[] NumberItems(int first, int last, string format)
+	internal static object[] NumberItems(int first, int last, string format)
 	{
 		object[] items = new object[last - first + 1];
 		for (int i = 0; i < items.Length; i++)

@@ -1864,7 +1864,7 @@ public sealed partial class DeviceSettingsForm2 : Form
         }
         else
         {
-            if (ConnectionForm.GetNetDevice().GetHoliday(ConnectionForm.GetLastMachineNumber(), holiday))
+            if (ConnectionForm.GetNetDevice().GetHoliday(ConnectionForm.GetLastMachineNumber(), ref holiday))
             {
                 this.holidayTextBox.Text = holiday;
             }

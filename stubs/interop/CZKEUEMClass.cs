@@ -10,7 +10,7 @@
  * does, at the address in the setting P4PServer (App.config, "host:port"), and keeps the link
  * only when the terminal's serial number (option ~SerialNumber) is the UID asked for;
  * SetManufacturerData writes the name and value as a system option of the terminal. Members that
- * can only forward once CZKEUEMNetClass has them (WriteLCD, GetPhotoByName, ...) are not here yet.
+ * can only forward once CZKEUEMNetClass has them (GetPhotoByName, ...) are not here yet.
  */
 namespace zkeuemkeeper
 {
@@ -94,13 +94,9 @@ namespace zkeuemkeeper
             return net.SetSysOption(dwMachineNumber, Name, Value);
         }
 
-        /// <summary>
-        /// The managed SDK takes the holiday by value, so the text is not handed back (see
-        /// CZKEUEMNetClass.GetHoliday).
-        /// </summary>
         public bool GetHoliday(int dwMachineNumber, ref string Holiday)
         {
-            return net.GetHoliday(dwMachineNumber, Holiday);
+            return net.GetHoliday(dwMachineNumber, ref Holiday);
         }
 
         public bool SSR_SetJobNumber_JC(string JobNumberCode, string JobNumberName, int Units, string StartDate, string FinishDate)
@@ -156,6 +152,11 @@ namespace zkeuemkeeper
         public bool ClearUserSMS(int dwMachineNumber)
         {
             return net.ClearUserSMS(dwMachineNumber);
+        }
+
+        public bool ClearLCD()
+        {
+            return net.ClearLCD();
         }
 
         public bool ClearWorkCode()
@@ -1104,6 +1105,11 @@ namespace zkeuemkeeper
         public bool UseGroupTimeZone()
         {
             return net.UseGroupTimeZone();
+        }
+
+        public bool WriteLCD(int Row, int Col, string Text)
+        {
+            return net.WriteLCD(Row, Col, Text);
         }
     }
 }

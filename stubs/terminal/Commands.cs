@@ -41,6 +41,7 @@ namespace TalneVo.StandIn
             AddAccess();
             AddCards();
             AddJobCosting();
+            AddSettings2();
         }
 
         // Answers one command; unknown commands get 2001.

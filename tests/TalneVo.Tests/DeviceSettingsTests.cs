@@ -11,7 +11,7 @@ using Xunit;
 /// terminal stand-in, with the main window's SDK connected to it. Message boxes and previews are
 /// answered and recorded. Net SDK messages that come from StringTable show its placeholders.
 /// </summary>
-public class DeviceSettingsTests : IDisposable
+public partial class DeviceSettingsTests : IDisposable
 {
     private readonly List<string> messages = new List<string>();
     private readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
@@ -30,7 +30,7 @@ public class DeviceSettingsTests : IDisposable
 
     private static T Find<T>(Form form, string name) where T : Control
     {
-        return (T)form.Controls.Find(name, true).Single();
+        return (T)form.Controls.Find(form is DeviceSettingsForm2 && SecondNames.TryGetValue(name, out string second) ? second : name, true).Single();
     }
 
     private static string Text(Form form, string name)
@@ -142,8 +142,8 @@ public class DeviceSettingsTests : IDisposable
         Assert.Equal(new[] { "Error: Operation failed, ErrorCode = -2.", "Error: Operation failed, ErrorCode = 1.", "Error: Operation failed, ErrorCode = -2.", "Error: Operation failed, ErrorCode = -2." }, messages.Select(m => m.Substring(0, m.IndexOf('.') + 1)));
     }
 
-    [Fact]
-    public void ReadsSetsAndSyncsTheClock()
+    [Theory, InlineData(false), InlineData(true)]
+    public void ReadsSetsAndSyncsTheClock(bool secondScreen)
     {
         OnScreen(form =>
         {
@@ -155,7 +155,7 @@ public class DeviceSettingsTests : IDisposable
             Do(form, "playVoiceButton");
             Assert.StartsWith(DateTime.Now.Year + "-", Text(form, "timeTextBox"));
             Do(form, "yearCombo", "next", "playButton");
-        });
+        }, open: Screen(secondScreen));
         Assert.True(Math.Abs((T.Now - DateTime.Now).TotalSeconds) < 5);
         Assert.Equal(new[] { "Success: Successfully set the time of the machine as you have set!", "Success: Successfully set the time of the machine and the terminal to sync PC!", "[320]: [321]" }, messages);
     }
@@ -178,8 +178,8 @@ public class DeviceSettingsTests : IDisposable
         Assert.Equal(new[] { "Success: Successfully set IP address! IP = 192.168.1.201", "[7]: [319]-2.[2]Read/Write File Error (Z_ERROR_IO)", "Success: Successfully set computer's commKey! commKey = 77", "Value required: You must enter a numeric Password." }, messages);
     }
 
-    [Fact]
-    public void PlaysVoicesAndSetsDaylightSaving()
+    [Theory, InlineData(false), InlineData(true)]
+    public void PlaysVoicesAndSetsDaylightSaving(bool secondScreen)
     {
         OnScreen(form =>
         {
@@ -190,9 +190,9 @@ public class DeviceSettingsTests : IDisposable
             Do(form, "dstStartMonthBox", "03", "dstStartWeekBox", "29", "dstStartDayBox", "02", "dstStartHourBox", "00", "dstEndMonthBox", "10", "dstEndWeekBox", "25", "dstEndDayBox", "03", "dstEndHourBox", "00", "zoneButton1");
             // Reading asks for the start and end under hidden option names.
             Do(form, "zoneButton2");
-        });
+        }, open: Screen(secondScreen));
         Assert.Equal(new[] { "1", (3 << 24 | 29 << 16 | 2 << 8).ToString(), (10 << 24 | 25 << 16 | 3 << 8).ToString() }, new[] { "DaylightSavingTimeOn", "DaylightSavingTime", "StandardTime" }.Select(T.Option));
-        Assert.Equal(new[] { "Success: PlayVoiceByIndex 2", "Success: Play Voice from 1 to 3", "Value required: Position and Length cannot be null!", "Success: SetDaylight!", "Error: Operation failed, ErrorCode = -2.[2]Read/Write File Error (Z_ERROR_IO)" }, messages);
+        Assert.Equal(new[] { "Success: PlayVoiceByIndex 2", "Success: Play Voice from 1 to 3", "Value required: Position and Length cannot be null!", secondScreen ? "[189]: [326]" : "Success: SetDaylight!", "Error: Operation failed, ErrorCode = -2.[2]Read/Write File Error (Z_ERROR_IO)" }, messages);
     }
 
     [Fact]
