@@ -9,8 +9,7 @@
  * Members with no managed counterpart: Connect_P4P reaches the terminal the way Connect_Net
  * does, at the address in the setting P4PServer (App.config, "host:port"), and keeps the link
  * only when the terminal's serial number (option ~SerialNumber) is the UID asked for;
- * SetManufacturerData writes the name and value as a system option of the terminal. Members that
- * can only forward once CZKEUEMNetClass has them (WriteLCD, ...) are not here yet.
+ * SetManufacturerData writes the name and value as a system option of the terminal.
  */
 namespace zkeuemkeeper
 {
@@ -94,13 +93,9 @@ namespace zkeuemkeeper
             return net.SetSysOption(dwMachineNumber, Name, Value);
         }
 
-        /// <summary>
-        /// The managed SDK takes the holiday by value, so the text is not handed back (see
-        /// CZKEUEMNetClass.GetHoliday).
-        /// </summary>
         public bool GetHoliday(int dwMachineNumber, ref string Holiday)
         {
-            return net.GetHoliday(dwMachineNumber, Holiday);
+            return net.GetHoliday(dwMachineNumber, ref Holiday);
         }
 
         public bool SSR_SetJobNumber_JC(string JobNumberCode, string JobNumberName, int Units, string StartDate, string FinishDate)
@@ -167,6 +162,11 @@ namespace zkeuemkeeper
         public bool ClearUserSMS(int dwMachineNumber)
         {
             return net.ClearUserSMS(dwMachineNumber);
+        }
+
+        public bool ClearLCD()
+        {
+            return net.ClearLCD();
         }
 
         public bool ClearWorkCode()
@@ -1138,6 +1138,11 @@ namespace zkeuemkeeper
         public bool UseGroupTimeZone()
         {
             return net.UseGroupTimeZone();
+        }
+
+        public bool WriteLCD(int Row, int Col, string Text)
+        {
+            return net.WriteLCD(Row, Col, Text);
         }
     }
 }

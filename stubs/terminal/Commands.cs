@@ -45,6 +45,7 @@ namespace TalneVo.StandIn
             AddPhotos();
             AddPictures();
             AddBalances();
+            AddSettings2();
         }
 
         // Answers one command; unknown commands get 2001.
