@@ -1,6 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+// The screens these openers name stand in the program under other names: the access-control
+// screen, the attendance logs, the second device-settings screen, the system options and the
+// online enroll screen (users and fingerprints).
+using ViewerForm = AccessControlForm;
+using DraftForm = AttendanceLogForm;
+using EditorForm = DeviceSettingsForm2;
+using ReportForm = GlobalOptionsForm;
+using SearchForm = OnlineEnrollForm;
 
 public sealed partial class ConnectionForm : Form
 {
@@ -403,6 +411,71 @@ public sealed partial class ConnectionForm : Form
             return;
         }
         form = new DraftForm(0);
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnBellsOpenClick(object sender, EventArgs e)
+    {
+        BellsManagementForm form = (BellsManagementForm)FindOpenForm(typeof(BellsManagementForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new BellsManagementForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnPicturesOpenClick(object sender, EventArgs e)
+    {
+        DevicePhotoForm form = (DevicePhotoForm)FindOpenForm(typeof(DevicePhotoForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new DevicePhotoForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnRolesOpenClick(object sender, EventArgs e)
+    {
+        RolePermissionForm form = (RolePermissionForm)FindOpenForm(typeof(RolePermissionForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new RolePermissionForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
+    }
+
+    private void OnJobCostSetupOpenClick(object sender, EventArgs e)
+    {
+        JobCostSetupForm form = (JobCostSetupForm)FindOpenForm(typeof(JobCostSetupForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new JobCostSetupForm();
+        form.Show();
+        form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
+    }
+
+    private void OnConceptsOpenClick(object sender, EventArgs e)
+    {
+        MainForm form = (MainForm)FindOpenForm(typeof(MainForm));
+        if (form != null)
+        {
+            form.Select();
+            return;
+        }
+        form = new MainForm();
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }

@@ -39,6 +39,7 @@ public sealed partial class ConnectionForm : Form
         pullToolsItem = new ToolStripMenuItem();
         dataFilesItem = new ToolStripMenuItem();
         templateFilesItem = new ToolStripMenuItem();
+        deviceToolItem = new ToolStripMenuItem();
         connectionGroup = new GroupBox();
         mainTabs = new TabControl();
         netTab = new TabPage();
@@ -113,6 +114,11 @@ public sealed partial class ConnectionForm : Form
         cancelButton = new Button();
         applyButton = new Button();
         exportButton = new Button();
+        actionButton = new Button();
+        downloadButton = new Button();
+        refreshButton = new Button();
+        backupButton = new Button();
+        restoreButton = new Button();
         logTab = new TabPage();
         stopButton = new Button();
         hashButton = new Button();
@@ -141,7 +147,7 @@ public sealed partial class ConnectionForm : Form
         // 
         // mainMenu
         // 
-        mainMenu.Items.AddRange(new ToolStripItem[] { optionsMenu, pullToolsItem, dataFilesItem, templateFilesItem });
+        mainMenu.Items.AddRange(new ToolStripItem[] { optionsMenu, pullToolsItem, dataFilesItem, templateFilesItem, deviceToolItem });
         mainMenu.Location = new Point(0, 0);
         mainMenu.Name = "mainMenu";
         mainMenu.Size = new Size(664, 24);
@@ -176,6 +182,12 @@ public sealed partial class ConnectionForm : Form
         templateFilesItem.Name = "templateFilesItem";
         templateFilesItem.Text = "Pen-Drive Files (TFT)";
         templateFilesItem.Click += new EventHandler(OnTemplateFilesOpenClick);
+        // 
+        // deviceToolItem
+        // 
+        deviceToolItem.Name = "deviceToolItem";
+        deviceToolItem.Text = "Pen-Drive Tool";
+        deviceToolItem.Click += new EventHandler(OnChartOpenClick);
         // 
         // connectionGroup
         // 
@@ -563,6 +575,7 @@ public sealed partial class ConnectionForm : Form
         monitorButton.TabIndex = 1;
         monitorButton.Text = "Online Monitor";
         monitorButton.UseVisualStyleBackColor = true;
+        monitorButton.Click += OnListOpenClick;
         // 
         // advancedGroup
         // 
@@ -653,8 +666,9 @@ public sealed partial class ConnectionForm : Form
         saveButton.Name = "saveButton";
         saveButton.Size = new Size(120, 28);
         saveButton.TabIndex = 0;
-        saveButton.Text = "Feature 1";
+        saveButton.Text = "Users && Fingerprints";
         saveButton.UseVisualStyleBackColor = true;
+        saveButton.Click += OnExportOpenClick;
         // 
         // importButton
         // 
@@ -662,8 +676,9 @@ public sealed partial class ConnectionForm : Form
         importButton.Name = "importButton";
         importButton.Size = new Size(120, 28);
         importButton.TabIndex = 1;
-        importButton.Text = "Feature 2";
+        importButton.Text = "Device Settings";
         importButton.UseVisualStyleBackColor = true;
+        importButton.Click += OnEditorOpenClick;
         // 
         // securityTab
         // 
@@ -693,8 +708,9 @@ public sealed partial class ConnectionForm : Form
         browseButton.Name = "browseButton";
         browseButton.Size = new Size(120, 28);
         browseButton.TabIndex = 0;
-        browseButton.Text = "Feature 3";
+        browseButton.Text = "Users && Fingerprints";
         browseButton.UseVisualStyleBackColor = true;
+        browseButton.Click += OnSearchOpenClick;
         // 
         // getTimeButton
         // 
@@ -702,8 +718,9 @@ public sealed partial class ConnectionForm : Form
         getTimeButton.Name = "getTimeButton";
         getTimeButton.Size = new Size(120, 28);
         getTimeButton.TabIndex = 1;
-        getTimeButton.Text = "Feature 4";
+        getTimeButton.Text = "Capture && Photos";
         getTimeButton.UseVisualStyleBackColor = true;
+        getTimeButton.Click += OnDetailOpenClick;
         // 
         // generateButton
         // 
@@ -711,8 +728,9 @@ public sealed partial class ConnectionForm : Form
         generateButton.Name = "generateButton";
         generateButton.Size = new Size(120, 28);
         generateButton.TabIndex = 2;
-        generateButton.Text = "Feature 5";
+        generateButton.Text = "Device Settings";
         generateButton.UseVisualStyleBackColor = true;
+        generateButton.Click += OnHelpOpenClick;
         // 
         // importLogButton
         // 
@@ -720,8 +738,9 @@ public sealed partial class ConnectionForm : Form
         importLogButton.Name = "importLogButton";
         importLogButton.Size = new Size(120, 28);
         importLogButton.TabIndex = 3;
-        importLogButton.Text = "Feature 6";
+        importLogButton.Text = "Operation Logs";
         importLogButton.UseVisualStyleBackColor = true;
+        importLogButton.Click += OnFilterOpenClick;
         // 
         // lockoutButton
         // 
@@ -729,8 +748,9 @@ public sealed partial class ConnectionForm : Form
         lockoutButton.Name = "lockoutButton";
         lockoutButton.Size = new Size(120, 28);
         lockoutButton.TabIndex = 4;
-        lockoutButton.Text = "Feature 7";
+        lockoutButton.Text = "Cards";
         lockoutButton.UseVisualStyleBackColor = true;
+        lockoutButton.Click += OnPreviewOpenClick;
         // 
         // stampButton
         // 
@@ -738,8 +758,9 @@ public sealed partial class ConnectionForm : Form
         stampButton.Name = "stampButton";
         stampButton.Size = new Size(120, 28);
         stampButton.TabIndex = 5;
-        stampButton.Text = "Feature 8";
+        stampButton.Text = "Bells";
         stampButton.UseVisualStyleBackColor = true;
+        stampButton.Click += OnBellsOpenClick;
         // 
         // seedButton
         // 
@@ -747,8 +768,9 @@ public sealed partial class ConnectionForm : Form
         seedButton.Name = "seedButton";
         seedButton.Size = new Size(120, 28);
         seedButton.TabIndex = 6;
-        seedButton.Text = "Feature 9";
+        seedButton.Text = "Access Control";
         seedButton.UseVisualStyleBackColor = true;
+        seedButton.Click += OnHistoryOpenClick;
         // 
         // renameButton
         // 
@@ -756,8 +778,9 @@ public sealed partial class ConnectionForm : Form
         renameButton.Name = "renameButton";
         renameButton.Size = new Size(120, 28);
         renameButton.TabIndex = 7;
-        renameButton.Text = "Feature 10";
+        renameButton.Text = "Attendance Logs";
         renameButton.UseVisualStyleBackColor = true;
+        renameButton.Click += OnDraftOpenClick;
         // 
         // selectButton
         // 
@@ -765,8 +788,9 @@ public sealed partial class ConnectionForm : Form
         selectButton.Name = "selectButton";
         selectButton.Size = new Size(120, 28);
         selectButton.TabIndex = 8;
-        selectButton.Text = "Feature 11";
+        selectButton.Text = "Short Messages";
         selectButton.UseVisualStyleBackColor = true;
+        selectButton.Click += OnPanelOpenClick;
         // 
         // getIpButton
         // 
@@ -774,8 +798,9 @@ public sealed partial class ConnectionForm : Form
         getIpButton.Name = "getIpButton";
         getIpButton.Size = new Size(120, 28);
         getIpButton.TabIndex = 9;
-        getIpButton.Text = "Feature 12";
+        getIpButton.Text = "Pictures";
         getIpButton.UseVisualStyleBackColor = true;
+        getIpButton.Click += OnPicturesOpenClick;
         // 
         // copyButton
         // 
@@ -783,8 +808,9 @@ public sealed partial class ConnectionForm : Form
         copyButton.Name = "copyButton";
         copyButton.Size = new Size(120, 28);
         copyButton.TabIndex = 10;
-        copyButton.Text = "Feature 13";
+        copyButton.Text = "Roles";
         copyButton.UseVisualStyleBackColor = true;
+        copyButton.Click += OnRolesOpenClick;
         // 
         // quitButton
         // 
@@ -792,8 +818,9 @@ public sealed partial class ConnectionForm : Form
         quitButton.Name = "quitButton";
         quitButton.Size = new Size(120, 28);
         quitButton.TabIndex = 11;
-        quitButton.Text = "Feature 14";
+        quitButton.Text = "System Options";
         quitButton.UseVisualStyleBackColor = true;
+        quitButton.Click += OnReportOpenClick;
         // 
         // userTab
         // 
@@ -816,8 +843,9 @@ public sealed partial class ConnectionForm : Form
         powerButton.Name = "powerButton";
         powerButton.Size = new Size(120, 28);
         powerButton.TabIndex = 0;
-        powerButton.Text = "Feature 15";
+        powerButton.Text = "Device Settings";
         powerButton.UseVisualStyleBackColor = true;
+        powerButton.Click += OnProfileOpenClick;
         // 
         // timeButton
         // 
@@ -825,8 +853,9 @@ public sealed partial class ConnectionForm : Form
         timeButton.Name = "timeButton";
         timeButton.Size = new Size(120, 28);
         timeButton.TabIndex = 1;
-        timeButton.Text = "Feature 16";
+        timeButton.Text = "Pen-Drive Settings";
         timeButton.UseVisualStyleBackColor = true;
+        timeButton.Click += OnUserOpenClick;
         // 
         // dateButton
         // 
@@ -834,8 +863,9 @@ public sealed partial class ConnectionForm : Form
         dateButton.Name = "dateButton";
         dateButton.Size = new Size(120, 28);
         dateButton.TabIndex = 2;
-        dateButton.Text = "Feature 17";
+        dateButton.Text = "Barcodes";
         dateButton.UseVisualStyleBackColor = true;
+        dateButton.Click += OnTagOpenClick;
         // 
         // infoButton
         // 
@@ -843,8 +873,9 @@ public sealed partial class ConnectionForm : Form
         infoButton.Name = "infoButton";
         infoButton.Size = new Size(120, 28);
         infoButton.TabIndex = 3;
-        infoButton.Text = "Feature 18";
+        infoButton.Text = "Verify Methods";
         infoButton.UseVisualStyleBackColor = true;
+        infoButton.Click += OnLogOpenClick;
         // 
         // setTimeButton
         // 
@@ -852,14 +883,20 @@ public sealed partial class ConnectionForm : Form
         setTimeButton.Name = "setTimeButton";
         setTimeButton.Size = new Size(120, 28);
         setTimeButton.TabIndex = 4;
-        setTimeButton.Text = "Feature 19";
+        setTimeButton.Text = "Capture && Photos";
         setTimeButton.UseVisualStyleBackColor = true;
+        setTimeButton.Click += OnDetailOpenClick;
         // 
         // fingerprintTab
         // 
         fingerprintTab.Controls.Add(cancelButton);
         fingerprintTab.Controls.Add(applyButton);
         fingerprintTab.Controls.Add(exportButton);
+        fingerprintTab.Controls.Add(actionButton);
+        fingerprintTab.Controls.Add(downloadButton);
+        fingerprintTab.Controls.Add(refreshButton);
+        fingerprintTab.Controls.Add(backupButton);
+        fingerprintTab.Controls.Add(restoreButton);
         fingerprintTab.Location = new Point(4, 22);
         fingerprintTab.Name = "fingerprintTab";
         fingerprintTab.Padding = new Padding(3);
@@ -874,8 +911,9 @@ public sealed partial class ConnectionForm : Form
         cancelButton.Name = "cancelButton";
         cancelButton.Size = new Size(120, 28);
         cancelButton.TabIndex = 0;
-        cancelButton.Text = "Feature 20";
+        cancelButton.Text = "Job Costing Logs";
         cancelButton.UseVisualStyleBackColor = true;
+        cancelButton.Click += OnCatalogOpenClick;
         // 
         // applyButton
         // 
@@ -883,8 +921,9 @@ public sealed partial class ConnectionForm : Form
         applyButton.Name = "applyButton";
         applyButton.Size = new Size(120, 28);
         applyButton.TabIndex = 1;
-        applyButton.Text = "Feature 21";
+        applyButton.Text = "Pen-Drive Settings";
         applyButton.UseVisualStyleBackColor = true;
+        applyButton.Click += OnSettingsOpenClick;
         // 
         // exportButton
         // 
@@ -892,8 +931,59 @@ public sealed partial class ConnectionForm : Form
         exportButton.Name = "exportButton";
         exportButton.Size = new Size(120, 28);
         exportButton.TabIndex = 2;
-        exportButton.Text = "Feature 22";
+        exportButton.Text = "Barcodes";
         exportButton.UseVisualStyleBackColor = true;
+        exportButton.Click += OnDialogOpenClick;
+        // 
+        // actionButton
+        // 
+        actionButton.Location = new Point(464, 10);
+        actionButton.Name = "actionButton";
+        actionButton.Size = new Size(120, 28);
+        actionButton.TabIndex = 3;
+        actionButton.Text = "Projects";
+        actionButton.UseVisualStyleBackColor = true;
+        actionButton.Click += OnStatusOpenClick;
+        // 
+        // downloadButton
+        // 
+        downloadButton.Location = new Point(8, 46);
+        downloadButton.Name = "downloadButton";
+        downloadButton.Size = new Size(120, 28);
+        downloadButton.TabIndex = 4;
+        downloadButton.Text = "Job Numbers";
+        downloadButton.UseVisualStyleBackColor = true;
+        downloadButton.Click += OnTaskOpenClick;
+        // 
+        // refreshButton
+        // 
+        refreshButton.Location = new Point(160, 46);
+        refreshButton.Name = "refreshButton";
+        refreshButton.Size = new Size(120, 28);
+        refreshButton.TabIndex = 5;
+        refreshButton.Text = "Tasks";
+        refreshButton.UseVisualStyleBackColor = true;
+        refreshButton.Click += OnNoteOpenClick;
+        // 
+        // backupButton
+        // 
+        backupButton.Location = new Point(312, 46);
+        backupButton.Name = "backupButton";
+        backupButton.Size = new Size(120, 28);
+        backupButton.TabIndex = 6;
+        backupButton.Text = "Short Keys";
+        backupButton.UseVisualStyleBackColor = true;
+        backupButton.Click += OnAccountOpenClick;
+        // 
+        // restoreButton
+        // 
+        restoreButton.Location = new Point(464, 46);
+        restoreButton.Name = "restoreButton";
+        restoreButton.Size = new Size(120, 28);
+        restoreButton.TabIndex = 7;
+        restoreButton.Text = "Job Costing Setup";
+        restoreButton.UseVisualStyleBackColor = true;
+        restoreButton.Click += OnJobCostSetupOpenClick;
         // 
         // logTab
         // 
@@ -916,8 +1006,9 @@ public sealed partial class ConnectionForm : Form
         stopButton.Name = "stopButton";
         stopButton.Size = new Size(120, 28);
         stopButton.TabIndex = 0;
-        stopButton.Text = "Feature 23";
+        stopButton.Text = "Attendance Logs";
         stopButton.UseVisualStyleBackColor = true;
+        stopButton.Click += OnArchiveOpenClick;
         // 
         // hashButton
         // 
@@ -925,8 +1016,9 @@ public sealed partial class ConnectionForm : Form
         hashButton.Name = "hashButton";
         hashButton.Size = new Size(120, 28);
         hashButton.TabIndex = 1;
-        hashButton.Text = "Feature 24";
+        hashButton.Text = "Balances";
         hashButton.UseVisualStyleBackColor = true;
+        hashButton.Click += OnLayoutOpenClick;
         // 
         // validateButton
         // 
@@ -934,8 +1026,9 @@ public sealed partial class ConnectionForm : Form
         validateButton.Name = "validateButton";
         validateButton.Size = new Size(120, 28);
         validateButton.TabIndex = 2;
-        validateButton.Text = "Feature 25";
+        validateButton.Text = "Concepts";
         validateButton.UseVisualStyleBackColor = true;
+        validateButton.Click += OnConceptsOpenClick;
         // 
         // keyButton
         // 
@@ -943,8 +1036,9 @@ public sealed partial class ConnectionForm : Form
         keyButton.Name = "keyButton";
         keyButton.Size = new Size(120, 28);
         keyButton.TabIndex = 3;
-        keyButton.Text = "Feature 26";
+        keyButton.Text = "Verify Methods";
         keyButton.UseVisualStyleBackColor = true;
+        keyButton.Click += OnLogOpenClick;
         // 
         // unitButton
         // 
@@ -952,8 +1046,9 @@ public sealed partial class ConnectionForm : Form
         unitButton.Name = "unitButton";
         unitButton.Size = new Size(120, 28);
         unitButton.TabIndex = 4;
-        unitButton.Text = "Feature 27";
+        unitButton.Text = "Access Control";
         unitButton.UseVisualStyleBackColor = true;
+        unitButton.Click += OnViewerOpenClick;
         // 
         // ConnectionForm
         // 
@@ -1025,6 +1120,8 @@ public sealed partial class ConnectionForm : Form
     private ToolStripMenuItem dataFilesItem;
 
     private ToolStripMenuItem templateFilesItem;
+
+    private ToolStripMenuItem deviceToolItem;
 
     /// <summary>
     /// The offline pen-drive data-file tools, opened as ConnectionForm.4.cs opens DeviceToolForm.

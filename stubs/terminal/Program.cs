@@ -25,6 +25,7 @@ namespace TalneVo.StandIn
             int port = 4370, commKey = 0, searchPort = 65535;
             Model model = Model.Tft;
             string usbPort = null, usbBefore = null, platform = null;
+            var options = new System.Collections.Generic.List<string>();
             try
             {
                 for (int i = 0; i < args.Length; i++)
@@ -37,6 +38,7 @@ namespace TalneVo.StandIn
                         case "--search-port": searchPort = int.Parse(value); i++; break;
                         case "--usb": usbPort = value != "" ? value : throw new FormatException(args[i]); i++; break;
                         case "--platform": platform = value != "" ? value : throw new FormatException(args[i]); i++; break;
+                        case "--option": options.Add(value.Contains("=") ? value : throw new FormatException(value)); i++; break;
                         case "--model": model = value == "bw" ? Model.BlackWhite : value == "tft" ? Model.Tft : throw new FormatException(value); i++; break;
                         default: throw new FormatException(args[i]);
                     }
@@ -44,12 +46,14 @@ namespace TalneVo.StandIn
             }
             catch (FormatException)
             {
-                Console.Error.WriteLine("usage: TerminalStandIn.exe [--port N] [--model tft|bw] [--commkey N] [--search-port N] [--usb COMn] [--platform NAME]");
+                Console.Error.WriteLine("usage: TerminalStandIn.exe [--port N] [--model tft|bw] [--commkey N] [--search-port N] [--usb COMn] [--platform NAME] [--option KEY=VALUE]...");
                 return 2;
             }
             Terminal terminal = new Terminal(model, commKey);
             if (platform != null)
                 terminal.Options["~Platform"] = platform;
+            foreach (string option in options)
+                terminal.Options[option.Substring(0, option.IndexOf('='))] = option.Substring(option.IndexOf('=') + 1);
             using (TerminalServer server = new TerminalServer(terminal))
             {
                 try
