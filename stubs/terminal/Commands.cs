@@ -41,6 +41,10 @@ namespace TalneVo.StandIn
             AddAccess();
             AddCards();
             AddJobCosting();
+            AddMessages();
+            AddPhotos();
+            AddPictures();
+            AddBalances();
         }
 
         // Answers one command; unknown commands get 2001.

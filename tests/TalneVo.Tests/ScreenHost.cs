@@ -1,6 +1,9 @@
+extern alias standin;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using standin::TalneVo.StandIn;
 
 /// <summary>
 /// Opens a screen on an STA thread with the main window's SDK of the given kind ("C#" the net
@@ -42,5 +45,59 @@ internal static class ScreenHost
                 }
             }
         });
+    }
+
+    // An answer that records each box not yet answered as "title: the texts of its labels and text
+    // boxes" and closes it with the result.
+    public static Action<Form> Recording(List<string> messages, DialogResult result = DialogResult.OK)
+    {
+        return shown =>
+        {
+            if (shown.DialogResult != DialogResult.None)
+                return;
+            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.Cast<Control>().Where(c => c is Label || c is TextBox).Select(c => c.Text)));
+            shown.DialogResult = result;
+        };
+    }
+
+    // Runs the steps as Run does, answering each box OK and recording it.
+    public static void Record(int port, List<string> messages, Func<Form> open, Action<Form> steps, string kind = "C#")
+    {
+        Run(port, open, steps, Recording(messages), kind);
+    }
+
+    // Fills boxes (field, text, ...) and clicks the button named last.
+    public static void Do(Form form, params string[] steps)
+    {
+        for (int i = 0; i + 1 < steps.Length; i += 2)
+            Sdk.Get<Control>(form, steps[i]).Text = steps[i + 1];
+        Sdk.Get<Button>(form, steps.Last()).PerformClick();
+    }
+}
+
+/// <summary>
+/// A test of screens against its own terminal stand-in: message boxes are answered and recorded
+/// in messages as "title: text" (their labels).
+/// </summary>
+public abstract class ScreenTest : IDisposable
+{
+    protected readonly List<string> messages = new List<string>();
+    protected readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
+
+    protected ScreenTest()
+    {
+        server.Start(0, 0);
+    }
+
+    public void Dispose()
+    {
+        server.Dispose();
+    }
+
+    protected Terminal T => server.Terminal;
+
+    protected void OnScreen(Func<Form> open, Action<Form> steps, string kind = "C#")
+    {
+        ScreenHost.Record(server.Port, messages, open, steps, kind);
     }
 }
