@@ -6,7 +6,7 @@ using System.Windows.Forms;
 // online enroll screen (users and fingerprints).
 using ViewerForm = AccessControlForm;
 using DraftForm = AttendanceLogForm;
-using EditorForm = DeviceSettingsForm2;
+using EditorForm = DeviceSettingsForm;
 using ReportForm = GlobalOptionsForm;
 using SearchForm = OnlineEnrollForm;
 

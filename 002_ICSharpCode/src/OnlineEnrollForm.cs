@@ -99,6 +99,15 @@ public sealed class OnlineEnrollForm : System.Windows.Forms.Form
         this.m_TFT = TFT_Type;
     }
 
+    /// <summary>
+    /// The main window opens the screen with its TFT type and two flags of the connected model
+    /// (the detail and address labels' tests), which the screen does not use.
+    /// </summary>
+    public OnlineEnrollForm(int TFT_Type, bool DetailMatches, bool IsNewFirmware)
+        : this(TFT_Type)
+    {
+    }
+
     private void btEnrollFinger_Click(object sender, System.EventArgs e)
     {
         if (!ConnectionForm.GetLastConnectStatus())

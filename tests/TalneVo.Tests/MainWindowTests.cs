@@ -83,7 +83,7 @@ public class MainWindowTests : IDisposable
     {
         foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
         {
-            if (open.Name == "CustomMessageForm")
+            if (open.Name == "CustomMessageForm" || open.Modal && open.Name != "SettingsDialog" && open.DialogResult == DialogResult.None)
             {
                 messages.Add(open.Text + ": " + string.Join(" ", open.Controls.OfType<Label>().Select(l => l.Text)));
                 open.DialogResult = DialogResult.Yes;
@@ -262,5 +262,42 @@ public class MainWindowTests : IDisposable
         });
         Assert.StartsWith("Ping IP Address: Ping IP Address '127.0.0.1' with Success!", messages[0]);
         Assert.Equal("Value required: IP Address cannot be null", messages[1]);
+    }
+
+    // Each family's buttons, with a terminal of that family connected, open their screens.
+    [Fact]
+    public void TheFeatureButtonsOpenTheScreensOfTheConnectedFamily()
+    {
+        var opened = new List<string>();
+        foreach (string family in new[] { "bw", "~Platform=ZMM220_TFT_NF", "Cur_Lang_Voice_Set=1 UseExtBarcode=0 VerifyStyleFunOn=1 ~UserExtFmt=1", "JobCostFun=1 UseExtBarcode=1", "~FaceVer=7 ~Platform=ZMM220_TFT" })
+        {
+            var server = Start(family == "bw" ? Model.BlackWhite : Model.Tft);
+            foreach (string option in (family + " ~IsOnlyRFMachine=0 CameraOpen=1 ~AAFO=1 FaceFunOn=1").Split(' ').Where(o => o != "bw"))
+                server.Terminal.Options[option.Split('=')[0]] = option.Split('=')[1];
+            OnWindow(1, form =>
+            {
+                ConnectNet(form, server);
+                var tab = Find<TabControl>(form, "settingsTabs").SelectedTab;
+                var screens = new List<string> { tab.Name + ":" };
+                foreach (Button button in tab.Controls.OfType<Button>().Where(b => b.Enabled).Concat(new[] { Find<Button>(form, "monitorButton") }))
+                {
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    button.PerformClick();
+                    Form screen = Application.OpenForms.Cast<Form>().Except(before).Single();
+                    screens.Add(screen.GetType().Name);
+                    screen.Close();
+                }
+                opened.Add(string.Join(" ", screens));
+                Click(form, "connectButton");
+            });
+        }
+        Assert.Equal(new[]
+        {
+            "networkTab: OnlineEnrollForm DeviceSettingsForm2 DeviceLogForm",
+            "securityTab: OnlineEnrollForm UserPhotoForm DeviceSettingsForm OperationLogForm CardManagementForm BellsManagementForm AccessControlForm AttendanceLogForm SmsManagerForm DevicePhotoForm RolePermissionForm GlobalOptionsForm DeviceLogForm",
+            "userTab: DeviceSettingsForm2 PenDriveSettingsForm PersonalVerifyForm UserPhotoForm DeviceLogForm",
+            "fingerprintTab: JobCostingForm BarcodeForm ProjectForm JobNumberForm TaskManagerForm ShortcutForm JobCostSetupForm DeviceLogForm",
+            "logTab: AttendanceLogForm BalanceMainForm MainForm PersonalVerifyForm AccessControlForm DeviceLogForm",
+        }, opened);
     }
 }
