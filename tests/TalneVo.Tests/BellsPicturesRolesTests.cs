@@ -13,30 +13,25 @@ using Xunit;
 /// terminal stand-in, with the main window's net SDK connected to it. Message boxes are answered
 /// (an offer to restart with No) and recorded as "title: text"; StringTable texts show placeholders.
 /// </summary>
-public class BellsPicturesRolesTests : IDisposable
+public class BellsPicturesRolesTests : ScreenTest
 {
-    private readonly List<string> messages = new List<string>();
-    private readonly TerminalServer server = new TerminalServer(new Terminal(Model.Tft, 0));
     private readonly string folder = Path.Combine(Path.GetTempPath(), "tvpics" + Guid.NewGuid().ToString("N").Substring(0, 6));
     private readonly string home = Environment.CurrentDirectory;
 
     public BellsPicturesRolesTests()
     {
-        server.Start(0, 0);
         // The files are picked by name in the working folder: the SDK sends a picked path whole
         // unless it has backslashes.
         Directory.CreateDirectory(folder);
         Environment.CurrentDirectory = folder;
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         Environment.CurrentDirectory = home;
         Directory.Delete(folder, true);
-        server.Dispose();
+        base.Dispose();
     }
-
-    private Terminal T => server.Terminal;
 
     private void OnScreen(Func<Form> open, Action<Form> steps)
     {

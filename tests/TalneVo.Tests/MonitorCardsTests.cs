@@ -13,33 +13,19 @@ using Xunit;
 /// answered and recorded.
 /// </summary>
 [Collection("ConnectionForm")]
-public class MonitorCardsTests : IDisposable
+public class MonitorCardsTests : ScreenTest
 {
-    private readonly List<string> messages = new List<string>();
-    private TerminalServer server;
-
-    public void Dispose()
-    {
-        server?.Dispose();
-    }
-
     // A TFT terminal with users 2001 (card 777) and 2002.
     private Terminal Start()
     {
-        server = new TerminalServer(new Terminal(Model.Tft, 0));
-        server.Start(0, 0);
         server.Terminal.Users[1] = new User { Pin = 1, Id = "2001", Card = new byte[] { 9, 3, 0, 0, 0 } };
         server.Terminal.Users[2] = new User { Pin = 2, Id = "2002" };
         return server.Terminal;
     }
 
-    private void OnScreen(Func<Form> open, Action<Form> steps, string kind = "C#")
+    private new void OnScreen(Func<Form> open, Action<Form> steps, string kind = "C#")
     {
-        ScreenHost.Run(server.Port, open, steps, shown =>
-        {
-            messages.Add(shown.Text + ": " + string.Join(" ", shown.Controls.OfType<Label>().Select(l => l.Text)));
-            shown.DialogResult = DialogResult.Yes;
-        }, kind);
+        ScreenHost.Run(server.Port, open, steps, ScreenHost.Recording(messages, DialogResult.Yes), kind);
     }
 
     private static void Click(Form form, string button)

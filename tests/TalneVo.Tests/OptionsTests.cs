@@ -18,7 +18,7 @@ public class OptionsTests : ScreenTest
     private new void OnScreen(Func<Form> open, Action<Form> steps, string kind = "C#")
     {
         messages.Clear();
-        ScreenHost.Record(server.Port, messages, open, steps, kind);
+        base.OnScreen(open, steps, kind);
     }
 
     private static void Pick(Form form, string combo, int index)

@@ -89,7 +89,7 @@ public abstract class ScreenTest : IDisposable
         server.Start(0, 0);
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         server.Dispose();
     }
