@@ -27,7 +27,7 @@ namespace TalleVik
                         {
                             try
                             {
-                                workCode = BitConverter.ToInt32(data, 12);
+                                workCode = BitConverter.ToInt32(data, 32);
                             }
                             catch
                             {

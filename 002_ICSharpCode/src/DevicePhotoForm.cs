@@ -60,6 +60,7 @@ using System.Windows.Forms;
         // The device writes the picture into this folder under its own name. The same folder plus
         // the name is then used to reopen the file for the preview.
         my_fileName = f_appPath + "Wallpapers\\";
+        Directory.CreateDirectory(my_fileName);
 
         // The "C++" SDK kind routes every call to the serial device object. Any other value uses
         // the network device. Both branches do the same steps, so a change to one branch must be
@@ -69,9 +70,9 @@ using System.Windows.Forms;
             System.Drawing.Bitmap my_Bitmap;
 
             if (ConnectionForm.GetSerialDevice().DownloadPicture(ConnectionForm.GetLastMachineNumber(), txtPictureFileName.Text.Trim(), my_fileName)) {
-                // Opening a Bitmap from a file keeps that file locked by GDI+ for as long as the
-                // Bitmap lives.
-                my_Bitmap = new Bitmap(my_fileName + txtPictureFileName.Text.Trim());
+                // The file is read by the managed file calls, which map its backslashes as they
+                // did for the download; GDI+ would take the path as it is.
+                my_Bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(my_fileName + txtPictureFileName.Text.Trim())));
                 // The copy is taken so the file-backed bitmap can be disposed below. The preview
                 // keeps only the in-memory copy, which leaves the saved file free to overwrite or
                 // delete.
@@ -99,7 +100,7 @@ using System.Windows.Forms;
         else {
 
             if (ConnectionForm.GetNetDevice().DownloadPicture(ConnectionForm.GetLastMachineNumber(), txtPictureFileName.Text.Trim(), my_fileName)) {
-                System.Drawing.Bitmap my_Bitmap1 = new Bitmap(my_fileName + txtPictureFileName.Text.Trim());
+                System.Drawing.Bitmap my_Bitmap1 = new Bitmap(new MemoryStream(File.ReadAllBytes(my_fileName + txtPictureFileName.Text.Trim())));
                 picPicture.Image = new Bitmap(my_Bitmap1);
                 picPicture.Size = new Size(my_Bitmap1.Width, my_Bitmap1.Height);
                 this.Cursor = Cursors.Default;
@@ -461,6 +462,7 @@ using System.Windows.Forms;
         // All user photos are written into this folder. The success message reports the folder,
         // not individual files.
         my_szSavePath = f_appPath + @"UserPics\";
+        Directory.CreateDirectory(my_szSavePath);
 
         if ((ConnectionForm.GetSdkKind() == "C++")) {
             // The device is disabled for the bulk transfer. It is re-enabled after the call
@@ -539,10 +541,11 @@ using System.Windows.Forms;
         // The device saves the photo under the typed name in this folder. The file is then
         // reopened from the same combined path for the preview.
         string my_szSavePath = f_appPath + @"UserPics\";
+        Directory.CreateDirectory(my_szSavePath);
 
         if ((ConnectionForm.GetSdkKind() == "C++")) {
             if (ConnectionForm.GetSerialDevice().DownloadUserPhoto(ConnectionForm.GetLastMachineNumber(), this.txtDevicePhoto.Text.Trim(), my_szSavePath)) {
-                Bitmap my_Bitmap = new Bitmap(my_szSavePath + this.txtDevicePhoto.Text.Trim());
+                Bitmap my_Bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(my_szSavePath + this.txtDevicePhoto.Text.Trim())));
                 // A copy is shown so the file-backed bitmap can be disposed and the saved file
                 // unlocked. The 100 x 100 box stretches any photo size.
                 picDevicePhoto.Image = new Bitmap(my_Bitmap);
@@ -566,7 +569,7 @@ using System.Windows.Forms;
         }
         else {
           if (ConnectionForm.GetNetDevice().DownloadUserPhoto(ConnectionForm.GetLastMachineNumber(), this.txtDevicePhoto.Text.Trim(), my_szSavePath)) {
-                Bitmap my_Bitmap1 = new Bitmap(my_szSavePath + this.txtDevicePhoto.Text.Trim());
+                Bitmap my_Bitmap1 = new Bitmap(new MemoryStream(File.ReadAllBytes(my_szSavePath + this.txtDevicePhoto.Text.Trim())));
                 picDevicePhoto.Image = new Bitmap(my_Bitmap1);
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 MessageDialog.ShowMessageBox("Success", "DownloadUserPhoto Successfully!\n\nDevice User Photo saved in the path '" + my_szSavePath + "'", "Success");

@@ -533,8 +533,8 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
 
         try
         {
-            // The root folder is created here, but the BadPic and PassPic subfolders are not.
-            // Saving into them throws if they are missing.
+            // The root folder is created here; a read makes the BadPic or PassPic subfolder it
+            // saves into.
             if (!Directory.Exists(this.photoPath))
             {
                 Directory.CreateDirectory(this.photoPath);
@@ -805,6 +805,7 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                                 // The subfolder is chosen by the dash in the name, with BadPic as
                                 // the default. OpenOrCreate does not truncate, so a shorter file
                                 // written over a longer existing one keeps the old trailing bytes.
+                                Directory.CreateDirectory(this.photoPath + text2);
                                 FileStream fileStream = new FileStream(this.photoPath + text2 + text, FileMode.OpenOrCreate);
                                 memoryStream.WriteTo(fileStream);
                                 fileStream.Close();
@@ -843,6 +844,7 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                                 text2 = "PassPic\\";
                             }
 
+                            Directory.CreateDirectory(this.photoPath + text2);
                             FileStream fileStream = new FileStream(this.photoPath + text2 + text, FileMode.OpenOrCreate);
                             memoryStream.WriteTo(fileStream);
                             fileStream.Close();
@@ -917,6 +919,7 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                                         text3 = "PassPic\\";
                                     }
 
+                                    Directory.CreateDirectory(this.photoPath + text3);
                                     FileStream fileStream = new FileStream(this.photoPath + text3 + text, FileMode.OpenOrCreate);
                                     memoryStream.WriteTo(fileStream);
                                     fileStream.Close();
@@ -948,6 +951,7 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                                         text3 = "PassPic\\";
                                     }
 
+                                    Directory.CreateDirectory(this.photoPath + text3);
                                     FileStream fileStream = new FileStream(this.photoPath + text3 + text, FileMode.OpenOrCreate);
                                     memoryStream.WriteTo(fileStream);
                                     fileStream.Close();

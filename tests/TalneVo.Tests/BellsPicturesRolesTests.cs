@@ -102,7 +102,7 @@ public class BellsPicturesRolesTests : ScreenTest
         Picture("wp.jpg", 480, 240);
         OnScreen(() => new DevicePhotoForm(), form =>
         {
-            Sdk.Set(form, "f_appPath", folder + "/");
+            Sdk.Set(form, "f_appPath", folder + "/fresh/");
             Do(form, "txtPictureFileNameLocalPath", "big.jpg", "cmdPictureUpload");
             Do(form, "txtPictureFileNameLocalPath", "ad1.jpg", "cmdPictureUpload");
             Do(form, "txtPictureFileNameLocalPath", "ad2.jpg", "cmdPictureUpload");
@@ -115,7 +115,7 @@ public class BellsPicturesRolesTests : ScreenTest
         });
         Assert.Equal(new[] { "ad2.jpg" }, T.Pictures.Keys);
         Assert.Equal(File.ReadAllBytes("wp.jpg"), T.Wallpapers["wp.jpg"]);
-        Assert.Equal(File.ReadAllBytes("ad2.jpg"), File.ReadAllBytes("Wallpapers\\ad2.jpg"));
+        Assert.Equal(File.ReadAllBytes("ad2.jpg"), File.ReadAllBytes("fresh/Wallpapers\\ad2.jpg"));
         Assert.Equal(new[] { "Wrong Image Size", "Success", "Success", "Success: Upload Wallpaper Theme Successfully to Device!", "Success", "Success: Picture File 'ad1.jpg' Deleted Successfully in Device!", "Error: Operation failed, ErrorCode = -2.[2]Read/Write File Error (Z_ERROR_IO)", "Error: Operation failed, ErrorCode = -2.[2]Read/Write File Error (Z_ERROR_IO)" }, messages.Select(m => m.Contains("\n") || m.StartsWith("Wrong") ? m.Split(':')[0] : m));
     }
 
@@ -127,7 +127,7 @@ public class BellsPicturesRolesTests : ScreenTest
         Picture("9.jpg", 241, 100);
         OnScreen(() => new DevicePhotoForm(), form =>
         {
-            Sdk.Set(form, "f_appPath", folder + "/");
+            Sdk.Set(form, "f_appPath", folder + "/fresh/");
             Do(form, "cmdThemeDownload");
             foreach (string photo in new[] { "7.jpg", "8.jpg", "9.jpg" })
                 Do(form, "txtPhotosFileNameLocalPath", photo, "cmdPhotosDeviceUpload");
@@ -137,8 +137,8 @@ public class BellsPicturesRolesTests : ScreenTest
             Do(form, "txtDevicePhoto", "7.jpg", "cmdPhotosDeviceDelete");
         });
         Assert.Equal(new[] { "8.jpg" }, T.UserPhotos.Keys);
-        Assert.Equal(File.ReadAllBytes("7.jpg"), File.ReadAllBytes("UserPics\\7.jpg"));
-        Assert.Equal(File.ReadAllBytes("8.jpg"), File.ReadAllBytes("UserPics\\8.jpg"));
+        Assert.Equal(File.ReadAllBytes("7.jpg"), File.ReadAllBytes("fresh/UserPics\\7.jpg"));
+        Assert.Equal(File.ReadAllBytes("8.jpg"), File.ReadAllBytes("fresh/UserPics\\8.jpg"));
         Assert.Equal(new[] { "Alert: No Data from Device returns! (ErrorCode = -2)", "Success", "Success", "Wrong Image Size", "Success", "Success", "Success" }, messages.Select(m => m.Split(':')[0] == "Alert" ? m : m.Split(':')[0]));
     }
 

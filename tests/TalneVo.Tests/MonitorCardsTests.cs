@@ -52,9 +52,10 @@ public class MonitorCardsTests : ScreenTest
         var t = Start();
         string file = Path.GetDirectoryName(Application.ExecutablePath) + "[2527]";
         File.Delete(file);
+        t.Options["WorkCode"] = "1";
         OnScreen(() => new DeviceLogForm(1), form =>
         {
-            t.Punch("2001", 0, 1, 0);
+            t.Punch("2001", 0, 1, 7);
             t.Verify("2001");
             t.Raise(512, new byte[] { 1, 0, 0, 0 });
             t.Raise(512, new byte[] { 53, 0, 0, 0 });
@@ -62,7 +63,7 @@ public class MonitorCardsTests : ScreenTest
             Assert.Equal(new[]
             {
                 "RTEvent OnAttTrasactionEx Has been Triggered, Verified OK", "...UserID:2001", "...UserEnable: Yes", "...StatusCode: 0",
-                "...VerifyMode:   1: FP", "...EventCode: 0", "...Time: " + t.AttLogs[0].Time.ToString("dd-MM-yyyy HH:mm:ss"),
+                "...VerifyMode:   1: FP", "...EventCode: 7", "...Time: " + t.AttLogs[0].Time.ToString("dd-MM-yyyy HH:mm:ss"),
                 "[1026]", "[1024]2001", "[2547]", "[2548]1", "[1022]0", "[2549]0", "[2551]", "[2550]53", "[1014]", "[1015]12345",
             }, Lines(form, "LstMessages", 17));
             // Kept messages go to the file (its name a hidden string) instead of the list.

@@ -69,6 +69,7 @@ public class SmsPhotoTests : ScreenTest
         OnScreen(() => new UserPhotoForm(1, false), form =>
         {
             saved = Sdk.Get<string>(form, "photoPath");
+            Sdk.Set(form, "photoPath", dir + "fresh/");
             Sdk.Get<ComboBox>(form, "cbCaptureMode").SelectedIndex = 2;
             Do(form, "btSetDeviceCaptureMode");
             Assert.Equal("2", T.Option("CapturePic"));
@@ -101,8 +102,7 @@ public class SmsPhotoTests : ScreenTest
             Assert.Empty(T.Photos);
             Do(form, "btGetPhotoNamesByTime");
         });
-        // The photo read by name and its folder (named with backslashes under Mono), beside the test host.
-        System.IO.File.Delete(saved + "PassPic\\20240101100000-2001.jpg");
+        // The folder the screen made (named with backslashes under Mono), beside the test host.
         System.IO.Directory.Delete(saved);
         System.IO.Directory.Delete(dir, true);
         Assert.Equal(new[]
