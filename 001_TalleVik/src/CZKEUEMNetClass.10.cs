@@ -42,10 +42,9 @@ namespace TalleVik
         private const int EMACHINE_NUMBER_BIT_COUNT = 2;
 
         /// <summary>
-        /// Reads the user record, changes its privilege and writes it back. Privilege is set from
-        /// bFlag (1 or 0) and passed to the query by reference, and whatever the query leaves in it
-        /// is what Z_SetUserInfo writes. The result reflects m_LastError from whichever call ran
-        /// last.
+        /// Reads the user record, changes its enabled flag and writes it back. Privilege (the
+        /// query's enabled flag) is set from bFlag (1 or 0) after the query, and Z_SetUserInfo
+        /// writes it. The result reflects m_LastError from whichever call ran last.
         /// </summary>
         public bool EnableUser(int dwMachineNumber, int dwEnrollNumber, int dwEMachineNumber, int dwBackupNumber, bool bFlag)
         {
@@ -71,6 +70,7 @@ namespace TalleVik
             {
                 PIN = dwEnrollNumber;
             }
+            Z_QueryUserInfo(PIN, Name, ref iBackupNumber, ref Privilege, Password, Card, ref iEMachineNumber, ref TimeZone1, Total);
 
             if (bFlag)
             {
@@ -80,7 +80,6 @@ namespace TalleVik
             {
                 Privilege = 0;
             }
-            Z_QueryUserInfo(PIN, Name, ref iBackupNumber, ref Privilege, Password, Card, ref iEMachineNumber, ref TimeZone1, Total);
 
             // The record is written back only if the query succeeded; otherwise the query's error
             // stays in m_LastError and false is returned.

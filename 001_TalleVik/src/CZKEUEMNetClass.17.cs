@@ -238,7 +238,7 @@ namespace TalleVik
                 Array.Copy(tmp, 0, UserInfoOpBuf, UserInfoOpBufLen, 1);
                 Array.Copy(RawSerialize(SSR_user),
                     0, UserInfoOpBuf,
-                    BatchTmpSize + 1,
+                    UserInfoOpBufLen + 1,
                     Marshal.SizeOf(SSR_user));
                 UserInfoOpBufLen = UserInfoOpBufLen + Marshal.SizeOf(SSR_user) + 1;
                 if (tUser == null)
@@ -259,9 +259,9 @@ namespace TalleVik
                 2000 + WaitTimeForACommand);
             if (cmd == 2000)
             {
-                if (tUser == null)
-                    tUser = (SSR_TUser)RawDeserialize(UserBuffer, 4, typeof(SSR_TUser));
-                tUser = SSR_user;
+                UserSize = 0;
+                UserBuffer = null;
+                UserBufferLen = 0;
                 return 1;
             }
             return -2;

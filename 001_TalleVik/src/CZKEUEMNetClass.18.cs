@@ -567,8 +567,10 @@ namespace TalleVik
                 Array.Copy(BitConverter.GetBytes(FingerID), 0, this.TmpOpBuf, this.TmpOpBufLen + 3, 1);
                 Array.Copy(BitConverter.GetBytes(this.TmpsBufLen), 0, this.TmpOpBuf, this.TmpOpBufLen + 4, 4);
                 this.TmpOpBufLen += 8;
+                if (num3 > 0)
+                    num2 = num3;
                 Array.Copy(BitConverter.GetBytes((ushort)num2), 0, this.TmpsBuf, this.TmpsBufLen, 2);
-                Array.Copy(buffer2, 5, this.TmpsBuf, this.TmpsBufLen + 2, num2);
+                Array.Copy(num3 > 0 ? buffer3 : buffer2, num3 > 0 ? 0 : 5, this.TmpsBuf, this.TmpsBufLen + 2, num2);
                 this.TmpsBufLen += num2 + 2;
                  return 1;
             }

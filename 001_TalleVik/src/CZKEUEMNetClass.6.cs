@@ -133,7 +133,7 @@ namespace TalleVik
                 Z_GetDeviceStatus(3, ref dwMachinePrivilege0);
                 if (m_LastError == 1)
                 {
-                    Z_AppendUserTmp(dwEnrollNumber, dwEnrollData, Size);			// 下载指纹信息
+                    Z_SetUserTmp(dwEnrollNumber, dwBackupNumber, dwEnrollData, Size);			// 下载指纹信息
                     if (m_LastError == 1)
                     {
                         Z_RefreshData();

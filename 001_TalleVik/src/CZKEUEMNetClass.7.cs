@@ -538,11 +538,9 @@ namespace TalleVik
             this.myInterface.SendCmd(ref command, DestinationArray, Marshal.SizeOf(user), Marshal.SizeOf(user), 0x7d0 + this.WaitTimeForACommand);
             if (command == 0x7d0)
             {
-                if (existing == null)
-                {
-                    existing = (TUser) RawDeserialize(this.UserBuffer, 4, typeof(TUser));
-                }
-                existing = user;
+                this.UserSize = 0;
+                this.UserBuffer = null;
+                this.UserBufferLen = 0;
                 this.m_LastError = 1;
                 return true;
             }

@@ -378,7 +378,8 @@ namespace TalneVo.StandIn
         }
 
         // A person punches in at the terminal: an attendance record and the realtime events.
-        // False when the user is unknown, the terminal is disabled or the log is full.
+        // False when the user is unknown or disabled (privilege bit 0), the terminal is disabled or
+        // the log is full.
         public bool Punch(string id, int status, int verify, int workCode)
         {
             lock (Sync)
@@ -388,7 +389,7 @@ namespace TalneVo.StandIn
         private bool Punched(string id, int status, int verify, int workCode)
         {
             User u = FindId(id);
-            if (u == null || !Enabled || PoweredOff || AttLogs.Count >= LogCapacity)
+            if (u == null || (u.Privilege & 1) != 0 || !Enabled || PoweredOff || AttLogs.Count >= LogCapacity)
                 return false;
             AttRecord r = new AttRecord { Pin = u.Pin, Id = u.Id, Time = Now, Status = (byte)status, Verify = (byte)verify, WorkCode = workCode };
             AttLogs.Add(r);

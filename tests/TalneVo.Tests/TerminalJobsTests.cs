@@ -211,6 +211,53 @@ public class TerminalJobsTests : IDisposable
     }
 
     [Fact]
+    public void SetsUsersAndBatchesAndEnablesAndEnrollsByFinger()
+    {
+        var tft = Start();
+        var sdk = Connect(tft);
+        string name = "", password = "";
+        int privilege = 0;
+        bool enabled = false;
+        // Read back without ReadAllUserID in between.
+        Assert.True(sdk.SSR_SetUserInfo(1, "1001", "Ann", "", 0, true));
+        Assert.True(sdk.SSR_GetUserInfo(1, "1001", ref name, ref password, ref privilege, ref enabled));
+        Assert.True(sdk.SSR_SetUserInfo(1, "1002", "Bob", "", 0, true));
+        Assert.True(sdk.SSR_EnableUser(1, "1002", 0));
+        Assert.True(sdk.SSR_GetUserInfo(1, "1002", ref name, ref password, ref privilege, ref enabled));
+        Assert.Equal("Bob False", $"{name} {enabled}");
+
+        byte[][] templates = { Template(300, 3), Template(520, 4) };
+        Assert.True(sdk.BeginBatchUpdate(1, 1));
+        for (int i = 0; i < 2; i++)
+        {
+            Assert.True(sdk.SSR_SetUserInfo(1, "200" + (i + 1), "Cy", "", 0, true));
+            Assert.True(sdk.SSR_SetUserTmp(1, "200" + (i + 1), 6, templates[i]));
+        }
+        Assert.True(sdk.BatchUpdate(1));
+        Assert.Equal(new[] { "1001", "1002", "2001", "2002" }, tft.Terminal.Users.Values.Select(u => u.Id));
+        byte[] read = new byte[2048];
+        for (int i = 0; i < 2; i++)
+        {
+            int length = read.Length;
+            Assert.True(sdk.SSR_GetUserTmp(1, "200" + (i + 1), 6, ref read, ref length));
+            Assert.Equal(templates[i], read.Take(length));
+        }
+
+        var bw = Start(Model.BlackWhite);
+        var old = Connect(bw);
+        Assert.True(old.SetUserInfo(1, 31, "Di", "", 0, true));
+        Assert.True(old.EnableUser(1, 31, 1, 0, false));
+        Assert.True(old.GetUserInfo(1, 31, ref name, ref password, ref privilege, ref enabled));
+        Assert.Equal("Di False", $"{name} {enabled}");
+        Assert.True(old.EnableUser(1, 31, 1, 0, true));
+        Assert.True(bw.Terminal.Punch("31", 0, 1, 0));
+        Assert.True(old.SetEnrollData(1, 31, 1, 5, 0, templates[0], 0, templates[0].Length));
+        int size = 0, unused = 0;
+        Assert.True(old.GetEnrollData(1, 31, 1, 5, ref privilege, ref read, ref unused, ref size));
+        Assert.Equal(templates[0], read.Take(size));
+    }
+
+    [Fact]
     public void ReadsAttendanceLogsOfBothModels()
     {
         var tft = Start();
