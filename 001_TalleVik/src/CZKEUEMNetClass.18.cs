@@ -508,8 +508,8 @@ namespace TalleVik
             GetSysOption(1, "~ZKFPVersion", ref SysParams);
             if ((SysParams[0] == '1') && (SysParams[1] == '0'))
             {
-                // buffer2 starts with the int 5 when TestTemplate41_ is called; the sends below
-                // read the template from buffer2 at offset 5.
+                // buffer2 starts with the int 5 when TestTemplate41_ is called; the send and the
+                // batch queue below take this template from buffer3 (num3 bytes).
                 Array.Copy(BitConverter.GetBytes(5), buffer2, Marshal.SizeOf((object)5));
                 if ((num2 = TestTemplate41_(Value, buffer2)) > 0)
                 {
