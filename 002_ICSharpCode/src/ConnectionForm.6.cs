@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 public sealed partial class ConnectionForm : Form
@@ -22,10 +23,17 @@ public sealed partial class ConnectionForm : Form
     /// Runs after a connect has succeeded and before ApplyDeviceState: the device area is turned
     /// on whole, with its tab captions and model labels back to their defaults, and
     /// ApplyDeviceState then turns off what the connected model lacks. That method only ever
-    /// disables most controls and appends to detailLabel, so it needs this fresh start.
+    /// disables most controls and appends to detailLabel, so it needs this fresh start. With Auto
+    /// Reconnect ticked it starts the thread that watches the link, unless one still watches.
     /// </summary>
     private void ShowConnectedState()
     {
+        if (autoReconnectCheck.Checked && workerThread == null)
+        {
+            workerThread = new Thread(WatchLink);
+            workerThread.IsBackground = true;
+            workerThread.Start();
+        }
         settingsTabs.Enabled = true;
         foreach (TabPage page in settingsTabs.TabPages)
         {
@@ -58,6 +66,51 @@ public sealed partial class ConnectionForm : Form
         hintLabel.Text = "";
         addressHintLabel.Text = "";
         detailLabel.Text = "";
+    }
+
+    /// <summary>
+    /// Once a second, as long as it is the window's worker thread, checks the link on the
+    /// window's own thread.
+    /// </summary>
+    private void WatchLink()
+    {
+        bool lost = false;
+        while (workerThread == Thread.CurrentThread)
+        {
+            Thread.Sleep(1000);
+            lost = (bool)Invoke(new Func<bool, bool>(CheckLink), lost);
+        }
+    }
+
+    /// <summary>
+    /// A link whose terminal no longer gives its firmware version (asked of both SDK objects; the
+    /// one without a link fails at once) is lost: the connect code of its tab closes it and
+    /// connects again with the settings in the window, and tries again on the next check until a
+    /// connect holds or the box is unticked. A link closed by hand ends the watch. The result is
+    /// whether a lost link is still down.
+    /// </summary>
+    private bool CheckLink(bool lost)
+    {
+        string version = "";
+        EventHandler connect = new EventHandler[] { OnConnectNetClick, OnConnectSerialClick, UsbConnectClick, P4PConnectClick }[GetConnectionKind()];
+        if (isConnected && (comSdk.GetFirmwareVersion(machineNumber, ref version) || netClient.GetFirmwareVersion(machineNumber, ref version)))
+        {
+            return false;
+        }
+        if (isConnected)
+        {
+            connect(this, EventArgs.Empty);
+            lost = true;
+        }
+        if (!lost || !autoReconnectCheck.Checked)
+        {
+            workerThread = null;
+        }
+        else if (!isConnected)
+        {
+            connect(this, EventArgs.Empty);
+        }
+        return !isConnected;
     }
 
     /// <summary>

@@ -252,6 +252,25 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void AutoReconnectConnectsAgainToATerminalStartedAgain()
+    {
+        var server = Start();
+        OnWindow(1, form =>
+        {
+            Find<CheckBox>(form, "autoReconnectCheck").Checked = true;
+            ConnectNet(form, server);
+            server.Dispose();
+            var again = new TerminalServer(new Terminal(Model.Tft, 0));
+            again.Start(server.Port, 0);
+            cleanup.Add(again.Dispose);
+            PullHost.Pump(() => Sessions(again) == 1, 30000);
+            Assert.Equal(1, Sessions(again));
+            Assert.Equal("Current State: Connected", State(form));
+        });
+        Assert.Empty(messages);
+    }
+
+    [Fact]
     public void PingsTheAddressInTheBox()
     {
         OnWindow(1, form =>
