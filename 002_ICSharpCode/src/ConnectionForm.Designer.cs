@@ -88,9 +88,11 @@ public sealed partial class ConnectionForm : Form
         detailLabel = new Label();
         settingsTabs = new TabControl();
         generalTab = new TabPage();
+        reportButton = new Button();
         networkTab = new TabPage();
         saveButton = new Button();
         importButton = new Button();
+        logButton = new Button();
         securityTab = new TabPage();
         browseButton = new Button();
         getTimeButton = new Button();
@@ -99,6 +101,8 @@ public sealed partial class ConnectionForm : Form
         lockoutButton = new Button();
         stampButton = new Button();
         seedButton = new Button();
+        // renameButton (TFT) and stopButton (iFace), which ApplyDeviceState turns off for some
+        // models, open no screen (the attendance logs read black-and-white records): on no tab.
         renameButton = new Button();
         selectButton = new Button();
         getIpButton = new Button();
@@ -640,6 +644,7 @@ public sealed partial class ConnectionForm : Form
         // 
         // generalTab
         // 
+        generalTab.Controls.Add(reportButton);
         generalTab.Location = new Point(4, 22);
         generalTab.Name = "generalTab";
         generalTab.Padding = new Padding(3);
@@ -648,10 +653,21 @@ public sealed partial class ConnectionForm : Form
         generalTab.Text = "MA300";
         generalTab.UseVisualStyleBackColor = true;
         // 
+        // reportButton
+        // 
+        reportButton.Location = new Point(8, 10);
+        reportButton.Name = "reportButton";
+        reportButton.Size = new Size(120, 28);
+        reportButton.TabIndex = 0;
+        reportButton.Text = "Attendance Logs";
+        reportButton.UseVisualStyleBackColor = true;
+        reportButton.Click += OnArchiveOpenClick;
+        // 
         // networkTab
         // 
         networkTab.Controls.Add(saveButton);
         networkTab.Controls.Add(importButton);
+        networkTab.Controls.Add(logButton);
         networkTab.Location = new Point(4, 22);
         networkTab.Name = "networkTab";
         networkTab.Padding = new Padding(3);
@@ -680,6 +696,16 @@ public sealed partial class ConnectionForm : Form
         importButton.UseVisualStyleBackColor = true;
         importButton.Click += OnEditorOpenClick;
         // 
+        // logButton
+        // 
+        logButton.Location = new Point(312, 10);
+        logButton.Name = "logButton";
+        logButton.Size = new Size(120, 28);
+        logButton.TabIndex = 2;
+        logButton.Text = "Attendance Logs";
+        logButton.UseVisualStyleBackColor = true;
+        logButton.Click += OnDraftOpenClick;
+        // 
         // securityTab
         // 
         securityTab.Controls.Add(browseButton);
@@ -689,7 +715,6 @@ public sealed partial class ConnectionForm : Form
         securityTab.Controls.Add(lockoutButton);
         securityTab.Controls.Add(stampButton);
         securityTab.Controls.Add(seedButton);
-        securityTab.Controls.Add(renameButton);
         securityTab.Controls.Add(selectButton);
         securityTab.Controls.Add(getIpButton);
         securityTab.Controls.Add(copyButton);
@@ -771,16 +796,6 @@ public sealed partial class ConnectionForm : Form
         seedButton.Text = "Access Control";
         seedButton.UseVisualStyleBackColor = true;
         seedButton.Click += OnHistoryOpenClick;
-        // 
-        // renameButton
-        // 
-        renameButton.Location = new Point(464, 46);
-        renameButton.Name = "renameButton";
-        renameButton.Size = new Size(120, 28);
-        renameButton.TabIndex = 7;
-        renameButton.Text = "Attendance Logs";
-        renameButton.UseVisualStyleBackColor = true;
-        renameButton.Click += OnDraftOpenClick;
         // 
         // selectButton
         // 
@@ -987,7 +1002,6 @@ public sealed partial class ConnectionForm : Form
         // 
         // logTab
         // 
-        logTab.Controls.Add(stopButton);
         logTab.Controls.Add(hashButton);
         logTab.Controls.Add(validateButton);
         logTab.Controls.Add(keyButton);
@@ -999,16 +1013,6 @@ public sealed partial class ConnectionForm : Form
         logTab.TabIndex = 5;
         logTab.Text = "iFace";
         logTab.UseVisualStyleBackColor = true;
-        // 
-        // stopButton
-        // 
-        stopButton.Location = new Point(8, 10);
-        stopButton.Name = "stopButton";
-        stopButton.Size = new Size(120, 28);
-        stopButton.TabIndex = 0;
-        stopButton.Text = "Attendance Logs";
-        stopButton.UseVisualStyleBackColor = true;
-        stopButton.Click += OnArchiveOpenClick;
         // 
         // hashButton
         // 
