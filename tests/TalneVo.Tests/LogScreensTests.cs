@@ -89,12 +89,40 @@ public class LogScreensTests : IDisposable
         });
     }
 
+    // Opens the attendance logs as a user does: the main window connected over TCP/IP to the
+    // stand-in, then the black-and-white tab's "Attendance Logs"; the window closes after the steps.
+    private void OnAttendanceLogs(Action<Form> steps)
+    {
+        Form main = null;
+        OnScreen(() =>
+        {
+            main = new ConnectionForm();
+            main.Show();
+            MainWindowTests.ConnectNet(main, server);
+            // The connect splash closes on its own thread first.
+            while (Application.OpenForms.Cast<Form>().Any(f => f.InvokeRequired))
+                Application.DoEvents();
+            MainWindowTests.Click(main, "logButton");
+            return Application.OpenForms.OfType<AttendanceLogForm>().Single();
+        }, form =>
+        {
+            try
+            {
+                steps(form);
+            }
+            finally
+            {
+                main.Close();
+            }
+        });
+    }
+
     [Fact]
     public void DownloadsAttendanceLogsThreeWaysCountsAndSortsThem()
     {
         var t = Start(Model.BlackWhite, new[] { 0, 1, 0 }, new[] { 4, 0, 7 }, new[] { 1, 15, 0 });
         string minute = t.AttLogs[2].Time.ToString("dd-MM-yyyy HH:mm"), second = t.AttLogs[2].Time.ToString("dd-MM-yyyy HH:mm:ss");
-        OnScreen(() => new AttendanceLogForm(0), form =>
+        OnAttendanceLogs(form =>
         {
             ConnectionForm.SetLastConnectStatus(false);
             Click(form, "BV_DownloadAttLogs_Forms");
@@ -124,7 +152,7 @@ public class LogScreensTests : IDisposable
     public void ClearsAttendanceLogsAlsoAfterADownload()
     {
         var t = Start(Model.BlackWhite, new[] { 0, 1, 0 }, new[] { 1, 1, 0 });
-        OnScreen(() => new AttendanceLogForm(0), form =>
+        OnAttendanceLogs(form =>
         {
             Click(form, "BV_DownloadAttLogs_Forms");
             Click(form, "BV_ClearAttLogs_Forms");
@@ -144,7 +172,7 @@ public class LogScreensTests : IDisposable
     {
         var t = Start(Model.BlackWhite, new[] { 0, 1, 0 }, new[] { 1, 0, 0 });
         string time = t.AttLogs[0].Time.ToString("dd-MM-yyyy HH:mm");
-        OnScreen(() => new AttendanceLogForm(0), form =>
+        OnAttendanceLogs(form =>
         {
             Click(form, "BV_DownloadAttLogs_Forms");
             string[] csv = File.ReadAllLines(Export(form, "BV_Export", "logs.csv"));

@@ -52,13 +52,13 @@ public class MainWindowTests : IDisposable
         cleanup.Insert(0, () => { socat.Kill(); socat.WaitForExit(); File.Delete(link); });
     }
 
-    private static T Find<T>(Form form, string name) where T : Control
+    internal static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();
     }
 
     // As a user would: first the tab that holds the button, then the button.
-    private static void Click(Form form, string button)
+    internal static void Click(Form form, string button)
     {
         Button target = Find<Button>(form, button);
         for (Control page = target.Parent; page != null; page = page.Parent)
@@ -120,7 +120,7 @@ public class MainWindowTests : IDisposable
         });
     }
 
-    private void ConnectNet(Form form, TerminalServer server)
+    internal static void ConnectNet(Form form, TerminalServer server)
     {
         Find<TextBox>(form, "ipAddressBox").Text = "127.0.0.1";
         Find<TextBox>(form, "portBox").Text = server.Port.ToString();
@@ -269,9 +269,9 @@ public class MainWindowTests : IDisposable
     public void TheFeatureButtonsOpenTheScreensOfTheConnectedFamily()
     {
         var opened = new List<string>();
-        foreach (string family in new[] { "bw", "~Platform=ZMM220_TFT_NF", "Cur_Lang_Voice_Set=1 UseExtBarcode=0 VerifyStyleFunOn=1 ~UserExtFmt=1", "JobCostFun=1 UseExtBarcode=1", "~FaceVer=7 ~Platform=ZMM220_TFT" })
+        foreach (string family in new[] { "bw", "bw ~Platform=ZEM560 ~KeyLayout=0", "~Platform=ZMM220_TFT_NF", "Cur_Lang_Voice_Set=1 UseExtBarcode=0 VerifyStyleFunOn=1 ~UserExtFmt=1", "JobCostFun=1 UseExtBarcode=1", "~FaceVer=7 ~Platform=ZMM220_TFT" })
         {
-            var server = Start(family == "bw" ? Model.BlackWhite : Model.Tft);
+            var server = Start(family.StartsWith("bw") ? Model.BlackWhite : Model.Tft);
             foreach (string option in (family + " ~IsOnlyRFMachine=0 CameraOpen=1 ~AAFO=1 FaceFunOn=1").Split(' ').Where(o => o != "bw"))
                 server.Terminal.Options[option.Split('=')[0]] = option.Split('=')[1];
             OnWindow(1, form =>
@@ -293,11 +293,12 @@ public class MainWindowTests : IDisposable
         }
         Assert.Equal(new[]
         {
-            "networkTab: OnlineEnrollForm DeviceSettingsForm2 DeviceLogForm",
-            "securityTab: OnlineEnrollForm UserPhotoForm DeviceSettingsForm OperationLogForm CardManagementForm BellsManagementForm AccessControlForm AttendanceLogForm SmsManagerForm DevicePhotoForm RolePermissionForm GlobalOptionsForm DeviceLogForm",
+            "networkTab: OnlineEnrollForm DeviceSettingsForm2 AttendanceLogForm DeviceLogForm",
+            "generalTab: AttendanceLogForm DeviceLogForm",
+            "securityTab: OnlineEnrollForm UserPhotoForm DeviceSettingsForm OperationLogForm CardManagementForm BellsManagementForm AccessControlForm SmsManagerForm DevicePhotoForm RolePermissionForm GlobalOptionsForm DeviceLogForm",
             "userTab: DeviceSettingsForm2 PenDriveSettingsForm PersonalVerifyForm UserPhotoForm DeviceLogForm",
             "fingerprintTab: JobCostingForm BarcodeForm ProjectForm JobNumberForm TaskManagerForm ShortcutForm JobCostSetupForm DeviceLogForm",
-            "logTab: AttendanceLogForm BalanceMainForm MainForm PersonalVerifyForm AccessControlForm DeviceLogForm",
+            "logTab: BalanceMainForm MainForm PersonalVerifyForm AccessControlForm DeviceLogForm",
         }, opened);
     }
 }

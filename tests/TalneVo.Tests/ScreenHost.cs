@@ -30,6 +30,10 @@ internal static class ScreenHost
                 bool com = kind == "C++";
                 ConnectionForm.SetLastConnectStatus(com ? ConnectionForm.GetSerialDevice().Connect_Net("127.0.0.1", port) : ConnectionForm.GetNetDevice().Connect_Net("127.0.0.1", port));
                 Form form = open();
+                // Under Mono a window with a message loop of its own on another thread (the main
+                // window's connect splash) takes the timer along; started again, it ticks here.
+                timer.Stop();
+                timer.Start();
                 try
                 {
                     form.Show();
