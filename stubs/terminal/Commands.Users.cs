@@ -96,9 +96,19 @@ namespace TalneVo.StandIn
             On(10051, (s, d) => PutRecord("10051", PinOf(d), d.Skip(27).Take(U16(d, 25)).ToArray()));
             On(10052, (s, d) => GetRecord("10051", PinOf(d)));
             On(10053, (s, d) => t.Records.Remove("10051:" + PinOf(d)) ? Done() : Fail(2));
-            On(61, (s, d) => Busy(2));
+            // StartEnroll: [u32 user number][finger], or [u16 PIN][finger] for 5-digit IDs; the
+            // enrolment waits for the finger (Terminal.PlaceFinger) until cancelled.
+            On(61, (s, d) =>
+            {
+                t.Enrolling = d.Length >= 5 ? new[] { I32(d, 0), Byte(d, 4) } : new[] { U16(d, 0), Byte(d, 2) };
+                return Busy(2);
+            });
             On(60, (s, d) => Busy(3));
-            On(62, (s, d) => Busy(0));
+            On(62, (s, d) =>
+            {
+                t.Enrolling = null;
+                return Busy(0);
+            });
             On(1011, (s, d) =>
             {
                 var match = t.Fingers.FirstOrDefault(f => d.Length >= f.Value.Length && d.Take(f.Value.Length).SequenceEqual(f.Value));

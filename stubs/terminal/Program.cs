@@ -9,8 +9,8 @@
  * --usb records the port as the terminal's USB port (UsbPort.cs) until quit. --platform sets the
  * terminal's platform (option ~Platform); one with "_NF" has the data tables (new firmware).
  *
- * Console commands: punch ID [STATUS [VERIFY [WORKCODE]]], verify ID, event FLAG [HEX],
- * alarm [KIND], power on, status, help, quit.
+ * Console commands: punch ID [STATUS [VERIFY [WORKCODE]]], verify ID, finger (for the online
+ * enrolment under way), event FLAG [HEX], alarm [KIND], power on, status, help, quit.
  */
 namespace TalneVo.StandIn
 {
@@ -98,6 +98,8 @@ namespace TalneVo.StandIn
                         return t.Punch(w[1], Arg(2), w.Length > 3 ? Arg(3) : 1, Arg(4)) ? "punched" : "refused: unknown user, disabled or full";
                     case "verify":
                         return t.Verify(w[1]) ? "verified" : "not verified";
+                    case "finger":
+                        return t.PlaceFinger() ? "enrolled" : "refused: no enrolment under way, disabled or full";
                     case "event":
                         byte[] payload = Enumerable.Range(0, w.Length > 2 ? w[2].Length / 2 : 0).Select(i => Convert.ToByte(w[2].Substring(2 * i, 2), 16)).ToArray();
                         t.Raise(Arg(1), payload);
@@ -117,7 +119,7 @@ namespace TalneVo.StandIn
                     case "":
                         return "";
                     default:
-                        return "commands: punch ID [STATUS [VERIFY [WORKCODE]]], verify ID, event FLAG [HEX], alarm [KIND], power on, status, quit";
+                        return "commands: punch ID [STATUS [VERIFY [WORKCODE]]], verify ID, finger, event FLAG [HEX], alarm [KIND], power on, status, quit";
                 }
             }
             catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is OverflowException)

@@ -162,6 +162,8 @@ namespace TalneVo.StandIn
         public long Sent;
         // 0 idle, 2 enrolling, 3 identifying (the SDK's QueryState reads the reply length).
         public int State;
+        // The online enrolment under way (StartEnroll): the user's number and the finger; null for none.
+        public int[] Enrolling;
         public bool PoweredOff;
         private TimeSpan clockOffset;
         private DateTime disabledUntil = DateTime.MinValue;
@@ -185,7 +187,7 @@ namespace TalneVo.StandIn
                 "GATEIPAddress=0.0.0.0", "COMKey=" + commKey, "VoiceOn=1", "MSpeed=1", "IdlePower=0",
                 "~ShowState=1", "AlwaysShowState=1", "FaceFunOn=" + (tft ? 1 : 0), "ZKFaceVersion=" + (tft ? "7" : ""),
                 "~ZKFPVersion=" + (tft ? "10" : ""), "TCPPort=4370", "UDPPort=4370", "~MAC=00:17:61:10:50:2A",
-                "~RFCardOn=1", "~WCFO=1", "~DOTZ=0", "~DCTZ=0",
+                "~RFCardOn=1", "~WCFO=1", "~DOTZ=0", "~DCTZ=0", "~IsOnlyRFMachine=0", "UseExtBarcode=" + (tft ? "0" : ""),
                 "MustChoiceProject=1", "MustChoiceTask=1", "DefaultProject=1", "DefaultTask=1", "VerifyJobNumber=0", "VerifyRelJobNumberTask=0",
                 "MustChoiceUnits=0", "JobCostType=0", "MaxStartEndTime=1200", "CloseTimeType=0", "BarcodeJobCheck=0", "AutomaticStartJob=0",
             };
@@ -411,6 +413,50 @@ namespace TalneVo.StandIn
                 Raise(128, BitConverter.GetBytes(u == null ? -1 : Number(u)));
                 return u != null;
             }
+        }
+
+        // The person at the terminal places the finger for the enrolment under way: the user (made
+        // when new) gets a template of that finger, with the realtime events (finger, feature
+        // score, new user, enrolled finger). False when none is under way, disabled or full.
+        public bool PlaceFinger()
+        {
+            lock (Sync)
+            {
+                if (Enrolling == null || !Enabled || PoweredOff)
+                    return false;
+                int number = Enrolling[0], finger = Enrolling[1];
+                User u = PinWidth > 5 ? FindId(number.ToString()) : FindPin(number);
+                bool added = u == null;
+                if (added && !PutUser(u = new User { Pin = PinWidth > 5 ? FreePin() : (ushort)number, Id = number.ToString() }))
+                    return false;
+                byte[] template;
+                using (var sha = System.Security.Cryptography.SHA256.Create())
+                    template = sha.ComputeHash(Encoding.ASCII.GetBytes(u.Id + "/" + finger));
+                if (PutFinger(u.Pin, finger, template, 1) != 0)
+                    return false;
+                Enrolling = null;
+                if (State == 2)
+                    State = 0;
+                Raise(2, new byte[0]);
+                Raise(256, new byte[] { 100 });
+                if (added)
+                    Raise(4, BitConverter.GetBytes(Number(u)).Concat(new byte[12]).ToArray());
+                Raise(8, EnrollEvent(u, finger, template.Length));
+                return true;
+            }
+        }
+
+        // The payload of enrolment event 8: the result (0) and the template's length as u16s, then
+        // the user (TFT: the ID as text of PIN2Width bytes; else its number, u32, or u16 for 5-digit
+        // IDs) and the finger.
+        private byte[] EnrollEvent(User u, int finger, int length)
+        {
+            int size = IsTft ? PinWidth : PinWidth > 5 ? 4 : 2;
+            byte[] p = new byte[5 + size];
+            BitConverter.GetBytes((ushort)length).CopyTo(p, 2);
+            (IsTft ? Encoding.ASCII.GetBytes(u.Id) : BitConverter.GetBytes(Number(u))).Take(size).ToArray().CopyTo(p, 4);
+            p[4 + size] = (byte)finger;
+            return p;
         }
 
         public void Raise(int flag, byte[] payload)

@@ -269,10 +269,10 @@ public class MainWindowTests : IDisposable
     public void TheFeatureButtonsOpenTheScreensOfTheConnectedFamily()
     {
         var opened = new List<string>();
-        foreach (string family in new[] { "bw", "~Platform=ZMM220_TFT_NF", "Cur_Lang_Voice_Set=1 UseExtBarcode=0 VerifyStyleFunOn=1 ~UserExtFmt=1", "JobCostFun=1 UseExtBarcode=1", "~FaceVer=7 ~Platform=ZMM220_TFT" })
+        foreach (string family in new[] { "bw", "~Platform=ZMM220_TFT_NF", "Cur_Lang_Voice_Set=1 VerifyStyleFunOn=1 ~UserExtFmt=1", "JobCostFun=1 UseExtBarcode=1", "~FaceVer=7 ~Platform=ZMM220_TFT" })
         {
             var server = Start(family == "bw" ? Model.BlackWhite : Model.Tft);
-            foreach (string option in (family + " ~IsOnlyRFMachine=0 CameraOpen=1 ~AAFO=1 FaceFunOn=1").Split(' ').Where(o => o != "bw"))
+            foreach (string option in (family + " CameraOpen=1 ~AAFO=1").Split(' ').Where(o => o != "bw"))
                 server.Terminal.Options[option.Split('=')[0]] = option.Split('=')[1];
             OnWindow(1, form =>
             {

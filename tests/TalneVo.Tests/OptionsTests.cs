@@ -118,14 +118,15 @@ public class OptionsTests : ScreenTest
                 Do(form, "btEnrollFinger");
                 Assert.False(T.Fingers.ContainsKey(Terminal.Key(5, 2)));
                 Assert.Equal(3, T.State);
-                // The person at the terminal places the finger.
-                T.PutFinger(5, 2, new byte[] { 1, 2, 3, 4 }, 1);
+                // The person at the terminal places the finger (the console's "finger").
+                Assert.True(T.PlaceFinger());
                 Do(form, "btSaveTmpToDB");
             });
             Assert.Equal("Device operation required: Please enroll the fingerprint templates first!", messages[0]);
             Assert.Equal("Success: Successfully save Templates to Database!", messages.Last());
+            byte[] template = T.Fingers[Terminal.Key(5, 2)];
             string row = File.ReadAllLines(database).Single();
-            Assert.Equal("Template\tUserID=5\tFingerID=2\tTemplate=" + Convert.ToBase64String(new byte[] { 1, 2, 3, 4 }.Concat(new byte[696]).ToArray()) + "\tTmpLen=4", row);
+            Assert.Equal("Template\tUserID=5\tFingerID=2\tTemplate=" + Convert.ToBase64String(template.Concat(new byte[700 - template.Length]).ToArray()) + "\tTmpLen=" + template.Length, row);
         }
         finally
         {
