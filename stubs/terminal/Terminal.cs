@@ -187,7 +187,8 @@ namespace TalneVo.StandIn
                 "GATEIPAddress=0.0.0.0", "COMKey=" + commKey, "VoiceOn=1", "MSpeed=1", "IdlePower=0",
                 "~ShowState=1", "AlwaysShowState=1", "FaceFunOn=" + (tft ? 1 : 0), "ZKFaceVersion=" + (tft ? "7" : ""),
                 "~ZKFPVersion=" + (tft ? "10" : ""), "TCPPort=4370", "UDPPort=4370", "~MAC=00:17:61:10:50:2A",
-                "~RFCardOn=1", "~WCFO=1", "~DOTZ=0", "~DCTZ=0", "~IsOnlyRFMachine=0", "UseExtBarcode=" + (tft ? "0" : ""),
+                "~RFCardOn=1", "~WCFO=1", "~DOTZ=0", "~DCTZ=0", "~IsOnlyRFMachine=0",
+                "UseExtBarcode=" + (tft ? "0" : ""), "VerifyStyleFunOn=" + (tft ? "0" : ""), "CameraOpen=" + (tft ? "0" : ""),
                 "MustChoiceProject=1", "MustChoiceTask=1", "DefaultProject=1", "DefaultTask=1", "VerifyJobNumber=0", "VerifyRelJobNumberTask=0",
                 "MustChoiceUnits=0", "JobCostType=0", "MaxStartEndTime=1200", "CloseTimeType=0", "BarcodeJobCheck=0", "AutomaticStartJob=0",
             };
@@ -427,7 +428,8 @@ namespace TalneVo.StandIn
                 int number = Enrolling[0], finger = Enrolling[1];
                 User u = PinWidth > 5 ? FindId(number.ToString()) : FindPin(number);
                 bool added = u == null;
-                if (added && !PutUser(u = new User { Pin = PinWidth > 5 ? FreePin() : (ushort)number, Id = number.ToString() }))
+                // A new user's internal number is its ID where that is free (as the SDK guesses).
+                if (added && !PutUser(u = new User { Pin = number > 0 && number <= ushort.MaxValue && FindPin(number) == null ? (ushort)number : FreePin(), Id = number.ToString() }))
                     return false;
                 byte[] template;
                 using (var sha = System.Security.Cryptography.SHA256.Create())
