@@ -2,8 +2,9 @@
  * Stand-in for a fingerprint time-attendance terminal (the device that TalleVik.CZKEUEMNetClass
  * talks to): the in-memory terminal. It holds real state: system options, the clock,
  * the enable and power state, users, fingerprint and face templates, attendance and operation
- * logs, per-user records, and it raises realtime events (a punch, a verify). What is set can be
- * read back, what is deleted is gone, and the status counters are counted from the data.
+ * logs, per-user records, and it raises realtime events (a punch, a verify, an enrolment). What
+ * is set can be read back, what is deleted is gone, and the status counters are counted from the
+ * data.
  * Server.cs carries the packets, Commands*.cs answers the command numbers.
  *
  * Two models: a TFT one (platform "ZEM600_TFT": 72-byte SSR_TUser users, 40-byte SSR_TAttLog
@@ -162,7 +163,8 @@ namespace TalneVo.StandIn
         public long Sent;
         // 0 idle, 2 enrolling, 3 identifying (the SDK's QueryState reads the reply length).
         public int State;
-        // The online enrolment under way (StartEnroll): the user's number and the finger; null for none.
+        // The online enrolment under way (StartEnroll): the user's number and the finger; null for
+        // none.
         public int[] Enrolling;
         public bool PoweredOff;
         private TimeSpan clockOffset;
