@@ -100,8 +100,7 @@ public class LogScreensTests : IDisposable
             main.Show();
             MainWindowTests.ConnectNet(main, server);
             // The connect splash closes on its own thread first.
-            while (Application.OpenForms.Cast<Form>().Any(f => f.InvokeRequired))
-                Application.DoEvents();
+            PullHost.Pump(() => !Application.OpenForms.OfType<SplashForm>().Any());
             MainWindowTests.Click(main, "logButton");
             return Application.OpenForms.OfType<AttendanceLogForm>().Single();
         }, form =>
