@@ -70,7 +70,7 @@ namespace TalleVik
             {
                 PIN = dwEnrollNumber;
             }
-            Z_QueryUserInfo(PIN, Name, ref iBackupNumber, ref Privilege, Password, Card, ref iEMachineNumber, ref TimeZone1, Total);
+            m_LastError = Z_QueryUserInfo(PIN, Name, ref iBackupNumber, ref Privilege, Password, Card, ref iEMachineNumber, ref TimeZone1, Total);
 
             if (bFlag)
             {

@@ -246,13 +246,17 @@ public class TerminalJobsTests : IDisposable
         var bw = Start(Model.BlackWhite);
         var old = Connect(bw);
         Assert.True(old.SetUserInfo(1, 31, "Di", "", 0, true));
+        int id = 0, machine = 0, backup = 0, unused = 0;
+        Assert.True(old.ReadAllUserID(1));
+        while (old.GetAllUserID(1, ref id, ref machine, ref backup, ref privilege, ref unused)) { }
         Assert.True(old.EnableUser(1, 31, 1, 0, false));
         Assert.True(old.GetUserInfo(1, 31, ref name, ref password, ref privilege, ref enabled));
         Assert.Equal("Di False", $"{name} {enabled}");
         Assert.True(old.EnableUser(1, 31, 1, 0, true));
+        Assert.False(old.EnableUser(1, 32, 1, 0, false));
         Assert.True(bw.Terminal.Punch("31", 0, 1, 0));
         Assert.True(old.SetEnrollData(1, 31, 1, 5, 0, templates[0], 0, templates[0].Length));
-        int size = 0, unused = 0;
+        int size = 0;
         Assert.True(old.GetEnrollData(1, 31, 1, 5, ref privilege, ref read, ref unused, ref size));
         Assert.Equal(templates[0], read.Take(size));
     }
