@@ -52,7 +52,7 @@ public class MainWindowTests : IDisposable
         cleanup.Insert(0, () => { socat.Kill(); socat.WaitForExit(); File.Delete(link); });
     }
 
-    internal static T Find<T>(Form form, string name) where T : Control
+    private static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();
     }
