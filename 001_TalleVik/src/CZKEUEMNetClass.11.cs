@@ -278,12 +278,12 @@ namespace TalleVik {
       // A "~ZKFPVersion" starting with '9' sends a length at bytes 4-5, the template from byte 6,
       // and 6+length bytes in total. A version starting "10" hands the template and the 6-byte
       // header to ZEMBPRO_SENDCMDDATA. Any other version sends nothing and forces a failure reply.
-      if (strValue[0] == '9') {
+      if (strValue.Length > 0 && strValue[0] == '9') {
         System.Array.Copy(System.BitConverter.GetBytes(iBlockBufferSize), 0, buffer, 4, 2);
         System.Array.Copy(arr, 0, buffer, 6, iBlockBufferSize);
         myInterface.SendCmd(ref CommandType, buffer, 6 + iBlockBufferSize, 6 + iBlockBufferSize, WaitTimeForACommand);
       }
-      else if (strValue[0] == '1' && strValue[1] == '0') {
+      else if (strValue.Length > 1 && strValue[0] == '1' && strValue[1] == '0') {
         myInterface.ZEMBPRO_SENDCMDDATA(ref CommandType, arr, iBlockBufferSize, buffer, 6, WaitTimeForACommand);
       }
       else {
