@@ -181,7 +181,7 @@ namespace TalleVik
 				this.myInterface.SendCmd(ref cmd_return, buffer, Marshal.SizeOf(tSms) + 2, 2, this.WaitTimeForACommand);
 				if (cmd_return != 2000)
 				{
-					this.m_LastError = -1;
+					this.m_LastError = -2;
 					bool result = false;
 					return result;
 				}
@@ -265,12 +265,13 @@ namespace TalleVik
 				tSms.StartTime = EncodeTime(dateTime);
 				if (this.m_nLanguage == (int)this.LanguageVietnamese)
 				{
-					Array.Copy(System.Text.Encoding.UTF8.GetBytes(Content), tSms.Content, Content.Length);
+					byte[] utf16 = System.Text.Encoding.Unicode.GetBytes(Content);
+					Array.Copy(utf16, tSms.Content, Math.Min(utf16.Length, tSms.Content.Length));
 				}
 				else
 				{
 					byte[] bytes = System.Text.Encoding.Default.GetBytes(Content);
-					Array.Copy(bytes, tSms.Content, Content.Length);
+					Array.Copy(bytes, tSms.Content, Math.Min(bytes.Length, tSms.Content.Length));
 				}
 				byte[] buffer = new byte[Marshal.SizeOf(tSms)];
 				int size = Marshal.SizeOf(tSms);
@@ -289,19 +290,21 @@ namespace TalleVik
 				tSmsNew.StartTime = EncodeTime(dateTime2);
 				if (this.m_nLanguage == (int)this.LanguageVietnamese)
 				{
-					Array.Copy(System.Text.Encoding.UTF8.GetBytes(Content), tSmsNew.Content, Content.Length);
+					byte[] utf16New = System.Text.Encoding.Unicode.GetBytes(Content);
+					Array.Copy(utf16New, tSmsNew.Content, Math.Min(utf16New.Length, tSmsNew.Content.Length));
 				}
 				else
 				{
-					Array.Copy(System.Text.Encoding.Default.GetBytes(Content), tSmsNew.Content, Content.Length);
+					byte[] bytesNew = System.Text.Encoding.Default.GetBytes(Content);
+					Array.Copy(bytesNew, tSmsNew.Content, Math.Min(bytesNew.Length, tSmsNew.Content.Length));
 				}
 				byte[] bufferNew = new byte[Marshal.SizeOf(tSmsNew)];
 				Array.Copy(RawSerialize(tSmsNew), bufferNew, Marshal.SizeOf(tSmsNew));
 				sent = this.myInterface.SendCmd(ref cmd_return, bufferNew, Marshal.SizeOf(tSmsNew), Marshal.SizeOf(tSmsNew), this.WaitTimeForACommand);
 			}
-			// Success here rests on the count that SendCmd returns being positive. Unlike the
-			// other commands, the reply code in cmd_return is not checked.
-			if (sent <= 0)
+			// Success here rests on the count that SendCmd returns being positive and on a reply
+			// code of 2000 in cmd_return.
+			if (sent <= 0 || cmd_return != 2000)
 			{
 				this.m_LastError = -2;
 				bool result = false;
@@ -437,9 +440,8 @@ namespace TalleVik
 			{
 				pin2 = dwEnrollNumber;
 			}
-			// The device is contacted only when m_LastError is already 1 from an earlier call.
-			// Otherwise the method returns false at once with -2.
-			if (this.m_LastError == 1 && this.Z_DeleteUData(pin, pin2, SMSID))
+			// Any failure of Z_DeleteUData is reported here as -2, replacing its own code.
+			if (this.Z_DeleteUData(pin, pin2, SMSID))
 			{
 				this.m_LastError = 1;
 				return true;
