@@ -405,6 +405,7 @@ public partial class CZKEUEMNetClass
 			2000 + this.WaitTimeFor1KData);
 		if (cmdNum != 2000)
 		{
+			this.m_LastError = -2;
 			return false;
 		}
 		// The path is built by plain concatenation, so FilePath needs its trailing separator;
@@ -459,19 +460,31 @@ public partial class CZKEUEMNetClass
         byte[] array2 = new byte[CUSTFILESIZE];
         // Any exception inside this block reports -2. That includes a missing file or a file
         // longer than CUSTFILESIZE, which makes Read throw.
+        FileStream fileStream = null;
+        bool disabled = false;
         try
         {
-            FileStream fileStream = new FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            fileStream = new FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             fileStream.Read(array2, 0, (int)fileStream.Length);
             // The device is disabled only for the transfer itself and re-enabled right after the
             // send, before the reply code is checked.
             this.Z_DisableDevice(3);
+            disabled = true;
             this.myInterface.ZEMBPRO_SENDCMDDATA(ref num, array2, (int)fileStream.Length, array, FileName.Length + 4 + 1, 4 * this.WaitTimeForACommand);
+            disabled = false;
             this.Z_EnableDevice();
             fileStream.Close();
         }
         catch
         {
+            if (disabled)
+            {
+                this.Z_EnableDevice();
+            }
+            if (fileStream != null)
+            {
+                fileStream.Close();
+            }
             this.m_LastError = -2;
             return false;
         }
@@ -520,17 +533,29 @@ public partial class CZKEUEMNetClass
 		string s = FileName.Substring(Convert.ToInt32(text) + 1);
 		System.Array.Copy(System.Text.Encoding.Default.GetBytes(s), 0, array, 5, s.Length);
 		byte[] array2 = new byte[CUSTFILESIZE];
+		FileStream fileStream = null;
+		bool disabled = false;
 		try
 		{
-			FileStream fileStream = new FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+			fileStream = new FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 			fileStream.Read(array2, 0, (int)fileStream.Length);
 			this.Z_DisableDevice(3);
+			disabled = true;
 			this.myInterface.ZEMBPRO_SENDCMDDATA(ref num, array2, (int)fileStream.Length, array, FileName.Length + 4 + 1, this.WaitTimeForACommand);
+			disabled = false;
 			this.Z_EnableDevice();
 			fileStream.Close();
 		}
 		catch
 		{
+			if (disabled)
+			{
+				this.Z_EnableDevice();
+			}
+			if (fileStream != null)
+			{
+				fileStream.Close();
+			}
 			this.m_LastError = -2;
 			return false;
 		}
@@ -626,7 +651,7 @@ public partial class CZKEUEMNetClass
 		{
 			int num = bytes / 1024;
 			strRxTxTmp = num.ToString() + ".";
-			num = bytes % 1024;
+			num = bytes % 1024 * 10 / 1024;
 			string text = strRxTxTmp;
 			strRxTxTmp = text + num.ToString() + "kB";
 			return true;
@@ -635,7 +660,7 @@ public partial class CZKEUEMNetClass
 		{
 			int num = bytes / 1048576;
 			strRxTxTmp = num.ToString() + ".";
-			num = bytes % 1048576;
+			num = bytes % 1048576 * 10 / 1048576;
 			string text = strRxTxTmp;
 			strRxTxTmp = text + num.ToString() + "MB";
 			return true;
