@@ -133,7 +133,7 @@ namespace TalleVik
                 End = ((mon & 0xFF) << 24) | ((day & 0xFF) << I_FunVoice) | ((hour & 0xFF) << 8) | (min & 0xFF);
             }
 
-            temp = "1";
+            temp = (Support != 0) ? "1" : "0";
             // Keys and values are sent as byte arrays sized by character count. Digits and these
             // ASCII keys encode to one byte each under Encoding.Default, so each copy fills its
             // array exactly.
@@ -634,6 +634,8 @@ namespace TalleVik
                     Name = Name.Remove(Name.IndexOf('\0'));
 
                 Password = System.Text.Encoding.Default.GetString(TPassword);
+                if (Password.IndexOf('\0') != -1)
+                    Password = Password.Remove(Password.IndexOf('\0'));
                 //Map to SSR define
                 Enabled = ActualEnable == 1 ? true : false;
 
