@@ -294,7 +294,7 @@ namespace TalleVik
                 // In non-Vietnamese mode a name of 24 or more characters is not copied, so the
                 // user is stored with an empty name.
                 if (this.m_nLanguage == LanguageVietnamese)
-                    Array.Copy(System.Text.Encoding.UTF8.GetBytes(Name), _Name, Name.Length);
+                    Array.Copy(System.Text.Encoding.Unicode.GetBytes(Name), _Name, Math.Min(Name.Length * 2, _Name.Length));
                 else if (Name.Length < 24)
                     Array.Copy(System.Text.Encoding.Default.GetBytes(Name), _Name, Name.Length);
             }
@@ -649,7 +649,7 @@ namespace TalleVik
             // The device option read here chooses the transfer: values beginning with "10" use the
             // block-wise ZEMBPRO_READDATA path, others a single SendCmd.
             GetSysOption(1, "~ZKFPVersion", ref output);
-            if ('1' == output[0] && '0' == output[1])
+            if (output.Length >= 2 && '1' == output[0] && '0' == output[1])
             {
                 TmpLen = myInterface.ZEMBPRO_READDATA(ref Cmd, TmpData, TmpLen, 3, BlockSize, WaitTimeFor1KData);
             }
@@ -715,7 +715,12 @@ namespace TalleVik
             {
                 return -1;
             }
-            ushort PIN = (ushort)SSR_GetPIN1(EnrollNumber);
+            int pin1 = SSR_GetPIN1(EnrollNumber);
+            if (-1 == pin1)
+            {
+                return 0;
+            }
+            ushort PIN = (ushort)pin1;
             byte[] PIN0 = BitConverter.GetBytes(PIN);
             Array.Copy(PIN0, PIN2, 2);
             PIN2[2] = (byte)FingerID;
