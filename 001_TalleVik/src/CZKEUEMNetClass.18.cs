@@ -77,9 +77,9 @@ namespace TalleVik
             {
                 dwBackupNumber = 0;
                 // Results 0 and 1 both let the loop go on, and 1 sets m_NeedRefresh; any other
-                // code stops it. The result for slot 9 decides the return value: if slots 0 and 1
-                // are deleted and slot 9 returns 0, m_NeedRefresh is true but the method returns
-                // false.
+                // code stops it. When any slot was deleted and the last result is 0, the method
+                // still returns true.
+                bool deletedAny = false;
                 while (dwBackupNumber < 10)
                 {
                     this.m_LastError = this.SSR_Z_DelUserTmp(buffer3, dwBackupNumber);
@@ -89,8 +89,11 @@ namespace TalleVik
                     }
                     if (this.m_LastError == 1)
                         m_NeedRefresh = true; 
+                    deletedAny |= (this.m_LastError == 1);
                     dwBackupNumber++;
                 }
+                if ((this.m_LastError == 0) && deletedAny)
+                    this.m_LastError = 1;
             }
             else if (dwBackupNumber == 10)
             {
@@ -213,6 +216,7 @@ namespace TalleVik
             else if (dwBackupNumber == CZKEUEMNetClass.I_STOPBIT)
             {
                 dwBackupNumber = 0;
+                bool deletedAny = false;
                 while (dwBackupNumber < 10)
                 {
                     this.m_LastError = this.SSR_Z_DelUserTmpExt(buffer, dwBackupNumber);
@@ -224,8 +228,11 @@ namespace TalleVik
                     {
                         this.m_NeedRefresh = true;
                     }
+                    deletedAny |= (this.m_LastError == 1);
                     dwBackupNumber++;
                 }
+                if ((this.m_LastError == 0) && deletedAny)
+                    this.m_LastError = 1;
             }
             else if (dwBackupNumber == CZKEUEMNetClass.I_FunNet)
             {
@@ -506,7 +513,7 @@ namespace TalleVik
             // A firmware option starting with "10" selects a separate check and a separate send
             // path; both later tests read the same SysParams.
             GetSysOption(1, "~ZKFPVersion", ref SysParams);
-            if ((SysParams[0] == '1') && (SysParams[1] == '0'))
+            if ((SysParams.Length > 1) && (SysParams[0] == '1') && (SysParams[1] == '0'))
             {
                 // buffer2 starts with the int 5 when TestTemplate41_ is called; the send and the
                 // batch queue below take this template from buffer3 (num3 bytes).
@@ -543,11 +550,10 @@ namespace TalleVik
                     return -3;
                 }
             }
-            // Each cast keeps only the low byte: a PIN of 300 is stored as 44, and a length of
-            // 1011 as 0xF3.
-            buffer2[0] = (byte)this.SSR_GetPIN1(PIN);
+            // The PIN and the length are each stored as two little-endian bytes.
+            Array.Copy(BitConverter.GetBytes((ushort)this.SSR_GetPIN1(PIN)), 0, buffer2, 0, 2);
             buffer2[2] = (byte)FingerID;
-            buffer2[3] = (byte)num2;
+            Array.Copy(BitConverter.GetBytes((ushort)num2), 0, buffer2, 3, 2);
             // Batch mode appends an 8-byte op record to TmpOpBuf: a flag (2 when IsForceUpdate is
             // 1, otherwise 1), two PIN bytes, the FingerID, and the 4-byte offset in TmpsBuf where
             // the template starts. The template itself goes into TmpsBuf as a 2-byte length plus
@@ -574,7 +580,7 @@ namespace TalleVik
                 this.TmpsBufLen += num2 + 2;
                  return 1;
             }
-            if ((SysParams[0] == '1') && (SysParams[1] == '0'))
+            if ((SysParams.Length > 1) && (SysParams[0] == '1') && (SysParams[1] == '0'))
             {
                 // On this path the template is taken from buffer3 (num3 bytes), and the 5-byte
                 // header is sent as a separate argument.
@@ -609,7 +615,7 @@ namespace TalleVik
 
         /// <summary>
         /// Same flow as SSR_Z_SetUserTmp but with a 28-byte header: the 24-byte PIN at 0-23,
-        /// Isdeleted at 24, FingerID at 25, the length's low byte at 26, and the template from
+        /// Isdeleted at 24, FingerID at 25, the 2-byte length at 26-27, and the template from
         /// offset 28, sent as command 0x84.
         /// </summary>
         private int SSR_Z_SetUserTmpExt(int Isdeleted, byte[] PIN, int FingerID, byte[] Value)
@@ -640,7 +646,7 @@ namespace TalleVik
             Array.Copy(PIN, buffer2, 0x18);
             buffer2[0x18] = (byte)Isdeleted;
             buffer2[0x19] = (byte)FingerID;
-            buffer2[0x1a] = (byte)num2;
+            Array.Copy(BitConverter.GetBytes((ushort)num2), 0, buffer2, 0x1a, 2);
             if (this.IsBatchUpdate)
             {
                 if (this.IsForceUpdate == 1)
@@ -651,9 +657,8 @@ namespace TalleVik
                 {
                     Array.Copy(BitConverter.GetBytes(1), 0, this.TmpOpBuf, this.TmpOpBufLen, 1);
                 }
-                Array.Copy(BitConverter.GetBytes((this.TmpOpBufLen + 1)), this.TmpOpBuf, (this.TmpOpBufLen + 1).ToString().Length);
-                Array.Copy(this.TmpOpBuf, buffer2, 0x18);
                 Array.Copy(BitConverter.GetBytes(FingerID), 0, this.TmpOpBuf, this.TmpOpBufLen + 3, 1);
+                Array.Copy(buffer2, 0, this.TmpOpBuf, this.TmpOpBufLen + 1, 0x18);
                 Array.Copy(BitConverter.GetBytes(FingerID), 0, this.TmpOpBuf, this.TmpOpBufLen + 0x1a, 1);
                 // In this layout the TmpsBuf offset is written at byte 0x1b of the op record, and
                 // each record takes MAX_TASK_NAME_LEN bytes instead of 8.
