@@ -172,14 +172,15 @@ namespace TalleVik
             }
             if (m_nLanguage == LanguageVietnamese)	//越南语
             {
-                // Name.Length counts characters, and that many bytes are copied into the
-                // zero-padded buffer. A name longer than I_VThreshold characters makes Array.Copy
-                // throw.
-                Array.Copy(System.Text.Encoding.UTF8.GetBytes(Name), sName, Name.Length);
+                // The UTF-16 bytes of the name are copied into the zero-padded buffer, matching
+                // how SSR_GetWorkCode decodes it, up to the buffer's I_VThreshold bytes.
+                byte[] bName = System.Text.Encoding.Unicode.GetBytes(Name);
+                Array.Copy(bName, sName, Math.Min(bName.Length, sName.Length));
             }
             else
             {
-                Array.Copy(System.Text.Encoding.Default.GetBytes(Name), sName, Name.Length);
+                byte[] bName = System.Text.Encoding.Default.GetBytes(Name);
+                Array.Copy(bName, sName, Math.Min(bName.Length, sName.Length));
             }
 
 
@@ -209,8 +210,9 @@ namespace TalleVik
                 return false;
             }
             byte[] bTemp = System.Text.Encoding.Default.GetBytes(Name);
-            // Same copy rule as SSR_SetWorkCode, but the ANSI code page is always used.
-            Array.Copy(bTemp, sNameBytes, Name.Length);
+            // The encoded bytes are copied up to the buffer's size, and the ANSI code page is
+            // always used.
+            Array.Copy(bTemp, sNameBytes, Math.Min(bTemp.Length, sNameBytes.Length));
 
             m_LastError = Z_SSR_SetWorkCode(AWorkCode, sNameBytes);
 
@@ -261,9 +263,9 @@ namespace TalleVik
                 WorkDetail = "";
             }
 
-            // This returns true whether or not the device call succeeded, so the real outcome is
-            // only in m_LastError.
-            return true;
+            // This returns true only when the device call succeeded; the result code is in
+            // m_LastError.
+            return m_LastError == 1;
         }
 
         /// <summary>
@@ -286,8 +288,9 @@ namespace TalleVik
                 WorkDetail = "";
                 return -1;
             }
-            // The (byte) cast keeps only the low byte of the ID, e.g. 300 is sent as 44.
+            // The ID is sent as two bytes, low byte first.
             bData[0] = (byte)WorkCodeID;
+            bData[1] = (byte)(WorkCodeID >> 8);
 
             myInterface.SendCmd(ref outCmd, bData, Marshal.SizeOf(b) + sizeof(short) * 2, sizeof(short), WaitTimeForACommand);
             if (outCmd != 2000) //没有返回确认值说明格式不对
@@ -318,11 +321,11 @@ namespace TalleVik
         /// <returns>操作是否成功标志</returns>
         public bool SetWorkCodeEx_Spa(int WorkCodeID, int AWorkCode, int FlagValue, string WorkDetail)
         {
-            // FlagValue may be 0 to 256, but it is later stored in one byte, so 256 arrives as 0.
-            // AWorkCode must be positive.
+            // FlagValue may be 0 to 255, as it is later stored in one byte.
+            // AWorkCode must be 1 to 65535.
             if ((WorkCodeID >= 65535 || WorkCodeID < 0) //标识值非法
-                    || (AWorkCode <= 0)
-                    || (FlagValue > 256)
+                    || (AWorkCode <= 0) || (AWorkCode > 65535)
+                    || (FlagValue > 255)
                     || (FlagValue < 0))
             {
                 m_LastError = 4;
@@ -363,8 +366,8 @@ namespace TalleVik
             {
                 return -1;
             }
-            // ID and code are narrowed to ushort. The range checks in SetWorkCodeEx_Spa keep the
-            // ID within range, but not the code.
+            // ID and code are narrowed to ushort. The range checks in SetWorkCodeEx_Spa keep both
+            // within range.
             b.WORKID = (ushort)WorkCodeID;
             b.WORKCODE = (ushort)AWorkCode;
             // Reserver[0] carries the flag and Reserver[1] is always zeroed.
