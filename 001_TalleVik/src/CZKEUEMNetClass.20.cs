@@ -398,9 +398,9 @@ namespace TalleVik
             }
 
             pos = 0;
-            // Finish values run from offset 100 to the end of the buffer and are read the same
+            // Finish values run from offset 100, one per finish slot, and are read the same
             // way. EndTime ends as slot HolidayIndex.
-            for (int i = 100; i < userholidaySize + 190; i += 4)
+            for (int i = 100; i < userholidaySize + 190 && pos < userholiday.Finish.Length; i += 4)
             {
                 buf[8] = HolidayBuf[i];
                 buf[9] = HolidayBuf[i + 1];
