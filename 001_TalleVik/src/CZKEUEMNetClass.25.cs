@@ -129,7 +129,7 @@ namespace TalleVik
             byte[] Param = new byte[MAX_TASK_NAME_LEN];
             int ParamLen = 0x18;
             byte[] bSourceArray = Encoding.Default.GetBytes(UserID);
-            Array.Copy(bSourceArray, Param, UserID.Length);
+            Array.Copy(bSourceArray, Param, Math.Min(bSourceArray.Length, 0x18));
             Array.Copy(BitConverter.GetBytes(FingerID), 0, Param, 0x18, FingerID.ToString().Length);
             int Result = this.myInterface.SendCmd(ref Cmd, Param, MAX_TASK_NAME_LEN, ParamLen + 1, this.WaitTimeForACommand);
             if (0x7d0 != Cmd)
@@ -214,8 +214,8 @@ namespace TalleVik
 
         public bool SetNightFlag_Spa(int dwMachineNumber, int dwEnrollNumber, int NightFlag)
         {
-            // Negative user numbers fail with 4, and so do flags outside 0 to 0x100 inclusive.
-            if ((dwEnrollNumber < 0) || (NightFlag > 0x100) || (NightFlag < 0))
+            // Negative user numbers fail with 4, and so do flags outside 0 to 0xff inclusive.
+            if ((dwEnrollNumber < 0) || (NightFlag > 0xff) || (NightFlag < 0))
             {
                 this.m_LastError = 4;
                 return false;
@@ -302,14 +302,20 @@ namespace TalleVik
             {
                 return -2;
             }
-            FileStream FS = new FileStream(strDir, FileMode.OpenOrCreate);
+            FileStream FS = new FileStream(strDir, FileMode.Create);
             if (null == FS)
             {
                 return -2;
             }
-            // The photo bytes are taken from offset 1 of the reply buffer.
-            FS.Write(ParameterBlock, 1, DataLen);
-            FS.Close();
+            try
+            {
+                // The photo bytes are taken from offset 1 of the reply buffer.
+                FS.Write(ParameterBlock, 1, DataLen);
+            }
+            finally
+            {
+                FS.Close();
+            }
             return 1;
         }
 
@@ -386,13 +392,19 @@ namespace TalleVik
             {
                 return -2;
             }
-            // The file length sets nSize, and the whole file is read into bBuf, which is
-            // CUSTFILESIZE bytes long.
-            nSize = int.Parse(IS.Length.ToString());
-            IS.Seek(0L, SeekOrigin.Begin);
-            IS.Read(bBuf, 0, (int) IS.Length);
-            this.myInterface.ZEMBPRO_SENDCMDDATA(ref CmdReceived, bBuf, nSize, Buf, PhotoName.Length + 4 + 1, 4 * this.WaitTimeForACommand);
-            IS.Close();
+            try
+            {
+                // The file length sets nSize, and the whole file is read into bBuf, which is
+                // CUSTFILESIZE bytes long.
+                nSize = int.Parse(IS.Length.ToString());
+                IS.Seek(0L, SeekOrigin.Begin);
+                IS.Read(bBuf, 0, (int) IS.Length);
+                this.myInterface.ZEMBPRO_SENDCMDDATA(ref CmdReceived, bBuf, nSize, Buf, PhotoName.Length + 4 + 1, 4 * this.WaitTimeForACommand);
+            }
+            finally
+            {
+                IS.Close();
+            }
             if (0x7d0 != CmdReceived)
             {
                 return -2;
@@ -495,21 +507,32 @@ namespace TalleVik
                 return false;
             }
             FileStream fr = new FileStream(TempFilePath, FileMode.Open, FileAccess.Read);
-            FileStream fw = new FileStream(TempFilePath, FileMode.Create, FileAccess.Write);
+            FileStream fw;
+            try
+            {
+                fw = new FileStream(FolderPath + "temp.a", FileMode.Create, FileAccess.Write);
+            }
+            catch (Exception)
+            {
+                fr.Close();
+                throw;
+            }
             string strLine;
             // The key looked for in each line is LngAscii, "/_", the item number, then "_=". For
             // LngAscii "E" and ItemNumber "12" it is "E/_12_=".
             string strStart = LngAscii + "/_" + ItemNumber + "_=";
             StreamReader sr = new StreamReader(fr);
+            StreamWriter sw = new StreamWriter(fw);
             try
             {
                 while (sr.Peek() > -1)
                 {
                     strLine = sr.ReadLine();
-                    while (strLine.IndexOf(strStart) != -1)
+                    if (strLine.IndexOf(strStart) != -1)
                     {
                         strLine = ItemValue;
                     }
+                    sw.WriteLine(strLine);
                 }
             }
             finally
@@ -520,14 +543,14 @@ namespace TalleVik
                 }
             }
             fr.Close();
-            fw.Close();
+            sw.Close();
             File.Delete(TempFilePath);
             string tempPath = "temp.a";
             string ReName = fileName;
             try
             {
                 // Any exception from the rename is ignored, so the upload below still runs.
-                File.Move("c:\\" + tempPath, "c:\\" + ReName);
+                File.Move(FolderPath + tempPath, FolderPath + ReName);
             }
             catch (Exception)
             {
