@@ -31,16 +31,16 @@ namespace TalleVik
                 return false;
             }
 
-            // Each buffer is sized by character count, and the copies below take that many bytes
-            // of the encoded text. A one-character separator such as "," therefore becomes exactly
+            // Each buffer is sized by encoded byte count, and the copies below take all bytes
+            // of the encoded text. An ASCII separator such as "," therefore becomes exactly
             // one byte.
-            byte[] fileFix = new byte[FileFix.Length];
-            byte[] field = new byte[Field.Length];
-            byte[] fieldFix = new byte[FieldFix.Length];
+            byte[] fileFix = new byte[Encoding.Default.GetByteCount(FileFix)];
+            byte[] field = new byte[Encoding.Default.GetByteCount(Field)];
+            byte[] fieldFix = new byte[Encoding.Default.GetByteCount(FieldFix)];
 
-            System.Array.Copy(Encoding.Default.GetBytes(FileFix), fileFix, FileFix.Length);
-            System.Array.Copy(Encoding.Default.GetBytes(Field), field, Field.Length);
-            System.Array.Copy(Encoding.Default.GetBytes(FieldFix), fieldFix, FieldFix.Length);
+            System.Array.Copy(Encoding.Default.GetBytes(FileFix), fileFix, fileFix.Length);
+            System.Array.Copy(Encoding.Default.GetBytes(Field), field, field.Length);
+            System.Array.Copy(Encoding.Default.GetBytes(FieldFix), fieldFix, fieldFix.Length);
 
             // The raw int result is kept in m_LastError so that callers can see why a false return
             // happened.
@@ -223,13 +223,13 @@ namespace TalleVik
             {
                 // The number of bytes copied from the little-endian int equals its decimal digit
                 // count. For example, FingerID 5 copies one byte, 0x05, at the finger offset.
-                System.Array.Copy(System.BitConverter.GetBytes(UserID), abyData, UserID.ToString().Length);
+                System.Array.Copy(System.BitConverter.GetBytes(UserID), abyData, Math.Min(UserID.ToString().Length, 4));
                 System.Array.Copy(System.BitConverter.GetBytes(FingerID), 0, abyData, 2, FingerID.ToString().Length);
                 dataLen = 3;
             }
             else
             {
-                System.Array.Copy(System.BitConverter.GetBytes(UserID), abyData, UserID.ToString().Length);
+                System.Array.Copy(System.BitConverter.GetBytes(UserID), abyData, Math.Min(UserID.ToString().Length, 4));
                 System.Array.Copy(System.BitConverter.GetBytes(FingerID), 0, abyData, 4, FingerID.ToString().Length);
                 dataLen = 5;
                 gIsEnroll = 1;
