@@ -151,14 +151,14 @@ namespace TalleVik
             msgId = 7;
             nResult = this.myInterface.ZEMBPRO_READDATA2(ref msgId, this.ProjectBuffer, this.ProjectBufferLen, 1, this.BlockSize, 0x3e8);
             // In this path the records start at offset 0, so the cursor is set to 0 rather than 4.
-            if ((nResult > 0) && (length == 0))
+            if ((nResult > 0) && (nResult <= length))
             {
                 this.ProjectSize = nResult;
                 this.cProjectBuffer = 0;
                 this.m_LastError = 1;
                 return true;
             }
-            if ((nResult == 0) && (length == 0))
+            if ((nResult == 0) && (length > 0))
             {
                 this.m_LastError = 0;
                 return false;
