@@ -71,9 +71,9 @@ namespace TalleVik
 
         public static object RawDeserialize(byte[] rawdatas, int startIndex, Type anytype)
         {
-            // Returns null when the record is larger than the whole array.
+            // Returns null when the record is larger than the bytes left after startIndex.
             int rawsize = Marshal.SizeOf(anytype);
-            if (rawsize > rawdatas.Length)
+            if (rawsize > rawdatas.Length - startIndex)
                 return null;
             IntPtr buffer = Marshal.AllocHGlobal(rawsize);
             Marshal.Copy(rawdatas, startIndex, buffer, rawsize);
