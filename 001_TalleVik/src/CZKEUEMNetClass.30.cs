@@ -114,7 +114,7 @@ namespace TalleVik
 
             // Any other reply falls back to a second read with command 7, plain BlockSize and a
             // fixed wait of 1000.
-            int BufLen = this.JobNumberBufferLen;
+            int BufLen = 0;
             m_i = 7;
             ret = myInterface.ZEMBPRO_READDATA2(ref m_i, this.JobNumberBuffer, this.JobNumberBufferLen, 1, this.BlockSize, 1000);
 
@@ -125,7 +125,7 @@ namespace TalleVik
                 this.m_LastError = 1;
                 return true;
             }
-            // Any returned data or a non-zero captured length counts as a device failure (-2);
+            // A negative result or a non-zero captured length counts as a device failure (-2);
             // only a zero result with a zero length reports no data (0).
             if ((ret != 0) || (BufLen != 0))
             {
@@ -198,7 +198,10 @@ namespace TalleVik
             {
                 if (!this.Z_ReadJobNumberInfo())
                 {
-                    this.m_LastError = -2;
+                    if (this.m_LastError != 0)
+                    {
+                        this.m_LastError = -2;
+                    }
                     return false;
                 }
             }
@@ -501,13 +504,25 @@ namespace TalleVik
             
             // Text is copied into zero-filled arrays, so unused bytes stay zero, and the read
             // paths strip them as NULs.
-            System.Array.Copy(Encoding.Default.GetBytes(JobNumberName), strUID, JobNumberName.Length);
+            byte[] nameBytes = Encoding.Default.GetBytes(JobNumberName);
+            if (nameBytes.Length > strUID.Length)
+            {
+                m_LastError = 0;
+                return false;
+            }
+            System.Array.Copy(nameBytes, strUID, nameBytes.Length);
             System.Array.Copy(Encoding.Default.GetBytes(StartDate), StartDate1, StartDate.Length);
             System.Array.Copy(Encoding.Default.GetBytes(FinishDate), FinishDate1, FinishDate.Length);
 
             // long.Parse drops leading zeros, so the stored code is the plain decimal text,
             // matching how lookups and deletes format it.
-            this.m_LastError = this.Z_SSR_SetJobNumber(long.Parse(JobNumberCode),strUID, Units1, StartDate1, FinishDate1);
+            long code;
+            if (!long.TryParse(JobNumberCode, out code))
+            {
+                m_LastError = 0;
+                return false;
+            }
+            this.m_LastError = this.Z_SSR_SetJobNumber(code,strUID, Units1, StartDate1, FinishDate1);
             if (1 == this.m_LastError)
             {
                 return true;
