@@ -55,7 +55,7 @@ namespace TalleVik
             }
             // Otherwise a second read with command 7 and a fixed 1000 wait is tried; unless one of
             // the branches below matches, the result is -2.
-            int num2 = TaskBufferLen;
+            int num2 = 0;
             wCmd = 7;
             num = myInterface.ZEMBPRO_READDATA2(ref wCmd, TaskBuffer, TaskBufferLen, 1, BlockSize, 1000);
             if (num > 0 && num2 == 0)
@@ -141,10 +141,13 @@ namespace TalleVik
             }
             int num = TaskSize;
             // The read runs only when TaskSize is 0 or the buffer is missing. A failed read
-            // reports -2 even when Z_ReadTaskInfo had set 0 for an empty table.
+            // reports -2, and an empty table keeps the 0 that Z_ReadTaskInfo set.
             if (!(num != 0 && TaskBuffer != null) && !Z_ReadTaskInfo())
             {
-                m_LastError = -2;
+                if (m_LastError != 0)
+                {
+                    m_LastError = -2;
+                }
                 return false;
             }
             // Covers a read that succeeded but left a size of zero.
@@ -266,14 +269,16 @@ namespace TalleVik
             byte[] array = new byte[31];
             byte[] array2 = new byte[7];
             var TaskCode2 = 0;
-            if (TaskCode == 0 || TaskCode.ToString().Length > 5 || TaskName.Trim() == "")
+            byte[] nameBytes = Encoding.Default.GetBytes(TaskName);
+            if (TaskCode == 0 || TaskCode.ToString().Length > 5 || TaskName.Trim() == "" || nameBytes.Length > array.Length)
             {
                 m_LastError = TaskCode2;
                 return false;
             }
             if (StdTime.Trim() != "")
             {
-                if (StdTime.Trim().Length != 6)
+                StdTime = StdTime.Trim();
+                if (StdTime.Length != 6)
                 {
                     m_LastError = 0;
                     return false;
@@ -313,7 +318,7 @@ namespace TalleVik
             }
             // The name goes into a zeroed 31-byte array and the time into a zeroed 7-byte one, so
             // unused positions stay zero as padding.
-            Array.Copy(Encoding.Default.GetBytes(TaskName), array, TaskName.Length);
+            Array.Copy(nameBytes, array, nameBytes.Length);
             Array.Copy(Encoding.Default.GetBytes(StdTime), array2, StdTime.Length);
             m_LastError = Z_SSR_SetTask(TaskCode, array, array2);
             if (1 == m_LastError)
@@ -483,7 +488,7 @@ namespace TalleVik
                 m_LastError = 0;
                 return false;
             }
-            int num2 = RelProjJobNumbBufferLen;
+            int num2 = 0;
             wCmd = 7;
             num = myInterface.ZEMBPRO_READDATA2(ref wCmd, RelProjJobNumbBuffer, RelProjJobNumbBufferLen, 1, BlockSize, 1000);
             if (num > 0 && num2 == 0)
@@ -543,7 +548,10 @@ namespace TalleVik
             {
                 if (!Z_ReadRelProjectJobNumberInfo())
                 {
-                    m_LastError = -2;
+                    if (m_LastError != 0)
+                    {
+                        m_LastError = -2;
+                    }
                     return false;
                 }
             }
