@@ -278,7 +278,7 @@ namespace TalleVik
 
             // Otherwise the read is tried again with command 7, a fixed 1000 ms timeout and the
             // same buffer.
-            lsize = this.RelJobNumbTaskBufferLen;
+            lsize = 0;
             pCmndID = 7;
             lRet = myInterface.ZEMBPRO_READDATA2(ref pCmndID, RelJobNumbTaskBuffer, RelJobNumbTaskBufferLen, 1, this.BlockSize, 1000);
             if (lRet > 0 && lsize == 0)
@@ -378,7 +378,7 @@ namespace TalleVik
             {
                 if (!Z_ReadRelJobNumberTaskInfo())
                 {
-                    this.m_LastError = -2;
+                    if (this.m_LastError != 0) this.m_LastError = -2;
                     return false;
                 }
 
@@ -553,6 +553,7 @@ namespace TalleVik
             }
             if (StdTime.Trim() != "")
             {
+                StdTime = StdTime.Trim();
                 if (StdTime.Trim().Length != 8)
                 {
                     this.m_LastError = 0;
@@ -591,9 +592,15 @@ namespace TalleVik
 
             sTaskName = new byte[31];
             sStdTime = new byte[9];
-            // TaskName is copied into 31 bytes, so a name longer than 31 characters makes
-            // Array.Copy throw.
-            Array.Copy(System.Text.Encoding.Default.GetBytes(TaskName), sTaskName, TaskName.Length);
+            // TaskName is encoded and copied into 31 bytes, so a name whose encoding is longer
+            // than 31 bytes is rejected with 0.
+            byte[] nameBytes = System.Text.Encoding.Default.GetBytes(TaskName);
+            if (nameBytes.Length > sTaskName.Length)
+            {
+                this.m_LastError = 0;
+                return false;
+            }
+            Array.Copy(nameBytes, sTaskName, nameBytes.Length);
             Array.Copy(System.Text.Encoding.Default.GetBytes(StdTime), sStdTime, StdTime.Length);
 
             this.m_LastError = Z_SSR_SetTaskFromJobNumber(long.Parse(JobNumberCode),
