@@ -232,12 +232,13 @@ namespace TalleVik
 			// ArgumentOutOfRangeException.
 			strTemp = strTemp.Remove(strTemp.Length - 1,1);
 			// The extra byte stays zero and ends the text on the wire.
-			sendBuffer = new Byte[strTemp.Length + 1];//放置用户的命名
+			byte[] strBytes = System.Text.Encoding.Default.GetBytes(strTemp);
+			sendBuffer = new Byte[strBytes.Length + 1];//放置用户的命名
 			
-			Array.Copy(System.Text.Encoding.Default.GetBytes(strTemp), sendBuffer, strTemp.Length);
+			Array.Copy(strBytes, sendBuffer, strBytes.Length);
 			
 			// The terminating NUL is sent along with the text.
-			myInterface.SendCmd(ref cmd,sendBuffer,strTemp.Length + 1,strTemp.Length + 1,WaitTimeForACommand);
+			myInterface.SendCmd(ref cmd,sendBuffer,strBytes.Length + 1,strBytes.Length + 1,WaitTimeForACommand);
 			if(cmd != 2000)
 				return -2;
 			else
@@ -544,13 +545,12 @@ namespace TalleVik
         	
 			if(Connected == false)
 				return -1;
-       		template = (TTemplate)RawDeserialize(BitConverter.GetBytes(TmpBuffer), 0, typeof(TTemplate));
+       		template = (TTemplate)RawDeserialize(Buffer, TmpBuffer, typeof(TTemplate));
         	while (1==1)	
         	{
                 if (template == null) return 1;
-                // The template's first four serialized bytes are compared, as unsigned values,
-                // with the end of the loaded store.
-                if ((uint)BitConverter.ToInt32(RawSerialize(template),0) >= (uint)(TmpBuffer + TmpSize))
+                // The walk ends at the end of the loaded store.
+                if (size >= TmpSize)
                     return 1;
                 if (template.PIN > 50000) return 1;
                 switch (template.FingerID)
@@ -596,10 +596,11 @@ namespace TalleVik
 				UInt16 sss = template.Size;
 				Array.Copy(BitConverter.GetBytes(sss), temp, Marshal.SizeOf(template.Size));
                 
-                if (template != null)
+                if (template == null || template.Size == 0 || size >= TmpSize)
                 {
                 	break;
                 }
+                template = (TTemplate)RawDeserialize(Buffer, TmpBuffer + size, typeof(TTemplate));
             }
             return 1;
         }
