@@ -330,9 +330,9 @@ namespace TalleVik
             // Only as many bytes of the ID are copied as it has decimal digits. For VoiceID 7 that
             // is one byte; for 15 it is two bytes, 15 and 0.
             Array.Copy(buffer, data.Identity, VoiceID.ToString().Length);
-            // The number of bytes copied equals the name's character count, taken from its
-            // Encoding.Default bytes.
-            Array.Copy(Encoding.Default.GetBytes(sWaveFileName), data.Name, sWaveFileName.Length);
+            // The number of bytes copied equals the length of the name's Encoding.Default bytes.
+            byte[] nameBytes = Encoding.Default.GetBytes(sWaveFileName);
+            Array.Copy(nameBytes, data.Name, nameBytes.Length);
             // UseCustVoice is set to 1 so the record is sent as an active custom voice.
             data.UseCustVoice = 1;
             num3 = this.myInterface.SendCmd(ref cmd, RawSerialize(data), Marshal.SizeOf(data), Marshal.SizeOf(data), this.WaitTimeForACommand);
