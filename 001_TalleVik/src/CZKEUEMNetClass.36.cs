@@ -24,6 +24,7 @@ namespace TalleVik
             }
             var typeBytes = Encoding.Default.GetBytes(7.ToString());
             Array.Copy(typeBytes, 0, cmdData, 0, typeBytes.Length);
+            var localPath = lpszFileNameAndPath;
             if (lpszFileNameAndPath.Contains("\\"))
             {
                 lpszFileNameAndPath = lpszFileNameAndPath.Replace("\\", "");
@@ -35,7 +36,7 @@ namespace TalleVik
             {
                 return -4;
             }
-            var fileStream = new FileStream(lpszFileNameAndPath, FileMode.Open);
+            var fileStream = new FileStream(localPath, FileMode.Open);
             if (fileStream == null)
             {
                 fileData = null;
@@ -43,6 +44,10 @@ namespace TalleVik
             }
             fileLength = int.Parse(fileStream.Length.ToString());
             fileStream.Seek(0L, SeekOrigin.Begin);
+            if (fileLength > fileData.Length)
+            {
+                fileData = new byte[fileLength];
+            }
             fileStream.Read(fileData, 0, (int)fileStream.Length);
 
             Z_DisableDevice(3);
@@ -88,13 +93,14 @@ namespace TalleVik
             }
             var typeBytes = Encoding.Default.GetBytes(iType.ToString());
             Array.Copy(typeBytes, 0, cmdData, 0, typeBytes.Length);
+            var localPath = lpszFileNameAndPath;
             if (lpszFileNameAndPath.Contains("\\"))
             {
                 lpszFileNameAndPath = lpszFileNameAndPath.Replace("\\", "");
             }
             Array.Copy(Encoding.Default.GetBytes(lpszFileNameAndPath), 0, cmdData, 4, lpszFileNameAndPath.Length);
 
-            var fileStream = new FileStream(lpszFileNameAndPath, FileMode.Open);
+            var fileStream = new FileStream(localPath, FileMode.Open);
             if (fileStream == null)
             {
                 fileData = null;
@@ -182,6 +188,10 @@ namespace TalleVik
             }
             fileLength = int.Parse(fileStream.Length.ToString());
             fileStream.Seek(0L, SeekOrigin.Begin);
+            if (fileLength > fileData.Length)
+            {
+                fileData = new byte[fileLength];
+            }
             fileStream.Read(fileData, 0, (int)fileStream.Length);
             Z_DisableDevice(3);
             myInterface.ZEMBPRO_SENDCMDDATA(ref iStatus, fileData, fileLength, cmdData, InDevFilename.Length + 4 + 1, 4 * WaitTimeForACommand);
@@ -234,7 +244,7 @@ namespace TalleVik
                 return -2;
             }
             var text = destdir + lpszFileNameAndPath;
-            var fileStream = new FileStream(text, FileMode.OpenOrCreate);
+            var fileStream = new FileStream(text, FileMode.Create);
             if (fileStream == null)
             {
                 return -2;
@@ -293,13 +303,29 @@ namespace TalleVik
             {
                 return -2;
             }
-            fileLength = int.Parse(fileStream.Length.ToString());
-            fileStream.Seek(0L, SeekOrigin.Begin);
-            fileStream.Read(fileData, 0, (int)fileStream.Length);
-            Z_DisableDevice(3);
-            myInterface.ZEMBPRO_SENDCMDDATA(ref iStatus, fileData, fileLength, cmdData, DevName.Length + 4 + 1, 4 * WaitTimeForACommand);
-            Z_EnableDevice();
-            fileStream.Close();
+            try
+            {
+                fileLength = int.Parse(fileStream.Length.ToString());
+                fileStream.Seek(0L, SeekOrigin.Begin);
+                if (fileLength > fileData.Length)
+                {
+                    fileData = new byte[fileLength];
+                }
+                fileStream.Read(fileData, 0, (int)fileStream.Length);
+                Z_DisableDevice(3);
+                try
+                {
+                    myInterface.ZEMBPRO_SENDCMDDATA(ref iStatus, fileData, fileLength, cmdData, DevName.Length + 4 + 1, 4 * WaitTimeForACommand);
+                }
+                finally
+                {
+                    Z_EnableDevice();
+                }
+            }
+            finally
+            {
+                fileStream.Close();
+            }
             if (iStatus != 2000)
             {
                 return -2;
@@ -478,7 +504,7 @@ namespace TalleVik
                     continue;
                 }
                 var path = dldir + name + ".jpg";
-                var fileStream = new FileStream(path, FileMode.OpenOrCreate);
+                var fileStream = new FileStream(path, FileMode.Create);
                 if (fileStream == null)
                 {
                     return -2;
