@@ -91,7 +91,7 @@ namespace TalleVik
 
                         name = path + name + ".jpg";
 
-                        FileStream fs = new FileStream(name, FileMode.OpenOrCreate);
+                        FileStream fs = new FileStream(name, FileMode.Create);
 
 
                         if (fs == null)
@@ -155,7 +155,7 @@ namespace TalleVik
             //writethe file here
             string name = path + pbyFile;
 
-            FileStream fs = new FileStream(name, FileMode.OpenOrCreate);
+            FileStream fs = new FileStream(name, FileMode.Create);
 
 
             if (fs == null)
@@ -195,7 +195,7 @@ namespace TalleVik
 
             byte[] pFile;
 
-            pbyCmd = new byte[40];
+            pbyCmd = new byte[Math.Max(40, pbyFile.Length + 5)];
             pFile = new byte[CUSTFILESIZE];
             if (pbyFile.Trim() == null)
                 return 4;
@@ -219,18 +219,31 @@ namespace TalleVik
             if (rFile == null)
                 return -2;
 
-            long len = rFile.Length;
-            rFile.Seek(0, SeekOrigin.Begin);
-            rFile.Read(pFile, 0, (int)len); //get length & store to pFile
+            try
+            {
+                long len = rFile.Length;
+                if (len > pFile.Length)
+                    pFile = new byte[len];
+                rFile.Seek(0, SeekOrigin.Begin);
+                rFile.Read(pFile, 0, (int)len); //get length & store to pFile
 
-            //cancel DEVICE
-            Z_DisableDevice(3);
-
-            SendType = 10009; //FILE_CMD_SENDFILE;
-            fileSize = int.Parse(len.ToString());
-            myInterface.ZEMBPRO_SENDCMDDATA(ref SendType, pFile, fileSize, pbyCmd, pbyFile.Length + 4 + 1, 4 * WaitTimeForACommand);
-            Z_EnableDevice();
-            rFile.Close();
+                //cancel DEVICE
+                Z_DisableDevice(3);
+                try
+                {
+                    SendType = 10009; //FILE_CMD_SENDFILE;
+                    fileSize = int.Parse(len.ToString());
+                    myInterface.ZEMBPRO_SENDCMDDATA(ref SendType, pFile, fileSize, pbyCmd, pbyFile.Length + 4 + 1, 4 * WaitTimeForACommand);
+                }
+                finally
+                {
+                    Z_EnableDevice();
+                }
+            }
+            finally
+            {
+                rFile.Close();
+            }
             if (SendType != 2000)
                 return -2;
             return 1;
@@ -414,7 +427,7 @@ namespace TalleVik
             list.allCount = 0;
             list.count = 0;
             list.bufferCapability = CAP_SIZE * LINE_SIZE;
-            list.buffer = BitConverter.GetBytes(list.bufferCapability);
+            list.buffer = new byte[list.bufferCapability];
 
             if (valueSeparator.Trim() != "")
                 Array.Copy(Encoding.Default.GetBytes(valueSeparator), list.valueSeparator, valueSeparator.Length);
