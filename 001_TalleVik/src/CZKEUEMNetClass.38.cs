@@ -88,40 +88,37 @@ namespace TalleVik
         }
 
         /// <summary>
-        /// Decodes the input with the default code page, re-encodes the text as UTF-8, and passes
-        /// the result through ASCII, which turns every non-ASCII byte into '?'. The int.Parse call
-        /// throws unless the decoded input is numeric text.
+        /// Decodes the input with the default code page and re-encodes the text as UTF-8.
         /// </summary>
         private int GBKToUTF8(byte[] as_, ref byte[] by)
         {
             StringBuilder builder = null;
             string s = "";
-            int length = int.Parse(MultiByteToWideChar(as_, 0));
+            int length = MultiByteToWideChar(as_, 0).Length;
             builder = new StringBuilder(length + 1);
             builder.Append(MultiByteToWideChar(as_, 0));
             byte[] buffer = WideCharToMultiByte(builder.ToString(), 0xfde9);
-            length = BitConverter.ToInt32(buffer, 0);
+            length = buffer.Length;
             s = Encoding.ASCII.GetString(WideCharToMultiByte(builder.ToString(), 0xfde9));
-            by = Encoding.ASCII.GetBytes(s);
+            by = buffer;
             builder = null;
             s = null;
             return by.Length;
         }
 
         /// <summary>
-        /// Mirror of GBKToUTF8: decodes the input as UTF-8, re-encodes it with the default code
-        /// page, and passes the result through ASCII. The first conversion throws unless the text
-        /// parses as an integer.
+        /// Mirror of GBKToUTF8: decodes the input as UTF-8 and re-encodes it with the default code
+        /// page.
         /// </summary>
         private int UTF8ToGBK(byte[] as_, ref byte[] by)
         {
-            int length = int.Parse(MultiByteToWideChar(as_, 0xfde9));
+            int length = MultiByteToWideChar(as_, 0xfde9).Length;
             StringBuilder builder = new StringBuilder(length + 1);
             string s = "";
             builder.Append(MultiByteToWideChar(as_, 0xfde9));
-            length = BitConverter.ToInt32(WideCharToMultiByte(builder.ToString(), 0), 0);
+            length = WideCharToMultiByte(builder.ToString(), 0).Length;
             s = Encoding.ASCII.GetString(WideCharToMultiByte(builder.ToString(), 0));
-            by = Encoding.ASCII.GetBytes(s);
+            by = WideCharToMultiByte(builder.ToString(), 0);
             s = null;
             return by.Length;
         }
@@ -277,7 +274,7 @@ namespace TalleVik
                             }
                             else
                             {
-                                num19 = this.Z_QueryUserTempEx(num11, j, ref num18, ref buffer10, ref num17);
+                                num19 = this.Z_QueryUserTempEx(num16, j, ref num18, ref buffer10, ref num17);
                             }
                             if ((1 == num19) && (0 < num17))
                             {
@@ -291,9 +288,9 @@ namespace TalleVik
                                 }
                                 // Non-TFT line layout: pin, the mapped flag in the Valid column,
                                 // Duress 0, Type 1, ZKFPVersion, 0, 0, finger index, 0, then the
-                                // buffer11 text.
+                                // base64 template.
                                 string[] textArray2 = new string[] { 
-                                    num16.ToString(), ",", num18.ToString(), ",0,1,", this.EmKeyOptions.ZKFPVersion.ToString(), ",0,0,", j.ToString(), ",0,", Encoding.Default.GetString(buffer11), 
+                                    num16.ToString(), ",", num18.ToString(), ",0,1,", this.EmKeyOptions.ZKFPVersion.ToString(), ",0,0,", j.ToString(), ",0,", Convert.ToBase64String(buffer10, 0, num17), 
                                     "\r\n"
                                  };
                                 byte[] buffer12 = Encoding.ASCII.GetBytes(string.Concat(textArray2));
@@ -359,17 +356,16 @@ namespace TalleVik
                 {
                     if (this.Is_TFTMachine == 1)
                     {
-                        // The Pin and No value bytes are handed to BitConverter.ToInt32, which
-                        // needs at least four bytes.
-                        h = this.Z_QueryUserTempEx(BitConverter.ToInt32(bArr, 0), BitConverter.ToInt32(bArr2, 0), ref num21, ref bArr3, ref length);
+                        // The Pin and No values are parsed from their text as integers.
+                        h = this.Z_QueryUserTempEx(int.Parse(Encoding.Default.GetString(bArr)), int.Parse(Encoding.Default.GetString(bArr2)), ref num21, ref bArr3, ref length);
                     }
                     else if (string.Compare(this.version, VER660) < 0)
                     {
-                        h = this.Z_QueryUserTemp(BitConverter.ToInt32(bArr, 0), BitConverter.ToInt32(bArr2, 0), ref bArr3, ref length);
+                        h = this.Z_QueryUserTemp(int.Parse(Encoding.Default.GetString(bArr)), int.Parse(Encoding.Default.GetString(bArr2)), ref bArr3, ref length);
                     }
                     else
                     {
-                        h = this.Z_QueryUserTempEx(BitConverter.ToInt32(bArr, 0), BitConverter.ToInt32(bArr2, 0), ref num21, ref bArr3, ref length);
+                        h = this.Z_QueryUserTempEx(int.Parse(Encoding.Default.GetString(bArr)), int.Parse(Encoding.Default.GetString(bArr2)), ref num21, ref bArr3, ref length);
                     }
                     if ((h == 1) && (0 < length))
                     {
@@ -382,7 +378,7 @@ namespace TalleVik
                             num21 = 0;
                         }
                         string[] textArray3 = new string[] { 
-                            Encoding.Default.GetString(bArr), ",", num21.ToString(), ",0,1,", this.EmKeyOptions.ZKFPVersion.ToString(), ",0,0,", Encoding.Default.GetString(bArr2), ",0,", Encoding.Default.GetString(bArr5), 
+                            Encoding.Default.GetString(bArr), ",", num21.ToString(), ",0,1,", this.EmKeyOptions.ZKFPVersion.ToString(), ",0,0,", Encoding.Default.GetString(bArr2), ",0,", Convert.ToBase64String(bArr3, 0, length), 
                             "\r\n"
                          };
                         bArr4 = Encoding.ASCII.GetBytes(string.Concat(textArray3));
@@ -407,15 +403,15 @@ namespace TalleVik
                         length = 0x20000;
                         if (this.Is_TFTMachine == 1)
                         {
-                            h = this.Z_QueryUserTempEx(BitConverter.ToInt32(bArr, 0), num16, ref num21, ref bArr3, ref length);
+                            h = this.Z_QueryUserTempEx(int.Parse(Encoding.Default.GetString(bArr)), num16, ref num21, ref bArr3, ref length);
                         }
                         else if (string.Compare(this.version, VER660) < 0)
                         {
-                            h = this.Z_QueryUserTemp(BitConverter.ToInt32(bArr, 0), num16, ref bArr3, ref length);
+                            h = this.Z_QueryUserTemp(int.Parse(Encoding.Default.GetString(bArr)), num16, ref bArr3, ref length);
                         }
                         else
                         {
-                            h = this.Z_QueryUserTempEx(BitConverter.ToInt32(bArr, 0), num16, ref num21, ref bArr3, ref length);
+                            h = this.Z_QueryUserTempEx(int.Parse(Encoding.Default.GetString(bArr)), num16, ref num21, ref bArr3, ref length);
                         }
                         // A failed slot is skipped. h keeps that failure only until the final
                         // assignment of 1.
@@ -434,7 +430,7 @@ namespace TalleVik
                                 num21 = 0;
                             }
                             string[] textArray4 = new string[] { 
-                                Encoding.Default.GetString(bArr), ",", num21.ToString(), ",0,1,", this.EmKeyOptions.ZKFPVersion.ToString(), ",0,0,", num16.ToString(), ",0,", Encoding.Default.GetString(bArr5), 
+                                Encoding.Default.GetString(bArr), ",", num21.ToString(), ",0,1,", this.EmKeyOptions.ZKFPVersion.ToString(), ",0,0,", num16.ToString(), ",0,", Convert.ToBase64String(bArr3, 0, length), 
                                 "\r\n"
                              };
                             bArr4 = Encoding.ASCII.GetBytes(string.Concat(textArray4));
@@ -557,7 +553,7 @@ namespace TalleVik
                 {
                     // The header is comma-separated, but these lines use tabs, with a fixed
                     // "FaceData" second field and ZKFACEVersion as the major version.
-                    by3 = Encoding.ASCII.GetBytes(Encoding.Default.GetString(by) + "\tFaceData\t0\t2\t" + this.EmKeyOptions.ZKFACEVersion.ToString() + "\t0\t0\t" + num4.ToString() + "\t0\t" + Encoding.Default.GetString(by4) + "\r\n");
+                    by3 = Encoding.ASCII.GetBytes(Encoding.Default.GetString(by) + "\tFaceData\t0\t2\t" + this.EmKeyOptions.ZKFACEVersion.ToString() + "\t0\t0\t" + num4.ToString() + "\t0\t" + Convert.ToBase64String(by2, num4 * Marshal.SizeOf(pTCommuFaceTmp) + Marshal.OffsetOf(typeof(TCommuFaceTmp), "Face").ToInt32(), pTCommuFaceTmp.Face.Length) + "\r\n");
                     if ((num2 + by3.Length) > deviceDataSize)
                     {
                         h = 0x65;
