@@ -126,7 +126,7 @@ namespace TalleVik {
                     } else if (fieldName.Trim() == "Name") {
                         name = slValueAt(fields, j);
                         if (name != null) {
-                            byte[] source = new byte[256];
+                            byte[] source = name;
                             byte[] converted = null;
                             UTF8ToGBK(source, ref converted);
                             userName = Encoding.ASCII.GetString(converted);
@@ -159,10 +159,9 @@ namespace TalleVik {
                 if (timezone3 != null) {
                     timezones[2] = timezone3[0];
                 }
-                // BitConverter.ToInt32 reads the first four bytes little-endian, so a value
-                // shorter than four bytes throws ArgumentException. For example, bytes 05 00 00 00
-                // give privilege 5 and enabled 1.
-                if (privilege != null && BitConverter.ToInt32(privilege, 0) > 0) {
+                // The privilege text is parsed as a decimal number, and a positive value sets
+                // enabled to 1. For example, "5" gives privilege 5 and enabled 1.
+                if (privilege != null && Int32.Parse(Encoding.ASCII.GetString(privilege)) > 0) {
                     enabled = 1;
                 }
                 // TFT machines get the PIN as bytes plus the parsed timezones. Other devices get
@@ -170,13 +169,13 @@ namespace TalleVik {
                 // when m_PINWidth exceeds 5 and in the first slot otherwise. Bool results are
                 // mapped to 1 or 0.
                 if (Is_TFTMachine == 1) {
-                    ret = SSR_Z_SetUserInfo(pin, Encoding.ASCII.GetBytes(userName), privilege == null ? 0 : BitConverter.ToInt32(privilege, 0), enabled, password, cardNo, group == null ? 0 : BitConverter.ToInt32(group, 0), timezones);
+                    ret = SSR_Z_SetUserInfo(pin, Encoding.ASCII.GetBytes(userName), privilege == null ? 0 : Int32.Parse(Encoding.ASCII.GetString(privilege)), enabled, password, cardNo, group == null ? 0 : Int32.Parse(Encoding.ASCII.GetString(group)), timezones);
                 } else if (m_PINWidth > 5) {
                     timezones = new int[5];
-                    ret = Z_SetUserInfo(0, Encoding.ASCII.GetBytes(userName), privilege == null ? 0 : BitConverter.ToInt32(privilege, 0), enabled, password, cardNo, BitConverter.ToInt32(pin, 0), group == null ? 0 : BitConverter.ToInt32(group, 0), timezones) ? 1 : 0;
+                    ret = Z_SetUserInfo(0, Encoding.ASCII.GetBytes(userName), privilege == null ? 0 : Int32.Parse(Encoding.ASCII.GetString(privilege)), enabled, password, cardNo, Int32.Parse(Encoding.ASCII.GetString(pin)), group == null ? 0 : Int32.Parse(Encoding.ASCII.GetString(group)), timezones) ? 1 : 0;
                 } else {
                     timezones = new int[5];
-                    ret = Z_SetUserInfo(BitConverter.ToInt32(pin, 0), Encoding.ASCII.GetBytes(userName), privilege == null ? 0 : BitConverter.ToInt32(privilege, 0), enabled, password, cardNo, 0, group == null ? 0 : BitConverter.ToInt32(group, 0), timezones) ? 1 : 0;
+                    ret = Z_SetUserInfo(Int32.Parse(Encoding.ASCII.GetString(pin)), Encoding.ASCII.GetBytes(userName), privilege == null ? 0 : Int32.Parse(Encoding.ASCII.GetString(privilege)), enabled, password, cardNo, 0, group == null ? 0 : Int32.Parse(Encoding.ASCII.GetString(group)), timezones) ? 1 : 0;
                 }
                 // The first failure ends the loop. An open batch is cancelled before the code is
                 // returned.
@@ -284,6 +283,9 @@ namespace TalleVik {
                 }
                 // The first failing record ends the call with that record's code.
                 if (1 != ret) {
+                    if (lineCount >= MIN_BATCH_COUNT) {
+                        Z_CancelBatchUpdate();
+                    }
                     return ret;
                 }
                 stored++;
@@ -361,26 +363,28 @@ namespace TalleVik {
                 }
                 char[] encoded = Encoding.Default.GetString(template).ToCharArray();
                 Decode64(encoded, buffer);
-                if (currentPin.Length != 0 && pin != currentPin) {
+                byte[] paddedPin = new byte[128];
+                Array.Copy(pin, paddedPin, pin.Length);
+                if (faceCount > 0 && !paddedPin.SequenceEqual(currentPin)) {
                     ret = Z_SetUserFace(currentPin, 50, faceData, faceDataSize);
+                    if (1 != ret) {
+                        return ret;
+                    }
                     faceCount = 0;
                     faceDataSize = 0;
                     currentPin = new byte[128];
                     Array.Copy(pin, currentPin, pin.Length);
                     faceData = new byte[131072];
-                } else if (Marshal.SizeOf((object)currentPin) == 0) {
+                } else if (faceCount == 0) {
                     Array.Copy(pin, currentPin, pin.Length);
                 }
                 Array.Copy(buffer, face.Face, templateSize);
                 face.Size = (ushort)templateSize;
                 face.PIN = BitConverter.ToUInt16(currentPin, 0);
                 face.FaceID = faceId[0];
-                face.Valid = valid[0];
+                face.Valid = valid == null ? (byte)0 : valid[0];
                 // faceDataSize grows by the marshalled size of TCommuFaceTmp for each record.
                 faceDataSize += Marshal.SizeOf((object)face);
-                if (1 != ret) {
-                    return ret;
-                }
                 faceCount++;
             }
             if (faceCount > 0) {
@@ -423,14 +427,13 @@ namespace TalleVik {
                 if (pin == null || pin.Length <= 0) {
                     return 4;
                 }
-                // TFT machines take the PIN as bytes. Others take its first four bytes as a
-                // little-endian integer, so a value shorter than four bytes throws. A failed
-                // delete returns m_LastError.
+                // TFT machines take the PIN as bytes. Others take its text parsed as a decimal
+                // integer. A failed delete returns m_LastError.
                 if (Is_TFTMachine == 1) {
                     if (SSR_Z_DelUser(pin) != 1) {
                         return m_LastError;
                     }
-                } else if (!Z_DelUser(BitConverter.ToInt32(pin, 0))) {
+                } else if (!Z_DelUser(Int32.Parse(Encoding.Default.GetString(pin)))) {
                     return m_LastError;
                 }
             }
@@ -482,12 +485,11 @@ namespace TalleVik {
                 if (pin == null || pin.Length <= 0 || fingerIndex == null || fingerIndex.Length <= 0) {
                     return 4;
                 }
-                // The finger index goes through BitConverter.ToInt32 on both paths, so it needs at
-                // least four bytes.
+                // The finger index text is parsed as a decimal integer on both paths.
                 if (Is_TFTMachine == 1) {
-                    SSR_Z_DelUserTmp(pin, BitConverter.ToInt32(fingerIndex, 0));
+                    SSR_Z_DelUserTmp(pin, Int32.Parse(Encoding.Default.GetString(fingerIndex)));
                 } else {
-                    Z_DelUserTmp(BitConverter.ToInt32(pin, 0), BitConverter.ToInt32(fingerIndex, 0));
+                    Z_DelUserTmp(Int32.Parse(Encoding.Default.GetString(pin)), Int32.Parse(Encoding.Default.GetString(fingerIndex)));
                 }
             }
             return 1;
