@@ -53,17 +53,19 @@ namespace TalleVik
                             {
                                 userId = userId.Remove(userId.IndexOf("\0"));
                             }
+                            uint enrollId;
+                            uint.TryParse(userId, out enrollId);
                             if (data[25] < 0 || data[25] > 127)
                             {
-                                i(this, uint.Parse(userId), 0, 0, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
+                                i(this, enrollId, 0, 0, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
                             }
                             else
                             {
-                                i(this, uint.Parse(userId), data[25] >> 7 & 1, data[25] & 127, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
+                                i(this, enrollId, data[25] >> 7 & 1, data[25] & 127, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
                             }
                         }
 
-                        if (data.Length > 50 && j != null)
+                        if (data.Length > 68 && j != null)
                         {
                             Encoding ascii = Encoding.ASCII;
                             uint jobUserId = 0u;
@@ -76,7 +78,7 @@ namespace TalleVik
                             {
                                 field = "0";
                             }
-                            jobUserId = uint.Parse(field);
+                            uint.TryParse(field, out jobUserId);
                             int jobNumber2 = BitConverter.ToInt32(data, 36);
                             int jobNumber3 = BitConverter.ToInt32(data, 40);
                             field = ascii.GetString(data, 44, 8);
@@ -240,7 +242,7 @@ namespace TalleVik
                                 if (eventtype != 2)
                                 {
                                     templateLength = BitConverter.ToInt16(data, 1);
-                                    Array.Copy(BitConverter.GetBytes(templateLength), 0, template, 0, templateLength.ToString().Length);
+                                    Array.Copy(BitConverter.GetBytes(templateLength), 0, template, 0, BitConverter.GetBytes(templateLength).Length);
                                     if (m != null)
                                     {
                                         m(this, BitConverter.ToUInt16(data, 2), data[6], BitConverter.ToUInt16(data, 0), templateLength, template);
@@ -353,7 +355,7 @@ namespace TalleVik
                 case 600:
                     if (ab != null && eventtype >= 2)
                     {
-                        byte[] templateData = new byte[eventtype];
+                        byte[] templateData = new byte[eventtype - 2];
                         Array.Copy(data, 2, templateData, 0, eventtype - 2);
                         ab(this, BitConverter.ToUInt16(data, 0), templateData);
                     }
@@ -426,60 +428,61 @@ namespace TalleVik
             int checksum = 0;
             int loadedLength = 0;
             byte[] firmware = new byte[0];
-            FileStream fileStream = new FileStream(FileName, FileMode.Open);
+            using (FileStream fileStream = new FileStream(FileName, FileMode.Open))
             if (fileStream != null)
             {
                 dataKey = "Data" + dataIndex.ToString() + "=";
                 while (fileStream.Read(buffer, 0, 400) > 0)
                 {
-                    if (headerCount <= 0 && BitConverter.ToString(buffer).StartsWith("FirmwareVersion="))
+                    if (headerCount <= 0 && Encoding.Default.GetString(buffer).StartsWith("FirmwareVersion="))
                     {
                         byte[] bytes = Encoding.Default.GetBytes("FirmwareVersion=");
-                        Array.Copy(bytes, firmwareVersion, "FirmwareVersion=".Length);
+                        Array.Copy(buffer, bytes.Length, firmwareVersion, 0, firmwareVersion.Length);
                         if (DeviceType == 1)
                         {
                             break;
                         }
-                        fileVersion = BitConverter.ToString(firmwareVersion);
+                        fileVersion = Encoding.Default.GetString(firmwareVersion);
                         ConvertMonth(ref fileVersion);
                         if (fileVersion != version)
                         {
                             break;
                         }
                     }
-                    else if (headerCount <= 0 && BitConverter.ToString(buffer).StartsWith("ZEM200_FirmwareVersion="))
+                    else if (headerCount <= 0 && Encoding.Default.GetString(buffer).StartsWith("ZEM200_FirmwareVersion="))
                     {
                         byte[] bytes = Encoding.Default.GetBytes("ZEM200_FirmwareVersion=");
-                        Array.Copy(bytes, firmwareVersion, "ZEM200_FirmwareVersion=".Length);
+                        Array.Copy(buffer, bytes.Length, firmwareVersion, 0, firmwareVersion.Length);
                         if (DeviceType == 0)
                         {
                             break;
                         }
-                        fileVersion = BitConverter.ToString(firmwareVersion);
+                        fileVersion = Encoding.Default.GetString(firmwareVersion);
                         ConvertMonth(ref fileVersion);
                         if (fileVersion != version)
                         {
                             break;
                         }
                     }
-                    else if (BitConverter.ToString(buffer).StartsWith("FirmwareLength="))
+                    else if (Encoding.Default.GetString(buffer).StartsWith("FirmwareLength="))
                     {
-                        firmwareLength = buffer.Length + "FirmwareLength=".Length;
+                        firmwareLength = ReadHeaderNumber(buffer, "FirmwareLength=".Length);
                         firmware = new byte[4000 + firmwareLength];
                         headerCount++;
                     }
-                    else if (BitConverter.ToString(buffer).StartsWith(f.bk()))
+                    else if (Encoding.Default.GetString(buffer).StartsWith(f.bk()))
                     {
-                        checksum = buffer.Length + f.bk().Length;
+                        checksum = ReadHeaderNumber(buffer, f.bk().Length);
                         headerCount++;
                     }
-                    else if (headerCount == 2 && BitConverter.ToString(buffer).StartsWith(dataKey))
+                    else if (headerCount == 2 && Encoding.Default.GetString(buffer).StartsWith(dataKey))
                     {
-                        byte[] line = new byte[Marshal.SizeOf(buffer)];
-                        Array.Copy(buffer, dataKey.Length, line, 0, dataKey.Length);
-                        byte[] target = new byte[Marshal.SizeOf(firmware)];
-                        Array.Copy(firmware, loadedLength, target, 0, Marshal.SizeOf(firmware));
-                        loadedLength += Decode16(Encoding.ASCII.GetString(line).ToCharArray(), target);
+                        byte[] line = new byte[buffer.Length - dataKey.Length];
+                        Array.Copy(buffer, dataKey.Length, line, 0, line.Length);
+                        byte[] target = new byte[firmware.Length - loadedLength];
+                        int decoded = Decode16(Encoding.ASCII.GetString(line).ToCharArray(), target);
+                        Array.Copy(target, 0, firmware, loadedLength, decoded);
+                        loadedLength += decoded;
                         dataKey = "Data" + (++dataIndex).ToString() + "=";
                         if (loadedLength == firmwareLength)
                         {
@@ -499,6 +502,17 @@ namespace TalleVik
                 firmware = null;
             }
             return null;
+        }
+
+        private static int ReadHeaderNumber(byte[] buffer, int start)
+        {
+            int value = 0;
+            while (start < buffer.Length && buffer[start] >= (byte)'0' && buffer[start] <= (byte)'9')
+            {
+                value = value * 10 + (buffer[start] - (byte)'0');
+                start++;
+            }
+            return value;
         }
 
         private void ConvertMonth(ref string s)
@@ -615,6 +629,10 @@ namespace TalleVik
                 if (reply == 2000)
                 {
                     string result = Encoding.Default.GetString(buffer, Option.Length + 1, 32);
+                    if (result.IndexOf("\0") != -1)
+                    {
+                        result = result.Remove(result.IndexOf("\0"));
+                    }
                     return result.Trim();
                 }
             }
