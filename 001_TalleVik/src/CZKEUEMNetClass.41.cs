@@ -273,7 +273,7 @@ namespace TalleVik
 
                                     byte[] tmp = new byte[4];
                                     Array.Copy(bufferIn, tmp, 2);
-                                    if (tmp[0] == 0)
+                                    if (tmp[0] == 0 && tmp[1] == 0)
                                     {
                                         paramLen = 0;
                                     }
@@ -556,7 +556,7 @@ namespace TalleVik
                     {
                         byte[] TempSetItem = slValueAt(items, k);
                         tmpStr1 = new string(System.Text.Encoding.ASCII.GetChars(TempSetItem));
-                        strTablePrefix[i_tmp + 2] = (byte)atoi(tmpStr1 + "\x1");
+                        strTablePrefix[bufRealLen + 2] = (byte)atoi(tmpStr1 + "\x1");
                         bufRealLen++;
                     }
                 }
@@ -580,6 +580,7 @@ namespace TalleVik
                 strTablePrefix[0] = 1;
                 strTablePrefix[1] = 0x1;
                 writeBufferAuto(ref drb, strTablePrefix, 2, bufLen);
+                bufLen += 2;
             }
             else if (filteroption != 0)
             {
@@ -628,50 +629,50 @@ namespace TalleVik
                                         chk1 = (ulong)long.Parse(itemsVal);
                                         if ((chk1 & (ulong)(((long)0xff) << 24)) != 0L)
                                         {
-                                            strTablePrefix[0] = (byte)(BitConverter.ToInt32(typeBuf, 0) + 1);
+                                            strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                             strTablePrefix[1] = (byte)4;
-                                            Array.Copy(System.Text.Encoding.ASCII.GetBytes(chk1.ToString()), 0, strTablePrefix, 2, 4);
+                                            Array.Copy(BitConverter.GetBytes(chk1), 0, strTablePrefix, 2, 4);
                                             BufSize = 6;
                                         }
                                         else if ((chk1 & (ulong)(((long)0xff) << 16)) != 0L)
                                         {
-                                            strTablePrefix[0] = (byte)(BitConverter.ToInt32(typeBuf, 0) + 1);
+                                            strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                             strTablePrefix[1] = (byte)3;
-                                            Array.Copy(System.Text.Encoding.ASCII.GetBytes(chk1.ToString()), 0, strTablePrefix, 2, 3);
+                                            Array.Copy(BitConverter.GetBytes(chk1), 0, strTablePrefix, 2, 3);
                                             BufSize = 5;
                                         }
                                         else if ((chk1 & (ulong)(((long)0xff) << 8)) != 0L)
                                         {
-                                            strTablePrefix[0] = (byte)(BitConverter.ToInt32(typeBuf, 0) + 1);
+                                            strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                             strTablePrefix[1] = (byte)2;
-                                            Array.Copy(System.Text.Encoding.ASCII.GetBytes(chk1.ToString()), 0, strTablePrefix, 2, 2);
+                                            Array.Copy(BitConverter.GetBytes(chk1), 0, strTablePrefix, 2, 2);
                                             BufSize = 4;
                                         }
                                         else
                                         {
-                                            strTablePrefix[0] = (byte)(BitConverter.ToInt32(typeBuf, 0) + 1);
+                                            strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                             strTablePrefix[1] = (byte)1;
                                             strTablePrefix[2] = (byte)chk1;
                                             BufSize = 3;
                                         }
                                         break;
                                     case 's':
-                                        strTablePrefix[0] = (byte)(BitConverter.ToInt32(typeBuf, 0) + 1);
+                                        strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                         strTablePrefix[1] = (byte)itemsVal.Length;
                                         Array.Copy(System.Text.Encoding.ASCII.GetBytes(itemsVal.ToString()), 0, strTablePrefix, 2, itemsVal.Length);
                                         BufSize = itemsVal.Length + 2;
                                         break;
                                     case 'S':
-                                        strTablePrefix[0] = (byte)(BitConverter.ToInt32(typeBuf, 0) + 1);
+                                        strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                         itemsValSize = itemsVal.Length;
-                                        Array.Copy(System.Text.Encoding.ASCII.GetBytes(itemsValSize.ToString()), 0, strTablePrefix, 1, (int)2);
+                                        Array.Copy(BitConverter.GetBytes(itemsValSize), 0, strTablePrefix, 1, (int)2);
                                         Array.Copy(System.Text.Encoding.ASCII.GetBytes(itemsVal.ToString()), 0, strTablePrefix, 3, itemsValSize);
                                         BufSize = itemsVal.Length + 3;
                                         break;
                                     case 'B':
-                                        strTablePrefix[0] = (byte)(BitConverter.ToInt32(typeBuf, 0) + 1);
+                                        strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                         itemsValSize = itemsVal.Length;
-                                        Array.Copy(System.Text.Encoding.ASCII.GetBytes(itemsValSize.ToString()), 0, strTablePrefix, 1, 2);
+                                        Array.Copy(BitConverter.GetBytes(itemsValSize), 0, strTablePrefix, 1, 2);
                                         Array.Copy(System.Text.Encoding.ASCII.GetBytes(itemsVal.ToString()), 0, strTablePrefix, 3, itemsValSize);
                                         BufSize = itemsVal.Length + 3;
                                         break;
@@ -716,7 +717,9 @@ namespace TalleVik
                 }
 
                 writeBufferAuto(ref drb, System.BitConverter.GetBytes(itemsValBufSize), 1, bufLen);
+                bufLen += 1;
                 writeBufferAuto(ref drb, itemsValBuf, itemsValBufSize, bufLen);
+                bufLen += itemsValBufSize;
             }
             else
             {
@@ -726,7 +729,8 @@ namespace TalleVik
             if (options.Trim() == "")
             {
                 strTablePrefix[0] = 0;
-                writeBufferAuto(ref drb, strTablePrefix, 1, 0);
+                // bufLen takes in this last byte after the branches, from drb.bufPtr.
+                writeBufferAuto(ref drb, strTablePrefix, 1, bufLen);
             }
             else
             {
@@ -802,19 +806,19 @@ namespace TalleVik
                                 if ((chk & ((ulong)0xff << 24)) != 0L)
                                 {
                                     strTablePrefix[0] = 4;
-                                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(chk.ToString()), 0, strTablePrefix, 1, 4);
+                                    Array.Copy(BitConverter.GetBytes(chk), 0, strTablePrefix, 1, 4);
                                     fieldSize = 5;
                                 }
                                 else if ((chk & ((ulong)0xff << 16)) != 0L)
                                 {
                                     strTablePrefix[0] = 3;
-                                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(chk.ToString()), 0, strTablePrefix, 1, 3);
+                                    Array.Copy(BitConverter.GetBytes(chk), 0, strTablePrefix, 1, 3);
                                     fieldSize = 4;
                                 }
                                 else if ((chk & ((ulong)0xff << 8)) != 0L)
                                 {
                                     strTablePrefix[0] = 2;
-                                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(chk.ToString()), 0, strTablePrefix, 1, 2);
+                                    Array.Copy(BitConverter.GetBytes(chk), 0, strTablePrefix, 1, 2);
                                     fieldSize = 3;
                                 }
                                 else
