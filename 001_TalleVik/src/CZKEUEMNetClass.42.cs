@@ -129,9 +129,9 @@ namespace TalleVik
                 {
                     byte[] fs = slValueAt(lineSL, index);
                     string s1 = new string(System.Text.Encoding.ASCII.GetChars(fs));
-                    // The field's index byte goes after the two fixed header bytes, at position i
-                    // + 2.
-                    buffer[i + 2] = (byte)atoi(s1 + 1);
+                    // The field's index byte goes after the two fixed header bytes, at position
+                    // fieldCount + 2.
+                    buffer[fieldCount + 2] = (byte)atoi(s1 + 1);
 
                     TDataField twoField = new TDataField();
                     twoField.fieldIndex = atoi(System.Text.Encoding.ASCII.GetString(fs) + 1);
@@ -272,8 +272,8 @@ namespace TalleVik
                             Array.Copy(System.BitConverter.GetBytes(sslen), 0, pBuf, buflen, 2);
                             buflen += 2;
                             //write
-                            ulong wwt = (ulong)long.Parse(FieldText);
-                            Array.Copy(System.BitConverter.GetBytes(wwt), 0, pBuf, buflen, FieldText.Length);
+                            byte[] wwt = System.Text.Encoding.ASCII.GetBytes(FieldText);
+                            Array.Copy(wwt, 0, pBuf, buflen, FieldText.Length);
                             buflen += FieldText.Length;
                             break;
                         case 'b':	//write hexadecimal data
@@ -529,7 +529,7 @@ namespace TalleVik
                         }
                         else
                         {
-                            nStatus = int.Parse(userverifytable[num].PIN2.ToString());
+                            nStatus = int.Parse(System.Text.Encoding.ASCII.GetString(userverifytable[num].PIN2).Split('\0')[0]);
                             nStatus = Z_QueryUserByPIN2(nStatus);
                             if (-1 == nStatus)
                             {
@@ -829,8 +829,9 @@ namespace TalleVik
             // A failed data transfer returns -2.
             if (myInterface.ZEMBPRO_SENDDATA(pCommandBuff, sendLength, 2500))
             {
-                pCommandBuff = System.BitConverter.GetBytes(12);
-                System.Array.Copy(BitConverter.GetBytes(0x00080000), 0, pCommandBuff, 1, BitConverter.GetBytes(0x00080000).Length);
+                pCommandBuff = new byte[MAXSIZE];
+                System.Array.Copy(System.BitConverter.GetBytes(12), pCommandBuff, 4);
+                System.Array.Copy(BitConverter.GetBytes(0x00080000), 0, pCommandBuff, 4, BitConverter.GetBytes(0x00080000).Length);
                 nCode = 110;
                 // Command 110 waits with a very long timeout; only a 2000 reply leads on to
                 // commands 1502 and 1013.
@@ -938,7 +939,7 @@ namespace TalleVik
 
                 // Both bounds go through EncodeTime and use strict comparisons, so records stamped
                 // exactly at sTime or eTime are not matched.
-                string strDataValue = "[And create_time>'" + EncodeTime(dt1) + "']" + "[And create_time<'" + EncodeTime(dt2);
+                string strDataValue = "[And create_time>'" + EncodeTime(dt1) + "']" + "[And create_time<'" + EncodeTime(dt2) + "']";
 
                 // The filter is applied to the "transaction" table, with an empty third argument.
                 result = Z_DeleteDeviceData("transaction", strDataValue, "");
