@@ -193,6 +193,10 @@ namespace TalleVik
 				ushort command = 10022;
 				TWorkCodeInfo tWorkCodeInfo = new TWorkCodeInfo();
 				tWorkCodeInfo.workCodeID = 0;
+				if (Name.Length > tWorkCodeInfo.workCodeName.Length)
+				{
+					return 0;
+				}
 				byte[] bytes = Encoding.Default.GetBytes(dwWorkCodeNum);
 				Array.Copy(bytes, tWorkCodeInfo.workCodeNum, dwWorkCodeNum.Length);
 				Array.Copy(Encoding.Default.GetBytes(Name), tWorkCodeInfo.workCodeName, Name.Length);
@@ -420,6 +424,7 @@ namespace TalleVik
 						if (EmKeyOptions.ZKFPVersion == 10)
 						{
 							Array.Copy(BitConverter.GetBytes((ushort)tmpLen), 0, TmpsBuf, TmpsBufLen, 2);
+							Array.Copy(tmpBuf, 0, TmpsBuf, unchecked(TmpsBufLen + 2), tmpLen);
 						}
 						else
 						{
