@@ -27,11 +27,11 @@ namespace TalleVik
 				m_LastError = -1;
 				return false;
 			}
-			// The copy length is the string's character count, so the ID's bytes must fit in 24,
+			// The copy length is the ID's byte count, so the ID's bytes must fit in 24,
 			// or Array.Copy throws.
 			byte[] pin2 = new byte[24];
 			byte[] userBytes = Encoding.Default.GetBytes(UserID);
-			Array.Copy(userBytes, pin2, UserID.Length);
+			Array.Copy(userBytes, pin2, userBytes.Length);
 
 			// A blank date keeps the default DateTime (year 1, month 1, day 1, midnight), and
 			// those fields are sent unchanged. Convert.ToDateTime throws FormatException on text
@@ -191,7 +191,7 @@ namespace TalleVik
 				return false;
 			}
 			byte[] enrollBytes = Encoding.Default.GetBytes(dwEnrollNumber);
-			Array.Copy(enrollBytes, pin2, dwEnrollNumber.Length);
+			Array.Copy(enrollBytes, pin2, enrollBytes.Length);
 			m_LastError = Z_GetUserVerifyStyle(pin2, ref VerifyStyle, ref Reserved);
 			return m_LastError == 1;
 		}
@@ -370,12 +370,12 @@ namespace TalleVik
 			AppName = Encoding.ASCII.GetString(appData).Replace("\0", "");
 			string[] lines = AppName.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 			AppName = "";
-			// A row is kept only if its text does not already appear anywhere in the accumulated
-			// string. Rows "A", "B", "A" give "A\r\nB\r\n", a name contained in an earlier one is
-			// dropped, and the empty piece after a final CRLF is always skipped.
+			// A row is kept only if it does not already appear as a whole row in the accumulated
+			// string. Rows "A", "B", "A" give "A\r\nB\r\n", and the empty piece after a final
+			// CRLF is always skipped.
 			for (int i = 0; i < lines.Length; i++)
 			{
-				if (!AppName.Contains(lines[i]))
+				if (lines[i] != "" && !("\r\n" + AppName).Contains("\r\n" + lines[i] + "\r\n"))
 				{
 					AppName = AppName + lines[i] + "\r\n";
 				}
@@ -516,13 +516,13 @@ namespace TalleVik
 			filter = f.dz() + Permission.ToString();
 			int result = Z_GetDeviceData(ref data, 4096, f.ea(), fields, filter, "");
 			AppName = Encoding.ASCII.GetString(data).Replace("\0", "");
-			// Repeated application names are merged by the same substring-based rule used in
+			// Repeated application names are merged by the same whole-row rule used in
 			// GetAllAppFun.
 			string[] lines = AppName.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 			AppName = "";
 			for (int i = 0; i < lines.Length; i++)
 			{
-				if (!AppName.Contains(lines[i]))
+				if (lines[i] != "" && !("\r\n" + AppName).Contains("\r\n" + lines[i] + "\r\n"))
 				{
 					AppName = AppName + lines[i] + "\r\n";
 				}
@@ -607,13 +607,13 @@ namespace TalleVik
 			filter = "permission=" + Permission.ToString();
 			int result = Z_GetDeviceData(ref data, 4096, "func_permission", fields, filter, "");
 			FunName = Encoding.ASCII.GetString(data).Replace("\0", "");
-			// Function names are deduplicated with the same substring rule, and only the read's
+			// Function names are deduplicated with the same whole-row rule, and only the read's
 			// result sets m_LastError.
 			string[] lines = FunName.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 			FunName = "";
 			for (int i = 0; i < lines.Length; i++)
 			{
-				if (!FunName.Contains(lines[i]))
+				if (lines[i] != "" && !("\r\n" + FunName).Contains("\r\n" + lines[i] + "\r\n"))
 				{
 					FunName = FunName + lines[i] + "\r\n";
 				}
