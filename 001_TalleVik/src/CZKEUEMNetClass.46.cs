@@ -271,8 +271,8 @@ namespace TalleVik
 		/// Reports through Enable whether the role that Permission maps to is switched on, after
 		/// checking and mapping Permission as SetPermOfAppFun does. Two lookups run: the first by
 		/// the mapped code, the second on the role table's status column. Either one fails the call
-		/// if it returns a negative count, or if its text holds the column header followed by the
-		/// searched value, which forces num to -1.
+		/// if it returns a negative count, or if no value follows the column header in its text,
+		/// which forces num to -1.
 		/// </summary>
 		public bool IsUserDefRoleEnable(int dwMachineNumber, int Permission, ref bool Enable)
 		{
@@ -332,7 +332,8 @@ namespace TalleVik
 			str = f.eg();
 			sRowName = f.dz() + Permission.ToString();
 			num = this.Z_GetDeviceData(ref buffer, 0x1000, f.dx(), str, sRowName, "");
-			if (Encoding.ASCII.GetString(buffer).Contains("role_name\r\n" + str2.Trim()))
+			str2 = FirstReplyValue(buffer);
+			if ((num >= 0) && (str2.Trim() == ""))
 			{
 				num = -1;
 			}
@@ -348,7 +349,8 @@ namespace TalleVik
 			sRowName = "role_name=" + str2.Trim();
 			buffer = new byte[0x1000];
 			num = this.Z_GetDeviceData(ref buffer, 0x1000, "role", str, sRowName, "");
-			if (Encoding.ASCII.GetString(buffer).Contains("status\r\n" + str3.Trim()))
+			str3 = FirstReplyValue(buffer);
+			if ((num >= 0) && (str3.Trim() == ""))
 			{
 				num = -1;
 			}
@@ -376,6 +378,27 @@ namespace TalleVik
 				return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// Returns the first value line after the header line of a device reply, or an empty
+		/// string when the reply has no value line.
+		/// </summary>
+		private static string FirstReplyValue(byte[] reply)
+		{
+			string text = Encoding.ASCII.GetString(reply).Replace("\0", "");
+			int start = text.IndexOf("\r\n");
+			if (start < 0)
+			{
+				return "";
+			}
+			text = text.Substring(start + 2);
+			int end = text.IndexOf("\r\n");
+			if (end >= 0)
+			{
+				text = text.Remove(end);
+			}
+			return text;
 		}
 
 		/// <summary>
@@ -447,6 +470,7 @@ namespace TalleVik
 			byte[] buffer = new byte[0x18];
 			Array.Copy(Encoding.Default.GetBytes(strEnrollNumber), buffer, strEnrollNumber.Length);
 			byte[] cardData = new byte[0x19];
+			cardData[0] = IDCardData;
 			this.m_LastError = this.Z_SetUserIDCard(buffer, ref cardData, DataLen);
 			if (1 != this.m_LastError)
 			{
