@@ -126,7 +126,7 @@ namespace TalleVik
                     str5 = str4.Replace("funcname\r\n", "");
                     // Removing "\n" and splitting on "\r" turns each "\r\n"-terminated line of the
                     // reply into one entry.
-                    string s = str4.Replace("\n", "");
+                    string s = str5.Replace("\n", "");
                     char[] chArray3 = new char[1];
                     char[] chArray4 = chArray3;
                     chArray3[0] = '\r';
@@ -294,10 +294,10 @@ namespace TalleVik
             {
                 return -1;
             }
-            // The length is the character count of the decoded text once zero bytes are removed,
+            // The length is the encoded byte count of the decoded text once zero bytes are removed,
             // capped at 96 so that the length prefix and text fit in 100 bytes. For "Hello" the
             // packet starts 05 00 00 00, then the five text bytes, and 9 bytes are sent.
-            contentLen = System.Text.Encoding.Default.GetString(content).Replace("\0", "").Length;
+            contentLen = System.Text.Encoding.Default.GetByteCount(System.Text.Encoding.Default.GetString(content).Replace("\0", ""));
             if (contentLen > sendBuffer.Length - 4)
             {
                 contentLen = sendBuffer.Length - 4;
