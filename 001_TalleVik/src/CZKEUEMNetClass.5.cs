@@ -286,9 +286,9 @@ namespace TalleVik
                 }
                 iReadState = 7;
                 TransferSize = myInterface.ZEMBPRO_READDATA2(ref iReadState, UserBuffer, this.UserBufferLen, 1, this.BlockSize, 1000);
-                // The fallback result is judged on TransferSize together with UserBufferLen. A
+                // The fallback result is judged on TransferSize. A
                 // success from this branch starts the cursor at 0, not 4.
-                if ((TransferSize > 0) && (this.UserBufferLen == 0))
+                if (TransferSize > 0)
                 {
                     this.UserSize = TransferSize;
                     this.cUserBuffer = 0;
@@ -297,7 +297,7 @@ namespace TalleVik
                 }
                 else
                 {
-                    if ((TransferSize == 0) && (this.UserBufferLen == 0))
+                    if (TransferSize == 0)
                     {
                         m_LastError = 0;
                         return false; // no user
