@@ -149,9 +149,10 @@ namespace TalleVik
                         {
                             m_NeedRefresh = true;
                         }
+                        return true;
                     }
                 }
-                return true;
+                return false;
             }
 
             {
@@ -192,6 +193,7 @@ namespace TalleVik
                 else
                 {
                     m_LastError = 4;
+                    return false;
                 }
             }
             return true;
@@ -622,7 +624,7 @@ namespace TalleVik
                     {
                         Array.Clear(UserBuffer, 0, UserBufferLen);
                         this.Z_ReadUserInfo();
-                        Array.Copy(BitConverter.GetBytes(tmpPIN), ppin_buffer, 4);
+                        Array.Copy(Encoding.Default.GetBytes(tmpPIN.ToString()), ppin_buffer, tmpPIN.ToString().Length);
                         ppin = (int)SSR_GetPIN1(ppin_buffer);
                         if (-1 == ppin)
                         {
@@ -658,7 +660,7 @@ namespace TalleVik
 
                 if (edwErrorCode == 2000 && Is_TFTMachine != 0)
                 {
-                    Flag = BitConverter.ToInt16(TmpData, Size - 1);
+                    Flag = TmpData[Size - 1];
                 }
                 Size--;
 
