@@ -91,7 +91,7 @@ namespace TalleVik
                 var hasTemplate = false;
                 for (var finger = 0; finger < 10; finger++)
                 {
-                    if (this.Z_GetUserTmp(dwBackupNumber, finger, template, ref size))
+                    if (this.Z_GetUserTmp(dwEnrollNumber, finger, template, ref size))
                     {
                         hasTemplate = true;
                         break;
@@ -100,7 +100,7 @@ namespace TalleVik
 
                 if (!hasTemplate)
                 {
-                    this.Z_DelUser(dwBackupNumber);
+                    this.Z_DelUser(dwEnrollNumber);
                 }
 
                 return this.m_LastError == 1;
@@ -336,7 +336,8 @@ namespace TalleVik
             {
                 if (this.m_nLanguage == this.LanguageVietnamese)
                 {
-                    Array.Copy(Encoding.UTF8.GetBytes(Name), array, Name.Length);
+                    var nameBytes = Encoding.UTF8.GetBytes(Name);
+                    Array.Copy(nameBytes, array, Math.Min(nameBytes.Length, array.Length));
                 }
                 else if (Name.Length < FCT_USERWORKCODE)
                 {
@@ -629,6 +630,7 @@ namespace TalleVik
             if (InfoItem == 65)
             {
                 this.m_LastError = 4;
+                return false;
             }
 
             var option = this.OptionStrs[InfoItem - 2];
@@ -637,6 +639,7 @@ namespace TalleVik
             if (num2 != 2000)
             {
                 this.m_LastError = -2;
+                return false;
             }
             // The reply value is read as four characters starting just past the option name and
             // one separator. For a six-character option name, bytes 7 to 10 are read.
