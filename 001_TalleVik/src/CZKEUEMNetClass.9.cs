@@ -99,7 +99,7 @@ namespace TalleVik
                     }
             }
 
-            if (InfoItem >= 1 || InfoItem <= FCT_USERWORKCODE)
+            if (InfoItem >= 1 && InfoItem <= OptionCount)
             {
                 string syncText = System.Convert.ToString(Value);
                 // The name and value bytes are copied using the string's character count, so each
@@ -414,7 +414,7 @@ namespace TalleVik
             }
             TmpLength = EncodeStr(ZKProcData, TmpByte, TmpLength);
             TmpData = new string(ZKProcData, 0, TmpLength);
-            TmpData.Trim();
+            TmpData = TmpData.Trim();
             return true;
         }
 
@@ -447,7 +447,7 @@ namespace TalleVik
                 {
                     TmpLength = EncodeStr(ZKProcData, TmpByte, TmpLength);
                     TmpData = new string(ZKProcData, 0, TmpLength);
-                    TmpData.Trim();
+                    TmpData = TmpData.Trim();
                     return true;
                 }
                 return false;
@@ -463,7 +463,7 @@ namespace TalleVik
             {
                 TmpLength = EncodeStr(ZKProcData2, TmpByte2, TmpLength);
                 TmpData = new string(ZKProcData2, 0, TmpLength);
-                TmpData.Trim();
+                TmpData = TmpData.Trim();
                 return true;
             }
             return false;
