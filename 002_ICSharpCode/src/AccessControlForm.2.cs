@@ -110,11 +110,14 @@ public sealed partial class AccessControlForm : System.Windows.Forms.Form
                         if (sName.Trim() != "")
                         {
                             // The name returned by SSR_GetAllUserInfo is read as the enrolled user
-                            // number. A non-numeric value throws FormatException here, and the
-                            // device is then left disabled because the re-enable call below is
-                            // never reached.
-                            iUserIDNum[iUserIDMax] = Int64.Parse(sName);
-                            iUserIDMax++;
+                            // number. A non-numeric value is skipped, so the re-enable call below
+                            // is still reached.
+                            long parsedId;
+                            if (Int64.TryParse(sName, out parsedId))
+                            {
+                                iUserIDNum[iUserIDMax] = parsedId;
+                                iUserIDMax++;
+                            }
                         }
                     }
                 }
@@ -157,10 +160,11 @@ public sealed partial class AccessControlForm : System.Windows.Forms.Form
                                                        ref sVoicepath, ref iPrivilege, ref bEnabled))
                     {
                         // Same rules as the other SDK branch: a blank name is skipped, a
-                        // non-numeric name throws, and more than 65535 entries overflows the
+                        // non-numeric name is skipped, and more than 65535 entries overflows the
                         // buffer.
-                        if ((sName.Trim() != ""))
-                            iUserIDNum[iUserIDMax++] = Int64.Parse(sName);
+                        long parsedId;
+                        if ((sName.Trim() != "") && Int64.TryParse(sName, out parsedId))
+                            iUserIDNum[iUserIDMax++] = parsedId;
                     }
                 }
                 else
@@ -587,7 +591,7 @@ public sealed partial class AccessControlForm : System.Windows.Forms.Form
     /// <summary>
     /// Keeps digits, control keys and ':' and blocks everything else; it also stops a run of more
     /// than two colons in a row. colonCount lives on the form, so the run is counted across
-    /// keystrokes and any non-colon key sets it back to zero.
+    /// keystrokes and any other key that is let through sets it back to zero.
     /// </summary>
     private void TimeColonKeyPress(object sender, KeyPressEventArgs e)
     {
@@ -595,14 +599,16 @@ public sealed partial class AccessControlForm : System.Windows.Forms.Form
 
         // Allow control keys, digits and ':'
         if (!(char.IsControl(ch) || char.IsDigit(ch) || ch == ':'))
+        {
             e.Handled = true;
+            return;
+        }
 
         // Any key other than ':' resets the run of colons
         if (ch != ':')
         {
-            // A key that was just blocked, such as a letter, still resets the run here, because
-            // the reset only looks at whether the key was ':'. So "1::a:" lets the last ':'
-            // through.
+            // A blocked key, such as a letter, has already returned above, so only a key that
+            // reaches the box ends the run.
             colonCount = 0;
             return;
         }
