@@ -92,6 +92,8 @@ public sealed partial class AttendanceLogForm : Form
 			ConnectionForm.GetSerialDevice().MachineNumber = 4370;
 			this.Cursor = Cursors.WaitCursor;
 			ListView_AttLogs.Items.Clear();
+			// Off while the rows fill: a row is sorted as it is added, before it has its cells.
+			ListView_AttLogs.ListViewItemSorter = null;
 			// The terminal is disabled while its records are read and enabled again after both the
 			// success and the failure branches, so it is never left disabled after a read attempt
 			// returns.
@@ -104,9 +106,9 @@ public sealed partial class AttendanceLogForm : Form
 					ref dwVerifyMode, ref dwAttState, ref dwYear, ref dwMonth, ref dwDay, ref dwHour, ref dwMinute))//get records from the memory
 				{
 					dwIdx = dwIdx + 1;
-					// Each record adds a new item and iRow is its index; iRow counts from 0 after
-					// the list is cleared, so it always points at the item just added.
-					ListView_AttLogs.Items.Add(dwIdx.ToString());
+					// Each record adds a new item and iRow is its index; iRow is taken from the
+					// added item, so it always points at the item just added.
+					iRow = ListView_AttLogs.Items.Add(dwIdx.ToString()).Index;
 					ListView_AttLogs.Items[iRow].SubItems.Add(dwEnrollNumber.ToString());
 					s = dwVerifyMode.ToString();
 					// Verify mode codes without a case are shown as the bare number.
@@ -220,6 +222,8 @@ public sealed partial class AttendanceLogForm : Form
 			ConnectionForm.GetNetDevice().MachineNumber = 4370;
 			this.Cursor = Cursors.WaitCursor;
 			ListView_AttLogs.Items.Clear();
+			// Off while the rows fill: a row is sorted as it is added, before it has its cells.
+			ListView_AttLogs.ListViewItemSorter = null;
 			ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), false);//disable the device
 			if (ConnectionForm.GetNetDevice().ReadGeneralLogData(ConnectionForm.GetLastMachineNumber()))//read all the attendance records to the memory
 			{
@@ -227,7 +231,7 @@ public sealed partial class AttendanceLogForm : Form
 					ref dwVerifyMode, ref dwAttState, ref dwYear, ref dwMonth, ref dwDay, ref dwHour, ref dwMinute))//get records from the memory
 				{
 					dwIdx = dwIdx + 1;
-					ListView_AttLogs.Items.Add(dwIdx.ToString());
+					iRow = ListView_AttLogs.Items.Add(dwIdx.ToString()).Index;
 					ListView_AttLogs.Items[iRow].SubItems.Add(dwEnrollNumber.ToString());
 					s = dwVerifyMode.ToString();
 					switch (s)
@@ -330,6 +334,7 @@ public sealed partial class AttendanceLogForm : Form
 			ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);//enable the device
 		}
 
+		ListView_AttLogs.ListViewItemSorter = this.oListViewColumnSorter;
 		// Export is enabled only when the list holds rows, whether the read succeeded or not.
 		if (ListView_AttLogs.Items.Count > 0)
 		{
@@ -360,6 +365,8 @@ public sealed partial class AttendanceLogForm : Form
 		int iRow = 0;
 		this.Cursor = Cursors.WaitCursor;
 		ListView_AttLogs.Items.Clear();
+		// Off while the rows fill: a row is sorted as it is added, before it has its cells.
+		ListView_AttLogs.ListViewItemSorter = null;
 		if (ConnectionForm.GetSdkKind() == "C++")
 		{
 			ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), false);//disable the device
@@ -368,7 +375,7 @@ public sealed partial class AttendanceLogForm : Form
 				while (ConnectionForm.GetSerialDevice().GetGeneralLogDataStr(ConnectionForm.GetLastMachineNumber(), ref dwEnrollNumber, ref dwVerifyMode, ref dwAttState, ref sTime))//get records from the memory
 				{
 					dwIdx = dwIdx + 1;
-					ListView_AttLogs.Items.Add(dwIdx.ToString());
+					iRow = ListView_AttLogs.Items.Add(dwIdx.ToString()).Index;
 					ListView_AttLogs.Items[iRow].SubItems.Add(dwEnrollNumber.ToString());
 					string verifyBy = dwVerifyMode.ToString();
 					switch (verifyBy)
@@ -459,7 +466,7 @@ public sealed partial class AttendanceLogForm : Form
 				while (ConnectionForm.GetNetDevice().GetGeneralLogDataStr(ConnectionForm.GetLastMachineNumber(), ref dwEnrollNumber, ref dwVerifyMode, ref dwAttState, ref sTime))//get records from the memory
 				{
 					dwIdx = dwIdx + 1;
-					ListView_AttLogs.Items.Add(dwIdx.ToString());
+					iRow = ListView_AttLogs.Items.Add(dwIdx.ToString()).Index;
 					ListView_AttLogs.Items[iRow].SubItems.Add(dwEnrollNumber.ToString());
 					string verifyBy = dwVerifyMode.ToString();
 					switch (verifyBy)
@@ -538,6 +545,7 @@ public sealed partial class AttendanceLogForm : Form
 			}
 			ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);//enable the device
 		}
+		ListView_AttLogs.ListViewItemSorter = this.oListViewColumnSorter;
 		if (ListView_AttLogs.Items.Count > 0)
 		{
 			this.BV_Export.Enabled = true;
@@ -574,6 +582,8 @@ public sealed partial class AttendanceLogForm : Form
 		int iRow = 0;
 		this.Cursor = Cursors.WaitCursor;
 		ListView_AttLogs.Items.Clear();
+		// Off while the rows fill: a row is sorted as it is added, before it has its cells.
+		ListView_AttLogs.ListViewItemSorter = null;
 		if (ConnectionForm.GetSdkKind() == "C++")
 		{
 			ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), false);//disable the device
@@ -582,7 +592,7 @@ public sealed partial class AttendanceLogForm : Form
 				while (ConnectionForm.GetSerialDevice().GetGeneralExtLogData(ConnectionForm.GetLastMachineNumber(), ref dwEnrollNumber, ref dwVerifyMode, ref dwAttState, ref dwYear, ref dwMonth, ref dwDay, ref dwHour, ref dwMinute, ref dwSecond, ref dwWorkCode, ref dwReserved))//get records from the memory
 				{
 					dwIdx = dwIdx + 1;
-					ListView_AttLogs.Items.Add(dwIdx.ToString());
+					iRow = ListView_AttLogs.Items.Add(dwIdx.ToString()).Index;
 					ListView_AttLogs.Items[iRow].SubItems.Add(dwEnrollNumber.ToString());
 					string verifyBy = dwVerifyMode.ToString();
 					switch (verifyBy)
@@ -697,7 +707,7 @@ public sealed partial class AttendanceLogForm : Form
 				while (ConnectionForm.GetNetDevice().GetGeneralExtLogData(ConnectionForm.GetLastMachineNumber(), ref dwEnrollNumber, ref dwVerifyMode, ref dwAttState, ref dwYear, ref dwMonth, ref dwDay, ref dwHour, ref dwMinute, ref dwSecond, ref dwWorkCode, ref dwReserved))//get records from the memory
 				{
 					dwIdx = dwIdx + 1;
-					ListView_AttLogs.Items.Add(dwIdx.ToString());
+					iRow = ListView_AttLogs.Items.Add(dwIdx.ToString()).Index;
 					ListView_AttLogs.Items[iRow].SubItems.Add(dwEnrollNumber.ToString());
 					string verifyBy = dwVerifyMode.ToString();
 					switch (verifyBy)
@@ -802,6 +812,7 @@ public sealed partial class AttendanceLogForm : Form
 			}
 			ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);//enable the device
 		}
+		ListView_AttLogs.ListViewItemSorter = this.oListViewColumnSorter;
 		if (ListView_AttLogs.Items.Count > 0)
 		{
 			this.BV_Export.Enabled = true;
