@@ -441,7 +441,7 @@ public sealed partial class BalanceMainForm
 
                 if (ConnectionForm.GetSerialDevice().SSR_SetUserBalance(
                     tbUserID.Text.Trim(),
-                    DateTime.Now.ToShortDateString(),
+                    tbDate.Text.Trim() != "" ? tbDate.Text.Trim() : DateTime.Now.ToShortDateString(),
                     Balance))
                     MessageDialog.Display("Success",
                         "Success Setting User Balance!",
@@ -525,7 +525,7 @@ public sealed partial class BalanceMainForm
 
                 if (ConnectionForm.GetNetDevice().SSR_SetUserBalance(
                     tbUserID.Text.Trim(),
-                    DateTime.Now.ToShortDateString(),
+                    tbDate.Text.Trim() != "" ? tbDate.Text.Trim() : DateTime.Now.ToShortDateString(),
                     Balance))
                     MessageDialog.Display("Success",
                         "Success Setting User Balance!",
