@@ -525,6 +525,7 @@ public sealed partial class BalanceMainForm : Form
         {
             // Every text editing control in the grid gets the digit-only filter, including
             // controls for read-only columns.
+            tb.KeyPress -= EditingControl_KeyPress;
             tb.KeyPress += EditingControl_KeyPress;
         }
     }
