@@ -900,8 +900,8 @@ public sealed class CardManagementForm : Form
         string CardNumber = "";
 
         // Reads the card number of the user in the event. SSR_GetUserInfo makes that user current,
-        // and GetStrCardNumber reads that user's card number. The loop exits after the first
-        // successful read, or when SSR_GetUserInfo returns false.
+        // and GetStrCardNumber reads that user's card number. The loop exits after one read
+        // attempt, or when SSR_GetUserInfo returns false.
         ConnectionForm.GetSerialDevice().ReadAllUserID(ConnectionForm.GetLastMachineNumber());
         while (ConnectionForm.GetSerialDevice().SSR_GetUserInfo(ConnectionForm.GetLastMachineNumber(), EnrollNumber, out sName, out sPassword, out iPrivilege, out bEnabled))
         {
@@ -910,6 +910,7 @@ public sealed class CardManagementForm : Form
                 lbInfo.Items.Add("...CardNumber: " + CardNumber);
                 break;
             }
+            break;
         }
 	}
 
@@ -1069,6 +1070,7 @@ public sealed class CardManagementForm : Form
                 lbInfo.Items.Add("...CardNumber: " + CardNumber);
                 break;
             }
+            break;
         }
     }
 
@@ -1399,6 +1401,14 @@ public sealed class CardManagementForm : Form
         // The combo box only holds "1" to "4", so iTmpCount is always between 1 and 4.
         int iTmpCount = Convert.ToInt32(cbTmpToWrite.Text.Trim());
         int Count = 0;
+        // The user-ID combo box is filled with long values, so an ID beyond the int range
+        // is reported and no card is written.
+        int iSendUserId;
+        if (!int.TryParse(sEnrollNumber, out iSendUserId))
+        {
+            MessageDialog.imd("Error", "UserID is out of range for WriteCard!", "Error");
+            return;
+        }
 
         //Mifare card stores four tmp
         byte[] bTmpData1 = new byte[700];
@@ -1447,16 +1457,9 @@ public sealed class CardManagementForm : Form
                 }
             }
 
-            // Convert.ToInt32 throws for an ID beyond the int range. The user-ID combo box is
-            // filled with long values, so a very large ID fails here.
-            int iSendUserId = Convert.ToInt32(sEnrollNumber);
             // The C++ call takes each template by ref through its first byte. The interop reads
             // the whole buffer starting from that address.
-            byte FingerID1 = bTmpData1[0];
-            byte FingerID2 = bTmpData2[0];
-            byte FingerID3 = bTmpData3[0];
-            byte FingerID4 = bTmpData4[0];
-            if (ConnectionForm.GetSerialDevice().WriteCard(ConnectionForm.GetLastMachineNumber(), iSendUserId, 0, ref FingerID1, 1, ref FingerID2, 2, ref FingerID3, 3, ref FingerID4))
+            if (ConnectionForm.GetSerialDevice().WriteCard(ConnectionForm.GetLastMachineNumber(), iSendUserId, 0, ref bTmpData1[0], 1, ref bTmpData2[0], 2, ref bTmpData3[0], 3, ref bTmpData4[0]))
             {
                 this.Cursor = Cursors.Default;
                 MessageDialog.imd("Success", "WriteCard (Mifare)!", "Success");
@@ -1504,7 +1507,6 @@ public sealed class CardManagementForm : Form
                 }
             }
 
-            int iSendUserId = Convert.ToInt32(sEnrollNumber);
             // The VB SDK takes the byte arrays directly. Each one is passed with its finger index,
             // 0 to 3.
             if (ConnectionForm.GetNetDevice().WriteCard(ConnectionForm.GetLastMachineNumber(), iSendUserId, 0, bTmpData1, 1, bTmpData2, 2, bTmpData3, 3, bTmpData4))
@@ -1930,12 +1932,13 @@ public sealed class CardManagementForm : Form
             return;
         }
 
+        uint uCardNumber;
         if ((tbUserID.Text.Trim() == "") || (cbNewPrivilege.Text.Trim() == "") || (tCardNum.Text.Trim() == ""))
         {
             MessageDialog.imd("Value required", "'User ID', 'Privilege' and 'Card Number' must be inputted first!", "Alert");
             return;
         }
-        else if (Int64.Parse(tCardNum.Text.Trim()) > 4294967296)
+        else if (!UInt32.TryParse(tCardNum.Text.Trim(), out uCardNumber))
         {
             MessageDialog.imd("Value Limit", "Maximum 'Card Number' allowed is: 2 ^ 32 = 4294967296 (10 digits)!", "Alert");
             return;
@@ -2059,9 +2062,9 @@ public sealed class CardManagementForm : Form
                     {
                         int ErrCode = 0;
                         ConnectionForm.GetSerialDevice().GetLastError(ref ErrCode);
-                        // When ReadAllUserID fails, the timer stops for good. bIsFetching stays
-                        // true, but nothing restarts the timer, so the list will not refill.
-                        timer.Stop();
+                        // When ReadAllUserID fails (also on a terminal with no users), the list is
+                        // left empty until the next connection, which loads it again.
+                        bIsFetching = false;
                         ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
                         return;
                     }
@@ -2105,7 +2108,7 @@ public sealed class CardManagementForm : Form
                     {
                         int ErrCode = 0;
                         ConnectionForm.GetNetDevice().GetLastError(ref ErrCode);
-                        timer.Stop();
+                        bIsFetching = false;
                         ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
                         return;
                     }
@@ -2143,6 +2146,10 @@ public sealed class CardManagementForm : Form
             // again on every tick.
             timer.Stop();
             timer.Enabled = false;
+            if (ConnectionForm.GetSdkKind() == "C++")
+                ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
+            else
+                ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
             MessageDialog.imd("Error", "Error getting All User Info:\r\n" + ex.Message, "Error");
         }
     }
