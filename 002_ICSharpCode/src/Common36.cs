@@ -30,29 +30,35 @@ internal sealed class TelnetSession
         System.Int32 nWaitTill = m_nRefreshTime;
         string strResponse;
         // The login timeout replaces the refresh delay only for the login exchange, so each prompt
-        // may take up to LoginTimeOut ms to arrive; the old delay is restored at the end. If an
-        // exception is thrown first, the longer delay stays in force.
+        // may take up to LoginTimeOut ms to arrive; the old delay is restored at the end, even
+        // when an exception is thrown.
         m_nRefreshTime = LoginTimeOut;
-        strResponse = ReadResponse();
-        while (true)
+        try
         {
-            // Runs at most once: a first reply ending in ':' counts as the login prompt, anything
-            // else aborts the login.
-            if (strResponse.TrimEnd().EndsWith(":"))
-                break;
-            else
-                throw new System.Exception("Failed to connect : no login prompt");
+            strResponse = ReadResponse();
+            while (true)
+            {
+                // Runs at most once: a first reply ending in ':' counts as the login prompt, anything
+                // else aborts the login.
+                if (strResponse.TrimEnd().EndsWith(":"))
+                    break;
+                else
+                    throw new System.Exception("Failed to connect : no login prompt");
+            }
+            
+            SendLine(Username);
+            // Replies accumulate, so the returned text holds the whole login dialogue.
+            strResponse += ReadResponse();
+            if (!strResponse.TrimEnd().EndsWith(":"))
+                throw new System.Exception("Failed to connect : no password prompt");
+            
+            SendLine(Password);
+            strResponse += ReadResponse();
         }
-        
-        SendLine(Username);
-        // Replies accumulate, so the returned text holds the whole login dialogue.
-        strResponse += ReadResponse();
-        if (!strResponse.TrimEnd().EndsWith(":"))
-            throw new System.Exception("Failed to connect : no password prompt");
-        
-        SendLine(Password);
-        strResponse += ReadResponse();
-        m_nRefreshTime = nWaitTill;
+        finally
+        {
+            m_nRefreshTime = nWaitTill;
+        }
         return strResponse;
     }
     public void SendLine(string cmd)
@@ -124,10 +130,10 @@ internal sealed class TelnetSession
                                 m_oTcpClient.GetStream().WriteByte((inByte2 == 253) ? (byte)252 : (byte)254);
                             m_oTcpClient.GetStream().WriteByte((byte)inByte3);
                             break;
-                        // A doubled 255 is an escaped literal data byte. Append(int) adds the
-                        // digits "255" to the text, not a single character.
+                        // A doubled 255 is an escaped literal data byte, added to the text as a
+                        // single character.
                         case 255:
-                            sb.Append(inByte2);
+                            sb.Append((char)inByte2);
                             break;
                     }
                     break;
