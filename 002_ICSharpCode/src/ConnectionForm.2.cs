@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TalleVik;
 
@@ -98,20 +99,18 @@ public sealed partial class ConnectionForm : Form
         }
 
         int port;
-        // This takes the first digit 1 to 9 found in the port name, e.g. "COM3" gives 3 and
-        // "COM12" gives 1. If no digit matches, the loop ends with port at 10.
-        for (port = 1; port < 10; port++)
-        {
-            if (useport.IndexOf(port.ToString()) > -1)
-                break;
-        }
+        // This takes the last run of digits in the port name, e.g. "COM3" gives 3 and
+        // "COM12" gives 12. If no digit is found, port is 0.
+        int.TryParse(Regex.Match(useport, @"\d+", RegexOptions.RightToLeft).Value, out port);
 
-        // Convert.ToInt32 throws on empty or non-numeric text before the range check runs. The
+        // Empty or non-numeric text is read as 0, which the range check rejects. The
         // number is saved even when the check below rejects it.
-        machineNumber = Convert.ToInt32(machineNumberBox.Text.Trim());
+        int parsedMachineNumber;
+        int.TryParse(machineNumberBox.Text.Trim(), out parsedMachineNumber);
+        machineNumber = parsedMachineNumber;
         SetLastMachineNumber(machineNumber);
         // Only machine numbers from 1 to 255 are sent to the device.
-        if (machineNumber == 0 || machineNumber > 255)
+        if (machineNumber <= 0 || machineNumber > 255)
         {
             this.Cursor = Cursors.Default;
             MessageDialog.Show("Error", "The Machine Number is invalid!", "Error");
@@ -196,9 +195,8 @@ public sealed partial class ConnectionForm : Form
             return;
         }
 
-        // The UID check also runs when the button is used to disconnect, so an empty box blocks
-        // disconnecting too.
-        if (passwordBox.Text.Trim() == "")
+        // The UID check runs only when the button is used to connect.
+        if (p4pConnectButton.Text != "Disconnect" && passwordBox.Text.Trim() == "")
         {
             MessageDialog.Show("Value required", "UID cannot be null", "Alert");
             return;
@@ -345,9 +343,10 @@ public sealed partial class ConnectionForm : Form
                 connectionMode = 1;
                 modeBox.Enabled = false;
                 // Selecting index 0 first runs this handler again and loads the COM SDK. Removing
-                // item 1 afterwards never removes the current selection.
+                // item 1 afterwards, when it is still there, never removes the current selection.
                 modeBox.SelectedIndex = 0;
-                modeBox.Items.RemoveAt(1);
+                if (modeBox.Items.Count > 1)
+                    modeBox.Items.RemoveAt(1);
                 MessageDialog.Show("Missing C# COM SDK", "C# DLL SDK is not properly installed! Please check manual installation.", "Error");
             }
         }
