@@ -497,9 +497,16 @@ using zkeuemkeeper;
             // Text that will not parse was set to 0 above, so it fails this range check the same
             // way as an out-of-range number. The accepted range is 100 to 20000 ms, both ends
             // included.
-            if (nValue < 100 || nValue > 20000)
+            if (connectButton.Text != "Disconnect" && (nValue < 100 || nValue > 20000))
             {
                 MessageDialog.ShowMessage("Value required", "'Connection Time Out' must be a value between 100 and 20000 milliseconds.", "Alert");
+                return;
+            }
+
+            int portValue;
+            if (connectButton.Text != "Disconnect" && !int.TryParse(portBox.Text.Trim(), out portValue))
+            {
+                MessageDialog.ShowMessage("Value required", "Port must be a number", "Alert");
                 return;
             }
 
@@ -692,6 +699,13 @@ using zkeuemkeeper;
                 MessageDialog.ShowMessage("Value required", "Port, BaudRate and MachineSN cannot be null", "Alert");
                 return;
             }
+            int parsedMachine;
+            int parsedBaud;
+            if (serialConnectButton.Text != "Disconnect" && (!int.TryParse(machineSnBox.Text.Trim(), out parsedMachine) || !int.TryParse(baudRateBox.Text.Trim(), out parsedBaud)))
+            {
+                MessageDialog.ShowMessage("Value required", "BaudRate and MachineSN must be numbers", "Alert");
+                return;
+            }
             // Operation to connect or disconnect
 
 
@@ -702,9 +716,10 @@ using zkeuemkeeper;
             string nSerialPort = comPortBox.Text.Trim();
             string nSerialPortStr;
             int serialPort = 1;
-            // Takes the first digit from 1 to 9 that appears anywhere in the port text. For
-            // example, "COM3" gives 3. "COM12" gives 1, because 1 is tested before 2. If the text
-            // has no digit from 1 to 9, the loop ends with serialPort at 10.
+            // Takes the first digit from 1 to 9 that appears anywhere in the port text; the whole
+            // number in the text then replaces it below when it is above 0. For example, "COM3"
+            // gives 3 and "COM12" gives 12. If the text has no digit from 1 to 9, the loop ends
+            // with serialPort at 10.
             while (serialPort < 10)
             {
                 nSerialPortStr = nSerialPort;
@@ -713,6 +728,11 @@ using zkeuemkeeper;
                     break;
                 }
                 serialPort++;
+            }
+            int parsedPort;
+            if (int.TryParse(new string(Array.FindAll(nSerialPort.ToCharArray(), char.IsDigit)), out parsedPort) && parsedPort > 0)
+            {
+                serialPort = parsedPort;
             }
 
             Cursor = Cursors.WaitCursor;
