@@ -97,6 +97,9 @@ public sealed partial class DemoUpdater : Form
 	private void UpdateDemo(string url, string folder)
 	{
 		string fileName = "";
+		FileStream output = null;
+		HttpWebResponse response = null;
+		Stream responseStream = null;
 		try
 		{
 			fileName = url.Remove(0, url.LastIndexOf("/") + 1).Replace("%20", " ");
@@ -107,7 +110,6 @@ public sealed partial class DemoUpdater : Form
 				FileInfo existingFile = new FileInfo(folder);
 				existingLength = existingFile.Length;
 			}
-			FileStream output;
 			if (existingLength > 0L)
 			{
 				output = new FileStream(folder + "\\" + fileName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
@@ -119,8 +121,8 @@ public sealed partial class DemoUpdater : Form
 			downloadedFileName = fileName;
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 			request.AddRange((int)existingLength);
-			HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-			Stream responseStream = response.GetResponseStream();
+			response = (HttpWebResponse)request.GetResponse();
+			responseStream = response.GetResponseStream();
 			totalBytes = response.ContentLength;
 			byte[] buffer = new byte[1024 * 1000];
 			int read;
@@ -154,6 +156,21 @@ public sealed partial class DemoUpdater : Form
 			MessageDialog.imd("Error Downloading", "Error Downloading Demo from Server.\n\nPlease Install new demo version manually from:\n\n" + demoLink + "\n\nError Details:\n" + ex.Message, "Error");
 			errorLog = errorLog + "Error Downloading Demo from Server! Error Details:\n" + ex.Message + "'\n\n";
 			return;
+		}
+		finally
+		{
+			if (responseStream != null)
+			{
+				responseStream.Close();
+			}
+			if (response != null)
+			{
+				response.Close();
+			}
+			if (output != null)
+			{
+				output.Close();
+			}
 		}
 		string extractFolder = "";
 		try
@@ -349,8 +366,10 @@ public sealed partial class DemoUpdater : Form
 					File.Copy(pullLibFolder + "\\pltcpcomm.dll", pullSdkFolder + "pltcpcomm.dll", true);
 					File.Copy(pullLibFolder + "\\plusbcomm.dll", pullSdkFolder + "plusbcomm.dll", true);
 				}
-				catch
+				catch (Exception ex)
 				{
+					SetSdkErrorText("PullSDK not Installed! Error: " + ex.Message);
+					errorLog = errorLog + "PullSDK not Installed! Error: " + ex.Message + "'\n\n";
 				}
 			}
 			int answer = 0;
@@ -709,7 +728,7 @@ public sealed partial class DemoUpdater : Form
 			}
 			else
 			{
-				percentLabel.Text = text + " %";
+				percentLabel.Text = text;
 			}
 		}
 		catch
