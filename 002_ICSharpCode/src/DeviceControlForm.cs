@@ -463,6 +463,10 @@ public sealed class DeviceControlForm : Form
                     // cbAddressType_SelectedIndexChanged shows it.
                     btControlDevice.Enabled = false;
                     btControlDevice.Visible = false;
+                    if (cbAddressType.SelectedIndex >= 0)
+                    {
+                        cbAddressType_SelectedIndexChanged(cbAddressType, EventArgs.Empty);
+                    }
                 }
                 else if (OperationID == 4)
                 {
@@ -746,8 +750,7 @@ public sealed class DeviceControlForm : Form
                 return;
             }
 
-            // A negative result from ControlDevice shows no message, so a failed command looks the
-            // same as doing nothing.
+            // A negative result from ControlDevice fetches the error code and shows it.
             if (ret >= 0)
             {
                 if (OperationID == 1)
@@ -776,6 +779,11 @@ public sealed class DeviceControlForm : Form
                 {
                     MessageDialog.ShowMessage("Success", "Operation Success!", "Success");
                 }
+            }
+            else
+            {
+                int ErrorCode = PullLastError();
+                MessageDialog.ShowMessage("Error", "Operation failed! ErrorCode = " + ErrorCode.ToString() + "." + DeviceConnection.GetErrorMessage(ErrorCode), "Error");
             }
         }
         catch (Exception ex)
