@@ -822,8 +822,10 @@ public sealed class DeviceDataForm : Form
         {
             if (this.fieldComboBox.Text.Trim() == StringTable.LookupString1135() || this.fieldComboBox.Text.Trim() == StringTable.GetString164())
             {
-                PickerForm picker = new PickerForm(this.fieldComboBox.Text.Trim());
-                picker.ShowDialog();
+                using (PickerForm picker = new PickerForm(this.fieldComboBox.Text.Trim()))
+                {
+                    picker.ShowDialog();
+                }
             }
         }
         catch (Exception)
@@ -876,6 +878,7 @@ public sealed class DeviceDataForm : Form
             if (tablename == "")
             {
                 this.dataTextBox.Text = "Please select Table Name above the frame!";
+                return;
             }
             if (flag)
             {
