@@ -22,6 +22,7 @@ public sealed partial class MainForm4 : Form {
 				{
 					PickerForm cpt1 = new PickerForm(commandMode);
 					cpt1.ShowDialog();
+					cpt1.Dispose();
 				}
 				else if (commandMode == StringTable.GetString448())
 				{
@@ -41,6 +42,7 @@ public sealed partial class MainForm4 : Form {
 					{
 						PickerForm cpt1 = new PickerForm("VerifyMode");
 						cpt1.ShowDialog();
+						cpt1.Dispose();
 					}
 					else
 					{
