@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Globalization;
 
 /// <summary>
 /// Shows and changes the network configuration of a device.
@@ -504,18 +505,23 @@ public sealed class DeviceIpConfigForm : System.Windows.Forms.Form
 
                 axCZKEUEM.GetSysOption(1, "NetMask", out TCPSubNetMask);
                 axCZKEUEM.GetSysOption(1, "GATEIPAddress", out TCPGateIPAddress);
-                // The value returned by GetSysOption is not checked; a reply with fewer than four
-                // dot-separated parts throws IndexOutOfRangeException here.
-                string[] NM = TCPSubNetMask.Trim().Split('.');
-                tbSNM1.Text = NM[0];
-                tbSNM2.Text = NM[1];
-                tbSNM3.Text = NM[2];
-                tbSNM4.Text = NM[3];
-                string[] GW = TCPGateIPAddress.Trim().Split('.');
-                tbGW1.Text = GW[0];
-                tbGW2.Text = GW[1];
-                tbGW3.Text = GW[2];
-                tbGW4.Text = GW[3];
+                // A reply with fewer than four dot-separated parts leaves the matching fields empty.
+                string[] NM = (TCPSubNetMask ?? "").Trim().Split('.');
+                if (NM.Length >= 4)
+                {
+                    tbSNM1.Text = NM[0];
+                    tbSNM2.Text = NM[1];
+                    tbSNM3.Text = NM[2];
+                    tbSNM4.Text = NM[3];
+                }
+                string[] GW = (TCPGateIPAddress ?? "").Trim().Split('.');
+                if (GW.Length >= 4)
+                {
+                    tbGW1.Text = GW[0];
+                    tbGW2.Text = GW[1];
+                    tbGW3.Text = GW[2];
+                    tbGW4.Text = GW[3];
+                }
                 // Returning here skips the PullSDK block, so at most one SDK connection is opened
                 // per form.
                 return;
@@ -566,16 +572,22 @@ public sealed class DeviceIpConfigForm : System.Windows.Forms.Form
                 //extract data
                 string[] NM1 = TCPSubNetMask.Trim().Split('.');
                 // If either PullSDK read failed, the string is still empty, Split yields one
-                // element and indexing [1] throws; nothing in this constructor catches it.
-                tbSNM1.Text = NM1[0];
-                tbSNM2.Text = NM1[1];
-                tbSNM3.Text = NM1[2];
-                tbSNM4.Text = NM1[3];
+                // element and the matching fields stay empty.
+                if (NM1.Length >= 4)
+                {
+                    tbSNM1.Text = NM1[0];
+                    tbSNM2.Text = NM1[1];
+                    tbSNM3.Text = NM1[2];
+                    tbSNM4.Text = NM1[3];
+                }
                 string[] GW1 = TCPGateIPAddress.Trim().Split('.');
-                tbGW1.Text = GW1[0];
-                tbGW2.Text = GW1[1];
-                tbGW3.Text = GW1[2];
-                tbGW4.Text = GW1[3];
+                if (GW1.Length >= 4)
+                {
+                    tbGW1.Text = GW1[0];
+                    tbGW2.Text = GW1[1];
+                    tbGW3.Text = GW1[2];
+                    tbGW4.Text = GW1[3];
+                }
                 return;
             }
 
@@ -606,6 +618,7 @@ public sealed class DeviceIpConfigForm : System.Windows.Forms.Form
         catch
         {
         }
+        base.OnClosed(e);
     }
 
     /// <summary>
@@ -654,12 +667,19 @@ public sealed class DeviceIpConfigForm : System.Windows.Forms.Form
                 return;
             }
 
-            // The port is sent as typed and never range-checked, so five digits such as 99999 pass
-            // this check.
+            // An empty port is rejected here; digits and range are checked just below.
             if (tbPort.Text.Trim() == "")
             {
                 Cursor = Cursors.Default;
                 MessageDialog.imd("Value required", "'TCP Port' cannot be null.", "Alert");
+                return;
+            }
+
+            ushort TCPPortValue;
+            if (!ushort.TryParse(tbPort.Text.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out TCPPortValue))
+            {
+                Cursor = Cursors.Default;
+                MessageDialog.imd("Invalid value", "'TCP Port' must be a number from 0 to 65535.", "Alert");
                 return;
             }
 
