@@ -433,6 +433,12 @@ public sealed class DeviceIpForm : Form
         }
         catch (Exception ex)
         {
+            this.Cursor = Cursors.Default;
+            if (this.deviceListView.Items.Count > 0)
+            {
+                this.deviceLabel.Enabled = true;
+                this.deviceComboBox.Enabled = true;
+            }
             MessageDialog.ShowMessage("Error", ex.Message, "Error");
         }
     }
