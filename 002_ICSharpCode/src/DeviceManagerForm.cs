@@ -195,6 +195,8 @@ public sealed partial class DeviceManagerForm : Form
         FileStream fs = new FileStream(UsersInfoDataFile.FileName, FileMode.OpenOrCreate, FileAccess.Read);
         FileDataArry = System.IO.File.ReadAllBytes(UsersInfoDataFile.FileName);
         int FileLen = Convert.ToInt32(fs.Length);
+        fs.Close();
+        if (FileLen == 0) return;
         int headerEnd = 0;
         int footerStart = 0;
         int i;
