@@ -789,8 +789,8 @@ using System.Windows.Forms;
         // 0.08 it takes about 13.
         my_PicturesAnimator.SetStep(0.06f);
         // The group is hidden before its animation starts so it fades in rather than flashing
-        // first. Hiding grpThemes here as well keeps it invisible until its own animator runs.
-        grpThemes.Visible = false;
+        // first. grpThemes is hidden separately, just before its own animator runs.
+        grpPictures.Visible = false;
         my_PicturesAnimator.Animate(grpPictures, false, null);
 
         FadeAnimator my_ThemesAnimator = new FadeAnimator();
