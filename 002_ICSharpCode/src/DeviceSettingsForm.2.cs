@@ -17,9 +17,13 @@ public sealed partial class DeviceSettingsForm : Form
             return;
         }
         int errorCode = 0;
-        // Convert.ToInt32 throws on non-numeric or overflowing text, and nothing here catches it.
-        // Only empty text is rejected before this point.
-        int voiceIndex = Convert.ToInt32(this.voiceIndexBox.Text.Trim());
+        // Non-numeric or overflowing text is rejected here, before the wait cursor is set.
+        int voiceIndex;
+        if (!int.TryParse(this.voiceIndexBox.Text.Trim(), out voiceIndex))
+        {
+            MessageDialog.imd("Error", "Position (Voice Index) must be a valid number!", "Error");
+            return;
+        }
         this.Cursor = Cursors.WaitCursor;
         // The SDK kind chooses between the serial device object and the network device object.
         // Both branches then make the same call and report the same way.
@@ -449,14 +453,20 @@ public sealed partial class DeviceSettingsForm : Form
             MessageDialog.imd("Value required", "Please choose the corresponding Info Type Number and his value", "Alert");
             return;
         }
+        int infoValue;
+        if (!int.TryParse(this.hintTextBox3.Text, out infoValue))
+        {
+            MessageDialog.imd("Error", "The value must be a valid number!", "Error");
+            return;
+        }
         int errorCode = 0;
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
             // The info type sent is the combo's SelectedIndex plus one, not the trimmed text
-            // checked above. int.Parse throws on a non-numeric or overflowing value, and nothing
-            // here catches it, so the wait cursor set above stays on when that happens.
-            if (ConnectionForm.GetSerialDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.infoTypeBox.SelectedIndex + 1, int.Parse(this.hintTextBox3.Text)))
+            // checked above. A non-numeric or overflowing value is rejected before the wait
+            // cursor is set.
+            if (ConnectionForm.GetSerialDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.infoTypeBox.SelectedIndex + 1, infoValue))
             {
                 this.Cursor = Cursors.Default;
                 // RefreshData runs only after a successful SetDeviceInfo.
@@ -470,7 +480,7 @@ public sealed partial class DeviceSettingsForm : Form
                 MessageDialog.imd("Error", "Operation failed, ErrorCode = " + errorCode.ToString() + "." + ConnectionForm.GetAltErrorText(errorCode), "Error");
             }
         }
-        else if (ConnectionForm.GetNetDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.infoTypeBox.SelectedIndex + 1, int.Parse(this.hintTextBox3.Text)))
+        else if (ConnectionForm.GetNetDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.infoTypeBox.SelectedIndex + 1, infoValue))
         {
             this.Cursor = Cursors.Default;
             ConnectionForm.GetNetDevice().RefreshData(ConnectionForm.GetLastMachineNumber());
