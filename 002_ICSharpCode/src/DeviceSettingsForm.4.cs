@@ -65,12 +65,21 @@ public sealed partial class DeviceSettingsForm : Form
 		}
 		// This receives the SDK error code when the call fails.
 		int value = 0;
-		int holidayID = Convert.ToInt32(extraCombo1.Text.Trim());
-		int hType = Convert.ToInt32(extraCombo5.Text.Trim());
-		int Month = Convert.ToInt32(extraCombo2.Text.Trim());
-		int Day = Convert.ToInt32(extraCombo4.Text.Trim());
-		int startHour = Convert.ToInt32(extraCombo3.Text.Trim());
-		int endHour = Convert.ToInt32(extraCombo6.Text.Trim());
+		int holidayID, hType, Month, Day, startHour, endHour;
+		try
+		{
+			holidayID = Convert.ToInt32(extraCombo1.Text.Trim());
+			hType = Convert.ToInt32(extraCombo5.Text.Trim());
+			Month = Convert.ToInt32(extraCombo2.Text.Trim());
+			Day = Convert.ToInt32(extraCombo4.Text.Trim());
+			startHour = Convert.ToInt32(extraCombo3.Text.Trim());
+			endHour = Convert.ToInt32(extraCombo6.Text.Trim());
+		}
+		catch (Exception)
+		{
+			MessageDialog.ShowMessage("Value required", "Please input numeric values for all the arguments!", "Alert");
+			return;
+		}
 		Cursor = Cursors.WaitCursor;
 		if (ConnectionForm.GetSdkKind() == "C++")
 		{
@@ -121,7 +130,12 @@ public sealed partial class DeviceSettingsForm : Form
 			return;
 		}
 		int value = 0;
-		int holidayID = Convert.ToInt32(extraCombo1.Text.Trim());
+		int holidayID;
+		if (!int.TryParse(extraCombo1.Text.Trim(), out holidayID))
+		{
+			MessageDialog.ShowMessage("Value required", "Please input a numeric HolidayID!", "Alert");
+			return;
+		}
 		// This receives the holiday type from the device.
 		int value2 = 0;
 		int Month = 0;
@@ -245,7 +259,8 @@ public sealed partial class DeviceSettingsForm : Form
 	{
 		// Only function 1 uses shift, parameter, operation type and name, so these inputs are
 		// enabled only then. This matches the validation in OnSetShortKeyClick.
-		if (Convert.ToInt32(infoCombo3.Text.Trim()) == 1)
+		int shortKeyFun;
+		if (int.TryParse(infoCombo3.Text.Trim(), out shortKeyFun) && shortKeyFun == 1)
 		{
 			hintTextBox.Enabled = true;
 			infoCombo2.Enabled = true;
@@ -283,7 +298,12 @@ public sealed partial class DeviceSettingsForm : Form
 			return;
 		}
 		int shortKeyID = Convert.ToInt32(infoCombo.Text.Trim());
-		int shortKeyFun = Convert.ToInt32(infoCombo3.Text.Trim());
+		int shortKeyFun;
+		if (!int.TryParse(infoCombo3.Text.Trim(), out shortKeyFun))
+		{
+			MessageDialog.ShowMessage("Value required", "Please input ShortKeyID and ShortKeyFun!", "Alert");
+			return;
+		}
 		if (shortKeyFun == 1)
 		{
 			// A shift ID that is not numeric shows a message and returns before the wait cursor is
@@ -603,7 +623,11 @@ public sealed partial class DeviceSettingsForm : Form
 						// set to "1".
 						if (nSysOption == "1")
 						{
-							ConnectionForm.GetSerialDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "0");
+							if (!ConnectionForm.GetSerialDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "0"))
+							{
+								MessageDialog.ShowMessage("Error", "Error in function SetSysOption using the key '~WCFO'.", "Error");
+								return;
+							}
 							MessageDialog.ShowMessage("Success", "Disabled Workcode Option on Device Menu successful!" + "\n\n" + "IMPORTANT: You must restart the Device to see the changes.", "Success");
 							// The button text shows the state that was just written, not a fresh
 							// read from the device. It is set only after the success message has
@@ -612,20 +636,32 @@ public sealed partial class DeviceSettingsForm : Form
 						}
 						else
 						{
-							ConnectionForm.GetSerialDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "1");
+							if (!ConnectionForm.GetSerialDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "1"))
+							{
+								MessageDialog.ShowMessage("Error", "Error in function SetSysOption using the key '~WCFO'.", "Error");
+								return;
+							}
 							MessageDialog.ShowMessage("Success", "Enabled Workcode Option on Device Menu successful!" + "\n\n" + "IMPORTANT: You must restart the Device to see the changes.", "Success");
 							showStatusButton.Text = "Enabled";
 						}
 					}
 					else if (nSysOption == "1")
 					{
-						ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "0");
+						if (!ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "0"))
+						{
+							MessageDialog.ShowMessage("Error", "Error in function SetSysOption using the key '~WCFO'.", "Error");
+							return;
+						}
 						MessageDialog.ShowMessage("Success", "Disabled Workcode Option on Device Menu successful!" + "\n\n" + "IMPORTANT: You must restart the Device to see the changes.", "Success");
 						showStatusButton.Text = "Disabled";
 					}
 					else
 					{
-						ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "1");
+						if (!ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "~WCFO", "1"))
+						{
+							MessageDialog.ShowMessage("Error", "Error in function SetSysOption using the key '~WCFO'.", "Error");
+							return;
+						}
 						MessageDialog.ShowMessage("Success", "Enabled Workcode Option on Device Menu successful!" + "\n\n" + "IMPORTANT: You must restart the Device to see the changes.", "Success");
 						showStatusButton.Text = "Enabled";
 					}
