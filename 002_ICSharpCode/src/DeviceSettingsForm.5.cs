@@ -179,7 +179,12 @@ public sealed partial class DeviceSettingsForm : Form
 			return;
 		}
 		int errorCode = 0;
-		int workCodeId = int.Parse(this.lastTextBox3.Text.Trim());
+		int workCodeId;
+		if (!int.TryParse(this.lastTextBox3.Text.Trim(), out workCodeId))
+		{
+			MessageDialog.ShowMessage("Value required", "Please input the 'WorkcodeID'!", "Alert");
+			return;
+		}
 		string number = "";
 		string name = "";
 		// Both boxes are cleared before the query so a failed lookup leaves them empty instead of
@@ -306,10 +311,13 @@ public sealed partial class DeviceSettingsForm : Form
 				}
 				else
 				{
-					new PreviewDialog(new StringBuilder(storageName), 1)
+					using (PreviewDialog dialog = new PreviewDialog(new StringBuilder(storageName), 1)
 					{
 						StartPosition = FormStartPosition.CenterParent
-					}.ShowDialog(this);
+					})
+					{
+						dialog.ShowDialog(this);
+					}
 				}
 			}
 			else
@@ -329,10 +337,13 @@ public sealed partial class DeviceSettingsForm : Form
 			}
 			else
 			{
-				new PreviewDialog(new StringBuilder(storageName), 1)
+				using (PreviewDialog dialog = new PreviewDialog(new StringBuilder(storageName), 1)
 				{
 					StartPosition = FormStartPosition.CenterParent
-				}.ShowDialog(this);
+				})
+				{
+					dialog.ShowDialog(this);
+				}
 			}
 		}
 		else
@@ -360,10 +371,13 @@ public sealed partial class DeviceSettingsForm : Form
 			MessageDialog.ShowMessage("Value required", "Please input the 'Name'!", "Alert");
 			return;
 		}
-		new PreviewDialog(new StringBuilder(StringTable.GetString339() + this.lastTextBox1.Text.Trim() + StringTable.GetString340() + this.lastTextBox2.Text.Trim()), 2)
+		using (PreviewDialog dialog = new PreviewDialog(new StringBuilder(StringTable.GetString339() + this.lastTextBox1.Text.Trim() + StringTable.GetString340() + this.lastTextBox2.Text.Trim()), 2)
 		{
 			StartPosition = FormStartPosition.CenterParent
-		}.ShowDialog(this);
+		})
+		{
+			dialog.ShowDialog(this);
+		}
 	}
 
 	/// <summary>
