@@ -421,7 +421,11 @@ public sealed partial class DeviceSettingsForm : Form
 		bool flag = this.durationTextBox.Text.Trim() != "";
 		if (flag)
 		{
-			num = int.Parse(this.durationTextBox.Text);
+			if (!int.TryParse(this.durationTextBox.Text.Trim(), out num))
+			{
+				MessageDialog.imd("Error", "Please input a valid number of seconds!", "Error");
+				return;
+			}
 		}
 		this.Cursor = Cursors.WaitCursor;
 		// Each device call has two parallel paths, one for the C++ SDK object and one for the
