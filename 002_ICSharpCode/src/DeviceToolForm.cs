@@ -1604,11 +1604,11 @@ public sealed class DeviceToolForm : Form
         if (openFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
         // The stream is used only to get the file length; the bytes themselves come from
-        // ReadAllBytes. When the size check fails, the method returns before Close, so the stream
-        // stays open.
+        // ReadAllBytes. The stream is closed as soon as the length is known.
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
         // The users file is a flat sequence of 72-byte records, and any other length is rejected
         // before anything is decoded.
         if (nLength % 72 != 0)
@@ -1701,15 +1701,23 @@ public sealed class DeviceToolForm : Form
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
+        // A final line with no CR LF is given one so that it ends like every other line.
+        if (nLength > 0 && (nLength < 2 || m_Byte[nLength - 2] != 13 || m_Byte[nLength - 1] != 10))
+        {
+            Array.Resize(ref m_Byte, nLength + 2);
+            m_Byte[nLength] = 13;
+            m_Byte[nLength + 1] = 10;
+            nLength += 2;
+        }
 
         listViewAttLog.Items.Clear();
         int start = 0;
         for (int i = 0; i < nLength; i++)
         {
             // A record ends at a CR LF pair (bytes 13 and 10), and the pair stays part of the line
-            // handed to ParseTabLine. When the last byte of the file is a CR, reading i + 1 goes
-            // past the end of the array.
-            if (m_Byte[i] == 13 && m_Byte[i + 1] == 10)
+            // handed to ParseTabLine. A CR in the last byte is not read past.
+            if (m_Byte[i] == 13 && i + 1 < nLength && m_Byte[i + 1] == 10)
             {
                 // The length runs from start through the LF inclusive. Example: with start = 0 and
                 // the CR at index 40, the line is 42 bytes long.
@@ -1727,8 +1735,7 @@ public sealed class DeviceToolForm : Form
                 lvItems.SubItems.Add(strVerify);
                 listViewAttLog.Items.Add(lvItems);
                 line = null;
-                // Bytes after the last CR LF never end a line, so a final line with no terminator
-                // is silently dropped.
+                // A final line with no terminator was given a CR LF after reading, so it is kept.
                 start += lineLength;
             }
         }
@@ -1795,8 +1802,8 @@ public sealed class DeviceToolForm : Form
         try
         {
             labelVerifyValue.Text = "";
-            // Column 4 is read for the verify label, while the verify value itself is in column 5,
-            // so the label uses the work-code column.
+            // Column 4 holds the verify mode, the fifth field of the line (the loader names it
+            // strWorkCode); column 5 holds the work code.
             string strVerify = listViewAttLog.SelectedItems[0].SubItems[4].Text;
             if (strVerify == "0") strVerify += ": FP";
             else if (strVerify == "1") strVerify += ": PIN";
@@ -1833,6 +1840,7 @@ public sealed class DeviceToolForm : Form
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
         // Version 9 templates are fixed 608-byte records.
         if (nLength % 608 != 0)
         {
@@ -1907,16 +1915,18 @@ public sealed class DeviceToolForm : Form
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
         int offset = 0;
 
         // Each record starts with a two-byte little-endian length that covers the whole record, so
         // the loop jumps by that length instead of stepping byte by byte. Example: bytes 0x40 0x06
         // give 0x40 + 0x06 * 256 = 1600, so the next record starts 1600 bytes later.
-        for (int j = 0; j < nLength; j++)
+        for (int j = 0; j + 1 < nLength; j++)
         {
-            // This reads one byte past the current index, so a file whose last record leaves a
-            // single trailing byte reads outside the buffer.
+            // This reads one byte past the current index, so the loop stops before a single
+            // trailing byte, and a zero length field ends the records.
             size = m_Byte[j] + m_Byte[j + 1] * 256;
+            if (size == 0) break;
             byte[] fpdatabyte = new byte[size];
             Array.Copy(m_Byte, offset, fpdatabyte, 0, size);
             offset += size;
@@ -1993,6 +2003,7 @@ public sealed class DeviceToolForm : Form
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
         // Short-message records are fixed at 332 bytes each.
         if (nLength % 332 != 0)
         {
@@ -2068,6 +2079,7 @@ public sealed class DeviceToolForm : Form
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
         // Each user-message link is a 4-byte record that ParsePair splits into a PIN and a message
         // ID.
         if (nLength % 4 != 0)
@@ -2139,6 +2151,7 @@ public sealed class DeviceToolForm : Form
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
 
         listViewOpLog.Items.Clear();
         labelOperationValue.Text = "";
@@ -2332,6 +2345,7 @@ public sealed class DeviceToolForm : Form
         System.IO.FileStream f = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read);
         m_Byte = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
         Int32 nLength = Convert.ToInt32(f.Length);
+        f.Close();
         // At least 1084 bytes are required, which is the 1024-byte header plus one 60-byte record.
         if (nLength < 1084)
         {
@@ -2341,19 +2355,20 @@ public sealed class DeviceToolForm : Form
 
         // The first 1024 bytes are a header that is kept as-is, so a later save can write it back
         // unchanged in front of the re-encoded 60-byte records.
-        workCodeHeader = new byte[1024];
-        Array.Copy(m_Byte, 0, workCodeHeader, 0, 1024);
+        byte[] header = new byte[1024];
+        Array.Copy(m_Byte, 0, header, 0, 1024);
         byte[] records = new byte[nLength - 1024];
         Array.Copy(m_Byte, 1024, records, 0, nLength - 1024);
         nLength -= 1024;
         Int32 i = nLength / 60;
-        // The record part must divide evenly into 60-byte records. This check runs after
-        // workCodeHeader has already been replaced, so a rejected file still swaps in its header.
+        // The record part must divide evenly into 60-byte records. The stored header is only
+        // replaced once this check passes.
         if (nLength % 60 != 0)
         {
             MessageDialog.ShowMessage(StringTable.GetString7(), StringTable.GetString630(), StringTable.GetString7());
             return;
         }
+        workCodeHeader = header;
 
         for (Int32 j = 0; j < i; j++)
         {
