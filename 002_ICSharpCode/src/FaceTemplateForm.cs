@@ -275,7 +275,8 @@ public sealed class FaceTemplateForm : Form
             }
             // A negative result means failure, and the detailed code comes from the last error
             // rather than from the return value.
-            int ret = fvfrmFaceBackup_GetSrcFaceMem7TableTblRecords(out SrcfaceMem7Tbl);
+            DataTable loadedTbl;
+            int ret = fvfrmFaceBackup_GetSrcFaceMem7TableTblRecords(out loadedTbl);
             if (ret < 0)
             {
                 int lerr = MessageDialog.PullLastError();
@@ -284,6 +285,7 @@ public sealed class FaceTemplateForm : Form
             }
             // The list is cleared only after a successful read, so a failed read leaves the
             // previous rows on screen.
+            SrcfaceMem7Tbl = loadedTbl;
             this.lvUserFace.Items.Clear();
             for (int index = 0; index < SrcfaceMem7Tbl.Rows.Count; ++index)
             {
