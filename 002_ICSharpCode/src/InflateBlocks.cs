@@ -215,7 +215,7 @@ internal sealed class InflateBlocks
 				state.jwj++;
 				// These four steps build the dictionary checksum big-endian, one byte per call, so
 				// decoding can resume between input buffers.
-				state.jwp.BitBuffer = (state.jwg[state.jwh++] & 0xFF) << 24 & -16777216;
+				state.jwp.BitBuffer = (state.jwg[state.jwh++] & 0xFF) << 24 & 0xFF000000L;
 				state.jwp.Mode = 3;
 				continue;
 			case 3:
