@@ -9,6 +9,8 @@ public sealed class JobCostSetupForm : Form
     private int workMode;
     private int jobNumberVerify;
     private int iError;
+    // Set when reading an option fails, since the device may report error code 0.
+    private bool readFailed;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.PictureBox pbTitle;
     private System.Windows.Forms.GroupBox gbJobCostSetup;
@@ -95,9 +97,9 @@ public sealed class JobCostSetupForm : Form
             this.gbMultVerSett.Enabled = false;
             this.gbMultVerSett.Visible = false;
         }
-        // iError is still 0 here unless PasrseJCSettings failed. After a failed read, the
+        // readFailed is still false here unless PasrseJCSettings failed. After a failed read, the
         // verify-style read is skipped, so a second error box does not appear.
-        if (this.gbMultVerSett.Enabled && (this.iError == 0))
+        if (this.gbMultVerSett.Enabled && !this.readFailed)
         {
             this.ReadDefaultVerSet();
         }
@@ -106,7 +108,7 @@ public sealed class JobCostSetupForm : Form
     /// <summary>
     /// Reads the job-costing options in a fixed order and stops at the first option that fails.
     /// Controls filled before the failure keep their new values and the later ones keep their old
-    /// values. ShowWhichError sets iError, which is how callers detect the stop.
+    /// values. ShowWhichError sets readFailed, which is how callers detect the stop.
     /// </summary>
     private void PasrseJCSettings()
     {
@@ -348,7 +350,7 @@ public sealed class JobCostSetupForm : Form
 
     /// <summary>
     /// Loads the default verify style into cbDefaultVerSett. The value is used directly as an index
-    /// into its 16 entries, 0 to 15, and a failure leaves iError nonzero and the selection
+    /// into its 16 entries, 0 to 15, and a failure sets readFailed and leaves the selection
     /// unchanged.
     /// </summary>
     private void ReadDefaultVerSet()
@@ -424,7 +426,7 @@ public sealed class JobCostSetupForm : Form
     }
 
     /// <summary>
-    /// iError is cleared first because ShowWhichError is the only thing in this path that sets it.
+    /// readFailed is cleared first because ShowWhichError is the only thing in this path that sets it.
     /// A leftover value would otherwise hide the success message.
     /// </summary>
     private void OnBtReadJCSettingsClick(object sender, EventArgs e)
@@ -435,9 +437,9 @@ public sealed class JobCostSetupForm : Form
             return;
         }
         // Must be reset before the read; PasrseJCSettings does not clear it.
-        this.iError = 0;
+        this.readFailed = false;
         this.PasrseJCSettings();
-        if (this.iError == 0)
+        if (!this.readFailed)
         {
             MessageDialog.imd(StringTable.GetString189(), StringTable.GetString1787(), StringTable.GetString189());
         }
@@ -487,9 +489,16 @@ public sealed class JobCostSetupForm : Form
         string controlUnits = "";
         string punchMethod = "";
         // Rebuilds the HHMM string the device reads back. Hour "8" and minute "5" become "08" +
-        // "05" = "0805". The key filters only let digits in, and MaxLength 2 keeps each part at 99
-        // or below, so int.Parse succeeds on typed input.
-        string maxStartEndTime = int.Parse(this.cbHour.Text).ToString("D2") + int.Parse(this.cbMinute.Text).ToString("D2");
+        // "05" = "0805". The key filters only let digits be typed, but pasted text passes them,
+        // so each part is checked to be a number before the value is built.
+        int hour;
+        int minute;
+        if (!int.TryParse(this.cbHour.Text, out hour) || !int.TryParse(this.cbMinute.Text, out minute))
+        {
+            MessageDialog.imd("Value required", "Max Start-End Time must contain digits only!", "Alert");
+            return;
+        }
+        string maxStartEndTime = hour.ToString("D2") + minute.ToString("D2");
         string closeTimeType = "";
         string barcodeJobCheck = "";
         string automaticStartJob = "";
@@ -686,9 +695,9 @@ public sealed class JobCostSetupForm : Form
         }
         // Same pattern as reading the settings: clear, read, and report success only if no error
         // was recorded.
-        this.iError = 0;
+        this.readFailed = false;
         this.ReadDefaultVerSet();
-        if (this.iError != 0)
+        if (this.readFailed)
         {
             return;
         }
@@ -725,8 +734,8 @@ public sealed class JobCostSetupForm : Form
 
     /// <summary>
     /// Applies one verify method to a range of user IDs in a single SDK call. Both bounds are
-    /// required, and the key filters allow only digits with at most 9 characters, so each bound
-    /// fits in an int.
+    /// required and checked to be numbers: the key filters allow only typed digits, at most 9
+    /// characters, but pasted text passes them.
     /// </summary>
     private void OnBtSetPerVerMetClick(object sender, EventArgs e)
     {
@@ -740,12 +749,18 @@ public sealed class JobCostSetupForm : Form
             MessageDialog.imd("Value required", "'From UserID' and 'To UserID' must be inputted first!", "Alert");
             return;
         }
+        int fromId, toId;
+        if (!int.TryParse(this.tbFrom.Text.Trim(), out fromId) || !int.TryParse(this.tbTo.Text, out toId))
+        {
+            MessageDialog.imd("Value required", "'From UserID' and 'To UserID' must be numbers!", "Alert");
+            return;
+        }
         // The wait cursor is reset in every branch and again at the end, so it does not stay on
         // after the dialog returns.
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
-            if (ConnectionForm.GetSerialDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), int.Parse(this.tbFrom.Text.Trim()), int.Parse(this.tbTo.Text), this.cbPersonalVerSett.SelectedIndex))
+            if (ConnectionForm.GetSerialDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), fromId, toId, this.cbPersonalVerSett.SelectedIndex))
             {
                 this.Cursor = Cursors.Default;
                 MessageDialog.imd(StringTable.GetString189(), StringTable.GetString1804(), StringTable.GetString189());
@@ -761,7 +776,7 @@ public sealed class JobCostSetupForm : Form
         }
         else
         {
-            if (ConnectionForm.GetNetDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), int.Parse(this.tbFrom.Text.Trim()), int.Parse(this.tbTo.Text), this.cbPersonalVerSett.SelectedIndex))
+            if (ConnectionForm.GetNetDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), fromId, toId, this.cbPersonalVerSett.SelectedIndex))
             {
                 this.Cursor = Cursors.Default;
                 MessageDialog.imd("Success", "Successful Set Personal Users Verify Method!", "Success");
@@ -844,10 +859,11 @@ public sealed class JobCostSetupForm : Form
 
     /// <summary>
     /// Fetches the last error from the active SDK into iError and names the option key that could
-    /// not be read. Callers rely on the nonzero iError to detect the failure.
+    /// not be read. Callers rely on readFailed to detect the failure.
     /// </summary>
     private void ShowWhichError(string optionKey)
     {
+        this.readFailed = true;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
             ConnectionForm.GetSerialDevice().GetLastError(ref this.iError);
