@@ -863,30 +863,31 @@ public sealed class JobCostingForm : Form
     }
 
     /// <summary>
-    /// iRow must be the index of the item added on the first line, because every later SubItems.Add
-    /// goes to Items[iRow]. Callers count iRow from 0 right after clearing the grid. The subitem
+    /// The item is filled before it is added to the grid, so sorting cannot move it while its
+    /// subitems are set. Callers count iRow from 0 right after clearing the grid. The subitem
     /// order fixed here is what BuildLogTable and ExportListViewToTxt read back as SubItems[1] to
     /// [9].
     /// </summary>
     private void AddLogRow(int iIndex, int iRow, string sdwEnrollNumber, bool addToFilter, string verifyText, string operationText,
         string dateText, int idwJobCode, int idwTerminal, string strSave, string strTotal, int idwMachineNo)
     {
-        this.lvJCLogs.Items.Add(iIndex.ToString());
-        this.lvJCLogs.Items[iRow].SubItems.Add(sdwEnrollNumber);
+        ListViewItem item = new ListViewItem(iIndex.ToString());
+        item.SubItems.Add(sdwEnrollNumber);
         // The filter list only grows during a full read. btnApply passes false so its own choices
         // are not changed while a filtered read is running.
         if (addToFilter && cboEmpFilter.FindString(sdwEnrollNumber) == -1)
         {
             cboEmpFilter.Items.Add(sdwEnrollNumber);
         }
-        this.lvJCLogs.Items[iRow].SubItems.Add(verifyText);
-        this.lvJCLogs.Items[iRow].SubItems.Add(operationText);
-        this.lvJCLogs.Items[iRow].SubItems.Add(dateText);
-        this.lvJCLogs.Items[iRow].SubItems.Add(idwJobCode.ToString());
-        this.lvJCLogs.Items[iRow].SubItems.Add(idwTerminal.ToString());
-        this.lvJCLogs.Items[iRow].SubItems.Add(strSave);
-        this.lvJCLogs.Items[iRow].SubItems.Add(strTotal);
-        this.lvJCLogs.Items[iRow].SubItems.Add(idwMachineNo.ToString());
+        item.SubItems.Add(verifyText);
+        item.SubItems.Add(operationText);
+        item.SubItems.Add(dateText);
+        item.SubItems.Add(idwJobCode.ToString());
+        item.SubItems.Add(idwTerminal.ToString());
+        item.SubItems.Add(strSave);
+        item.SubItems.Add(strTotal);
+        item.SubItems.Add(idwMachineNo.ToString());
+        this.lvJCLogs.Items.Add(item);
     }
 
     /// <summary>
