@@ -57,9 +57,11 @@ public class ListViewItemComparer : IComparer
         item1 = (ListViewItem)x;
         item2 = (ListViewItem)y;
 
-        // Equal icons, or indexes summing to 2 (such as 0 and 2, or both 1), are treated as the
+        // Equal icons, or indexes 0 and 2, are treated as the
         // same group and ordered by column text instead.
-        if (item1.ImageIndex == item2.ImageIndex || item1.ImageIndex + item2.ImageIndex == 2)
+        int group1 = item1.ImageIndex == 2 ? 0 : item1.ImageIndex;
+        int group2 = item2.ImageIndex == 2 ? 0 : item2.ImageIndex;
+        if (group1 == group2)
         {
             k = CompareCells(item1.SubItems[columnToSort].Text, item2.SubItems[columnToSort].Text);
         }
@@ -67,7 +69,7 @@ public class ListViewItemComparer : IComparer
         {
             // Different icon groups order by icon index, lower first, before the sort direction is
             // applied.
-            if (item1.ImageIndex < item2.ImageIndex)
+            if (group1 < group2)
             {
                  k = -1;
             }
