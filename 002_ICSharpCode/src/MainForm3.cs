@@ -401,7 +401,8 @@ public sealed class MainForm3 : Form
             if (textBox1.Text.Trim() == "")
                 return;
 
-            System.IO.FileStream fs = System.IO.File.OpenRead(openFileDialog1.FileName.Trim());
+            using (System.IO.FileStream fs = System.IO.File.OpenRead(openFileDialog1.FileName.Trim()))
+            {
             size = (Int32)fs.Length;
             byte[] buffer = new byte[size];
             // A single Read can return fewer bytes than requested; a short read is reported as an
@@ -424,9 +425,10 @@ public sealed class MainForm3 : Form
                 else
                     MessageDialog.imd("Error", "Please connect the Device first!", "Error");
             }
-            // Close is reached only when no exception is thrown; an exception from the native call
-            // or dialog skips it.
+            // Close is reached only when no exception is thrown; otherwise the using block
+            // disposes the stream.
             fs.Close();
+            }
         }
         catch (Exception od)
         {
@@ -451,9 +453,9 @@ public sealed class MainForm3 : Form
             Int32 size = 0;
             Int32 rev = -1;
             richTextBox1.Text = "";
-            System.IO.StreamReader fs = new System.IO.StreamReader(openFileDialog1.FileName.Trim());
-            // At most 16 MiB is read; a longer file is passed truncated to that length.
-            size = (Int32)fs.BaseStream.Read(preBuffer, 0, 1024 * 1024 * 16);
+            using (System.IO.StreamReader fs = new System.IO.StreamReader(openFileDialog1.FileName.Trim()))
+                // At most 16 MiB is read; a longer file is passed truncated to that length.
+                size = (Int32)fs.BaseStream.Read(preBuffer, 0, 1024 * 1024 * 16);
 
             // An empty file reads 0 bytes and stops here before the native call.
             if (size <= 0)
