@@ -368,6 +368,7 @@ public sealed partial class MainForm4 : Form
                 // The preview opens modally, centred on this form as its owner.
                 fg.StartPosition = FormStartPosition.CenterParent;
                 fg.ShowDialog(this);
+                fg.Dispose();
             }
         }
         else
