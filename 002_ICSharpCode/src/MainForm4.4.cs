@@ -9,8 +9,8 @@ public sealed partial class MainForm4:System.Windows.Forms.Form
 /// <summary>
 /// Checks the typed table values for the current commandMode and shows an alert for the first
 /// failing field. Returns false on the first failure, true when every check passes. Empty checks
-/// run before range checks, so the int.Parse calls below are not reached with an empty required box
-/// in the modes that check emptiness first.
+/// run before range checks, so the range checks below do not see an empty required box in the
+/// modes that check emptiness first.
 /// </summary>
 private bool ValidateInput()
 {
@@ -95,12 +95,11 @@ else
         }
     }
 
-// From here on each mode adds range checks. int.Parse throws on text that is not a whole number or
-// is out of the int range, and nothing here catches that, so the key filters must keep these boxes
-// numeric.
+// From here on each mode adds range checks. ParseBoxValue reads text that is not a whole number
+// in the int range, such as pasted letters, as -1, which every range below refuses.
 if( commandMode=="firstcard"  )
     {
-if( ((int.Parse(passwordBox.Text.Trim())>=1) && (int.Parse(passwordBox.Text.Trim())<=50)) )
+if( ((ParseBoxValue(passwordBox.Text.Trim())>=1) && (ParseBoxValue(passwordBox.Text.Trim())<=50)) )
         {
 
         }
@@ -111,7 +110,7 @@ if( ((int.Parse(passwordBox.Text.Trim())>=1) && (int.Parse(passwordBox.Text.Trim
 }
 }
     if (commandMode == "fvtemplate")  {
-        if (((int.Parse(passwordBox.Text.Trim()) >= 0) && (int.Parse(passwordBox.Text.Trim()) <= 9)))
+        if (((ParseBoxValue(passwordBox.Text.Trim()) >= 0) && (ParseBoxValue(passwordBox.Text.Trim()) <= 9)))
         {
 
         }
@@ -126,7 +125,7 @@ if( ((int.Parse(passwordBox.Text.Trim())>=1) && (int.Parse(passwordBox.Text.Trim
     {
         // The 0 - 9 check runs first, then the narrower 0 - 1 check. A value from 2 to 9 passes
         // the first check and then fails the second.
-        if (((int.Parse(startDateTimeBox.Text.Trim()) >= 0) && (int.Parse(startDateTimeBox.Text.Trim()) <= 9)))
+        if (((ParseBoxValue(startDateTimeBox.Text.Trim()) >= 0) && (ParseBoxValue(startDateTimeBox.Text.Trim()) <= 9)))
         {
 
         }
@@ -137,7 +136,7 @@ if( ((int.Parse(passwordBox.Text.Trim())>=1) && (int.Parse(passwordBox.Text.Trim
             return false;
         }
 
-        if (((int.Parse(startDateTimeBox.Text.Trim()) >= 0) && (int.Parse(startDateTimeBox.Text.Trim()) <= 1)))
+        if (((ParseBoxValue(startDateTimeBox.Text.Trim()) >= 0) && (ParseBoxValue(startDateTimeBox.Text.Trim()) <= 1)))
         {
 
         }
@@ -150,7 +149,7 @@ if( ((int.Parse(passwordBox.Text.Trim())>=1) && (int.Parse(passwordBox.Text.Trim
     }
     if ((commandMode == "pers_biotemplate"))
     {
-    if (((int.Parse(nameBox.Text.Trim()) >= 0) && (int.Parse(nameBox.Text.Trim()) <= 1)))
+    if (((ParseBoxValue(nameBox.Text.Trim()) >= 0) && (ParseBoxValue(nameBox.Text.Trim()) <= 1)))
         {
 
         }
@@ -162,7 +161,7 @@ if( ((int.Parse(passwordBox.Text.Trim())>=1) && (int.Parse(passwordBox.Text.Trim
 }
 if( commandMode=="ssrface7"  )
     {
-if( ((int.Parse(passwordBox.Text.Trim())>=0) && (int.Parse(passwordBox.Text.Trim())<=1)) )
+if( ((ParseBoxValue(passwordBox.Text.Trim())>=0) && (ParseBoxValue(passwordBox.Text.Trim())<=1)) )
         {
 
         }
@@ -196,12 +195,12 @@ DateTime dtTest1;
                 return false;
             }
         // HolidayType accepts only 1, 2 or 3, and the following Loop value accepts only 1 or 2.
-        if (((int.Parse(nameBox.Text.Trim()) < 1) || (int.Parse(nameBox.Text.Trim()) > 3)))
+        if (((ParseBoxValue(nameBox.Text.Trim()) < 1) || (ParseBoxValue(nameBox.Text.Trim()) > 3)))
         {
             MessageDialog.ShowMessageBox("Wrong Value", ("The Param '" + (label3.Text.Trim() + "' have the Format: Numeric. Number 1, 2 or 3")), "Alert");
             return false;
         }
-        if (((int.Parse(passwordBox.Text.Trim()) >= 1) && (int.Parse(passwordBox.Text.Trim()) <= 2)))
+        if (((ParseBoxValue(passwordBox.Text.Trim()) >= 1) && (ParseBoxValue(passwordBox.Text.Trim()) <= 2)))
         {
 
         }
@@ -213,7 +212,7 @@ DateTime dtTest1;
 }
 if( commandMode=="inoutfun"  )
     {
-if( ((int.Parse(firstValueBox.Text.Trim())>=0) && (int.Parse(firstValueBox.Text.Trim())<=255)) )
+if( ((ParseBoxValue(firstValueBox.Text.Trim())>=0) && (ParseBoxValue(firstValueBox.Text.Trim())<=255)) )
         {
 
         }
@@ -222,7 +221,7 @@ if( ((int.Parse(firstValueBox.Text.Trim())>=0) && (int.Parse(firstValueBox.Text.
     MessageDialog.ShowMessageBox("Wrong Value", "The Param '" + firstValueLabel.Text.Trim() + "' have the Format: Numeric (0 - 255)", "Alert");
             return false;
 }
-        if (((int.Parse(nameBox.Text.Trim()) >= 0) && (int.Parse(nameBox.Text.Trim()) <= 4)))
+        if (((ParseBoxValue(nameBox.Text.Trim()) >= 0) && (ParseBoxValue(nameBox.Text.Trim()) <= 4)))
         {
 
         }
@@ -231,7 +230,7 @@ if( ((int.Parse(firstValueBox.Text.Trim())>=0) && (int.Parse(firstValueBox.Text.
             MessageDialog.ShowMessageBox("Wrong Value", "The Param '" + label3.Text.Trim() + "' have the Format: Numeric.\nFor EventType = 220/221 --> 0: Any Aux Input, 1: Aux Inp. 1, 2: Aux Inp. 2, 3: Aux Inp. 3, 4: Aux Inp. 4\nFor EventType != 220/221 --> 0: Any Door, 1: Door 1, 2: Door 2, 3: Door 3, 4: Door 4", "Alert");
             return false;
         }
-if (((int.Parse(priorityBox.Text.Trim()) >= 0) && (int.Parse(priorityBox.Text.Trim()) <= 1)))
+if (((ParseBoxValue(priorityBox.Text.Trim()) >= 0) && (ParseBoxValue(priorityBox.Text.Trim()) <= 1)))
 {
 
 }
@@ -243,9 +242,9 @@ else
         // The allowed range of the fourth value depends on OutType in priorityBox. 0 allows 1 - 4
         // and 1 allows 1 - 6. OutType has already been limited to 0 or 1 above, so the else branch
         // means exactly 1.
-        if (int.Parse(priorityBox.Text.Trim()) == 0)
+        if (ParseBoxValue(priorityBox.Text.Trim()) == 0)
         {
-            if (((int.Parse(cardNoBox.Text.Trim()) >= 1) && (int.Parse(cardNoBox.Text.Trim()) <= 4)))
+            if (((ParseBoxValue(cardNoBox.Text.Trim()) >= 1) && (ParseBoxValue(cardNoBox.Text.Trim()) <= 4)))
             {
 
             }
@@ -257,7 +256,7 @@ else
         }
         else
         {
-            if (((int.Parse(cardNoBox.Text.Trim()) >= 1) && (int.Parse(cardNoBox.Text.Trim()) <= 6)))
+            if (((ParseBoxValue(cardNoBox.Text.Trim()) >= 1) && (ParseBoxValue(cardNoBox.Text.Trim()) <= 6)))
             {
 
             }
@@ -270,7 +269,7 @@ else
 }
 if (commandMode == "timezone")
 {
-if( ((int.Parse(firstValueBox.Text.Trim())>=1) && (int.Parse(firstValueBox.Text.Trim())<=50)) )
+if( ((ParseBoxValue(firstValueBox.Text.Trim())>=1) && (ParseBoxValue(firstValueBox.Text.Trim())<=50)) )
         {
 
         }
@@ -286,7 +285,7 @@ if( commandMode=="transaction"  )
 // priorityBox when it is 10. For any other count no range check runs.
 if (counter2 == 7)
 {
-if( ((int.Parse(startDateTimeBox.Text.Trim())>=0) && (int.Parse(startDateTimeBox.Text.Trim())<=200)) )
+if( ((ParseBoxValue(startDateTimeBox.Text.Trim())>=0) && (ParseBoxValue(startDateTimeBox.Text.Trim())<=200)) )
         {
 
         }
@@ -299,7 +298,7 @@ if( ((int.Parse(startDateTimeBox.Text.Trim())>=0) && (int.Parse(startDateTimeBox
 else
 if (counter2 == 10)
 {
-if( ((int.Parse(priorityBox.Text.Trim())>=0) && (int.Parse(priorityBox.Text.Trim())<=200)) )
+if( ((ParseBoxValue(priorityBox.Text.Trim())>=0) && (ParseBoxValue(priorityBox.Text.Trim())<=200)) )
         {
 
         }
@@ -386,8 +385,8 @@ MessageDialog.ShowMessageBox("Wrong '"+label14.Text.Trim()+"'/'"+endTimeLabel.Te
 else
 if (commandMode == "userauthorize")
 {
-// The door value must be 0 - 15, although the alert text says 1 to 15.
-if( ((int.Parse(firstValueBox.Text.Trim())>=0) && (int.Parse(firstValueBox.Text.Trim())<=15)) )
+// The door value must be 1 - 15, as the alert text says.
+if( ((ParseBoxValue(firstValueBox.Text.Trim())>=1) && (ParseBoxValue(firstValueBox.Text.Trim())<=15)) )
         {
 
         }
@@ -398,6 +397,15 @@ if( ((int.Parse(firstValueBox.Text.Trim())>=0) && (int.Parse(firstValueBox.Text.
 }
 }
 return true;
+}
+/// <summary>
+/// Reads a box's text as a whole number for the range checks of ValidateInput. Text that is not
+/// one, such as pasted letters or more digits than an int holds, reads as -1.
+/// </summary>
+private static int ParseBoxValue(string text)
+{
+int value;
+return int.TryParse(text, out value) ? value : -1;
 }
 #region Events
 
@@ -1151,8 +1159,8 @@ hintLabel.Text="Pin";
 }
 
 /// <summary>
-/// Allows only digits and control keys such as Backspace, which keeps the boxes using it parseable
-/// by int.Parse. Text pasted into a box is not filtered.
+/// Allows only digits and control keys such as Backspace. Text pasted into a box is not filtered,
+/// so ValidateInput reads the boxes with ParseBoxValue.
 /// </summary>
 void FilterDigitKeys(object sender, System.Windows.Forms.KeyPressEventArgs e)
 {
