@@ -545,11 +545,12 @@ public sealed class OperationLogForm : System.Windows.Forms.Form
                                     form2.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageDialog.imd("Error", "Reconnecting to Device failed: " + ex.Message, "Error");
                             }
-                            // Any exception during reconnect is swallowed, so the user may be left
-                            // with no open form and no message.
+                            // Any exception during reconnect is shown to the user, who may be left
+                            // with no open form.
                             return;
                         }
 
@@ -565,31 +566,31 @@ public sealed class OperationLogForm : System.Windows.Forms.Form
                         return;
                     }
 
-                    // nTotal numbers rows from 1 in read order. size is the 0-based index of the
-                    // row just added, so it always equals nTotal - 1.
+                    // nTotal numbers rows from 1 in read order. size counts the rows already
+                    // added, so it equals nTotal - 1 while a row is being built.
                     nTotal++;
-                    this.listView1.Items.Add(nTotal.ToString());
-                    this.listView1.Items[size].SubItems.Add(tMachineNumber.ToString());
+                    ListViewItem row = new ListViewItem(nTotal.ToString());
+                    row.SubItems.Add(tMachineNumber.ToString());
                     // Column 2 shows "---" for these operation codes. For codes 6, 7, 9, 10, 11,
                     // 26 and 30, and for code 40 on device types 5 and above, it shows params1.
                     // For all other codes it shows the enroll number.
                     if (manipulation == 0 || manipulation == 1 || manipulation == 3 || manipulation == 4 || manipulation == 5 || manipulation == 13 || manipulation == 21 || manipulation == 22 || manipulation == 23 || manipulation == 24)
-                        this.listView1.Items[size].SubItems.Add("---");
+                        row.SubItems.Add("---");
                     else if (manipulation == 6 || manipulation == 7 || manipulation == 9 || manipulation == 10 || manipulation == 11 || manipulation == 26 || manipulation == 30 || (mDeviceType >= 5 && manipulation == 40))
-                        this.listView1.Items[size].SubItems.Add(params1.ToString());
+                        row.SubItems.Add(params1.ToString());
                     else
-                        this.listView1.Items[size].SubItems.Add(sEnrollNumber.ToString());
+                        row.SubItems.Add(sEnrollNumber.ToString());
                     
                     // Column 3 holds the operation code as text. The selection handler compares it
                     // against string literals, so this column must stay at index 3 and keep this
                     // formatting.
-                    this.listView1.Items[size].SubItems.Add(manipulation.ToString());
+                    row.SubItems.Add(manipulation.ToString());
                     // Columns 4 to 7 hold params1 to params4 in that order. The selection handler
                     // reads params1 from index 4 and params2 from index 5.
-                    this.listView1.Items[size].SubItems.Add(params1.ToString());
-                    this.listView1.Items[size].SubItems.Add(params2.ToString());
-                    this.listView1.Items[size].SubItems.Add(params3.ToString());
-                    this.listView1.Items[size].SubItems.Add(params4.ToString());
+                    row.SubItems.Add(params1.ToString());
+                    row.SubItems.Add(params2.ToString());
+                    row.SubItems.Add(params3.ToString());
+                    row.SubItems.Add(params4.ToString());
                     string m_mo = Month.ToString();
                     string m_d = Day.ToString();
                     string m_h = Hour.ToString();
@@ -610,7 +611,8 @@ public sealed class OperationLogForm : System.Windows.Forms.Form
                         m_s = "0" + m_s;
                     // The date is shown as day-month-year. For example, 5 March 2021 at 9:04:07
                     // becomes "05-03-2021 09:04:07".
-                    this.listView1.Items[size].SubItems.Add(m_d + "-" + m_mo + "-" + year + " " + m_h + ":" + m_mi + ":" + m_s);
+                    row.SubItems.Add(m_d + "-" + m_mo + "-" + year + " " + m_h + ":" + m_mi + ":" + m_s);
+                    this.listView1.Items.Add(row);
                     size = size + 1;
                 }
             }
@@ -739,10 +741,11 @@ public sealed class OperationLogForm : System.Windows.Forms.Form
                                     form2.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageDialog.imd("Error", "Reconnecting to Device failed: " + ex.Message, "Error");
                             }
-                            // Reconnect failures are swallowed without any message to the user.
+                            // Reconnect failures are shown to the user in a message.
                             return;
                         }
 
@@ -758,26 +761,26 @@ public sealed class OperationLogForm : System.Windows.Forms.Form
                         return;
                     }
 
-                    // The row counter and index move together. size always points at the row just
-                    // added by Items.Add.
+                    // The row counter and size move together. Each row is filled in full before
+                    // it is passed to Items.Add.
                     nTotal++;
-                    this.listView1.Items.Add(nTotal.ToString());
-                    this.listView1.Items[size].SubItems.Add(tMachineNumber.ToString());
+                    ListViewItem row = new ListViewItem(nTotal.ToString());
+                    row.SubItems.Add(tMachineNumber.ToString());
 
                     // The operation-code lists must match the other SDK branch, so that column 2
                     // means the same thing whichever SDK is in use.
                     if (manipulation == 0 || manipulation == 1 || manipulation == 3 || manipulation == 4 || manipulation == 5 || manipulation == 13 || manipulation == 21 || manipulation == 22 || manipulation == 23 || manipulation == 24)
-                        this.listView1.Items[size].SubItems.Add("---");
+                        row.SubItems.Add("---");
                     else if (manipulation == 6 || manipulation == 7 || manipulation == 9 || manipulation == 10 || manipulation == 11 || manipulation == 26 || manipulation==30 || (mDeviceType>=5 && manipulation==40) )
-                        this.listView1.Items[size].SubItems.Add(params1.ToString());
+                        row.SubItems.Add(params1.ToString());
                     else
-                        this.listView1.Items[size].SubItems.Add(sEnrollNumber.ToString());
+                        row.SubItems.Add(sEnrollNumber.ToString());
 
-                    this.listView1.Items[size].SubItems.Add(manipulation.ToString());
-                    this.listView1.Items[size].SubItems.Add(params1.ToString());
-                    this.listView1.Items[size].SubItems.Add(params2.ToString());
-                    this.listView1.Items[size].SubItems.Add(params3.ToString());
-                    this.listView1.Items[size].SubItems.Add(params4.ToString());
+                    row.SubItems.Add(manipulation.ToString());
+                    row.SubItems.Add(params1.ToString());
+                    row.SubItems.Add(params2.ToString());
+                    row.SubItems.Add(params3.ToString());
+                    row.SubItems.Add(params4.ToString());
                     string m_mo = Month.ToString();
                     string m_d = Day.ToString();
                     string m_h = Hour.ToString();
@@ -797,7 +800,8 @@ public sealed class OperationLogForm : System.Windows.Forms.Form
 
                     // The date is shown as day-month-year with two-digit day, month and time parts
                     // and an unpadded year.
-                    this.listView1.Items[size].SubItems.Add(m_d + "-" + m_mo + "-" + Year + " " + m_h + ":" + m_mi + ":" + m_s);
+                    row.SubItems.Add(m_d + "-" + m_mo + "-" + Year + " " + m_h + ":" + m_mi + ":" + m_s);
+                    this.listView1.Items.Add(row);
                     size = size + 1;
                 }
             }
