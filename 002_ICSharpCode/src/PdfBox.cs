@@ -207,17 +207,17 @@ public sealed class PdfBox
 	public PdfBox Union(PdfBox other)
 	{
 		PdfBox box = MemberwiseClone() as PdfBox;
-		// When the other box starts further left, its X and width are taken together; the
-		// right-edge check below then widens the result if this box reached further right.
+		// When the other box starts further left, its X is taken and the width keeps this box's
+		// right edge; the right-edge check below then widens the result if the other box reached further right.
 		if (X() > other.X())
 		{
 			box.X(other.X());
-			box.Width(other.GetWidth());
+			box.Width(Right() - other.X());
 		}
 		if (Y() > other.Y())
 		{
 			box.Y(other.Y());
-			box.Height(other.GetHeight());
+			box.Height(Bottom() - other.Y());
 		}
 		// SetRight keeps the current X and recomputes width, so it must run after any X change
 		// above.
