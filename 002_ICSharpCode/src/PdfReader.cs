@@ -82,11 +82,11 @@ public sealed class PdfReader
         stream.Seek(stream.Length - 40L, SeekOrigin.Begin);
         StreamReader streamReader = new StreamReader(stream);
         string text = "";
-        while (!text.StartsWith("startxref"))
+        while (text != null && !text.StartsWith("startxref"))
         {
             text = streamReader.ReadLine();
         }
-        long num = long.Parse(streamReader.ReadLine());
+        long num = (text == null) ? -1L : long.Parse(streamReader.ReadLine());
         if (num == -1L)
         {
             throw new Exception("Cannot find the startxref");
@@ -179,10 +179,10 @@ public sealed class PdfReader
                     }
                     break;
                 case 2L:
-                    state = ((current == 48) ? 3L : 0L);
+                    state = ((current > 47 && current < 58) ? 3L : 0L);
                     break;
                 case 3L:
-                    state = ((current == 32) ? 4L : 0L);
+                    state = ((current == 32) ? 4L : ((current > 47 && current < 58) ? 3L : 0L));
                     break;
                 case 4L:
                     state = ((current == 111) ? 5L : 0L);
