@@ -234,9 +234,8 @@ public sealed class PdfTable : GridSelection
 				if (k + c >= 0)
 				{
 					int num = k + c;
-					// The target column must also be below the source column count. With 5 source
-					// columns and c = 2, only source columns 0 to 2 are copied.
-					if (num < a.Columns.Count)
+					// The target column must also be below the table's column count.
+					if (num < this.ColumnCount)
 					{
 						this.GetCell(j + b - d, k + c).SetContent(a.Rows[j][k]);
 					}
