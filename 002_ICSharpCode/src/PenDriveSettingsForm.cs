@@ -981,7 +981,12 @@ public sealed class PenDriveSettingsForm : Form
 			}
 			try
 			{
-				int.Parse(this.asciiValueTextBox.Text);
+				int ascValue = int.Parse(this.asciiValueTextBox.Text);
+				if (this.separatorTypeComboBox.SelectedIndex == 4 && (ascValue < 1 || ascValue > 255))
+				{
+					MessageDialog.ShowMessage("Value required", "ASC Value must be between 1 and 255", "Alert");
+					return;
+				}
 			}
 			catch
 			{
