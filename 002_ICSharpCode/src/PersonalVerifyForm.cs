@@ -6,10 +6,12 @@ using zkeuemkeeper;
 public sealed partial class PersonalVerifyForm : Form
 {
     /// <summary>
-    /// Filled by GetLastError after a failed device call. It is reset to 0 before a read so success
-    /// can be told apart.
+    /// Filled by GetLastError after a failed device call. It is reset to 0 before a read.
     /// </summary>
     private int lastErrorCode;
+
+    // Set when a read of the default verify option fails, since the device may report code 0.
+    private bool readVerifyFailed;
 
     public PersonalVerifyForm()
     {
@@ -47,6 +49,7 @@ public sealed partial class PersonalVerifyForm : Form
     /// </summary>
     private void readverifymethoderror(string option) {
         string content;
+        this.readVerifyFailed = true;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
             ConnectionForm.GetSerialDevice().GetLastError(ref this.lastErrorCode);
@@ -89,10 +92,11 @@ public sealed partial class PersonalVerifyForm : Form
         }
         // Clears any code left by an earlier operation.
         this.lastErrorCode = 0;
+        this.readVerifyFailed = false;
         this.DefautReadVerifyMode();
-        // The success dialog depends on lastErrorCode still being 0. That is why it is reset
-        // before the read, since only the error path fills it.
-        if (this.lastErrorCode == 0)
+        // The success dialog depends on the read not having failed. The flag is reset
+        // before the read, since only the error path sets it.
+        if (!this.readVerifyFailed)
         {
             MessageDialog.imd(StringTable.GetString189(), StringTable.GetString1802(), StringTable.GetString189());
         }
@@ -139,12 +143,18 @@ public sealed partial class PersonalVerifyForm : Form
             MessageDialog.imd("Value required", "'From UserID' and 'To UserID' must be inputted first!", "Alert");
             return;
         }
+        int fromId, toId;
+        if (!int.TryParse(this.tbFrom.Text.Trim(), out fromId) || !int.TryParse(this.tbTo.Text, out toId))
+        {
+            MessageDialog.imd("Value required", "'From UserID' and 'To UserID' must be numbers!", "Alert");
+            return;
+        }
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
             // The range and the list index go to the device in a single batch call. The index is
             // the verify type code, as with the default setting.
-            if (ConnectionForm.GetSerialDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), int.Parse(this.tbFrom.Text.Trim()), int.Parse(this.tbTo.Text), this.cbPersonalVerSett.SelectedIndex))
+            if (ConnectionForm.GetSerialDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), fromId, toId, this.cbPersonalVerSett.SelectedIndex))
             {
                 this.Cursor = Cursors.Default;
                 MessageDialog.imd("Success", "Successful Set Personal Users Verify Method!", "Success");
@@ -160,7 +170,7 @@ public sealed partial class PersonalVerifyForm : Form
         }
         else
         {
-            if (ConnectionForm.GetNetDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), int.Parse(this.tbFrom.Text.Trim()), int.Parse(this.tbTo.Text), this.cbPersonalVerSett.SelectedIndex))
+            if (ConnectionForm.GetNetDevice().SetBatchUserInfoEx(ConnectionForm.GetLastMachineNumber(), fromId, toId, this.cbPersonalVerSett.SelectedIndex))
             {
                 this.Cursor = Cursors.Default;
                 MessageDialog.imd("Success", "Successful Set Personal Users Verify Method!", StringTable.GetString189());
