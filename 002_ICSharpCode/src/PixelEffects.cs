@@ -19,7 +19,7 @@ public static class PixelEffects
 		a.kfp().Translate(d.X, d.Y);
 
 		var e = 1f - b.jpm().X * a.kfq();
-		var f = 1f - b.jpm().X * a.kfq();
+		var f = 1f - b.jpm().Y * a.kfq();
 		// Any magnitude at or below 0.001, negative ones included, becomes +0.001, so the scale
 		// never reaches zero and the drawing never collapses to nothing.
 		if (Math.Abs(e) <= 0.001f) e = 0.001f;
