@@ -97,8 +97,8 @@ public sealed class PlacedImage : FontNode
         this.width = width;
         posX = posx;
         dpi = DPI;
-        // imageHeight reads from image, which this constructor never assigns.
-        posY = posy - imageHeight;
+        // imageHeight reads from image, which this constructor never assigns, so the given height is used.
+        posY = posy - height * 72 / dpi;
     }
 
     /// <summary>
