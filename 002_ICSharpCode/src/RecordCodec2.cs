@@ -25,13 +25,12 @@ internal sealed class RecordCodec2
         Array.Copy(data, 8, serial, 0, 8);
         FProductName = Encoding.Default.GetString(serial);
         FLockCount = 0;
-        // Bytes 16 through 20 are summed with weights 16^(2k), which is 256^k, so the total is
-        // little-endian. Example: bytes 01 02 00 00 00 give 1 + 2*256 = 513.
-        for (int i = 16; i <= 20; i++)
+        // Bytes 16 through 19 are read as a little-endian int, each byte shifted by 8 bits per
+        // position. Example: bytes 01 02 00 00 give 1 + 2*256 = 513. A fourth byte of 128 or more
+        // gives a negative value, as BitConverter wrote it in BuildEntry.
+        for (int i = 16; i <= 19; i++)
         {
-            // Convert.ToInt32 rounds the double; a nonzero fourth or fifth byte can push the total
-            // past int range and throw OverflowException.
-            FLockCount = FLockCount + Convert.ToInt32(data[i] * Math.Pow(16d, 2 * (i - 16)));
+            FLockCount |= data[i] << (8 * (i - 16));
         }
         FUserCount = record.Mode;
         FRecordCount = record.Count;
@@ -51,7 +50,7 @@ internal sealed class RecordCodec2
         byte[] buffer = Encoding.Default.GetBytes(FProductName);
         Array.Copy(buffer, record.Serial, 8);
         byte[] buffer2 = BitConverter.GetBytes(FLockCount);
-        // Only four bytes of the little-endian int are written here, but ParseEntry reads five
+        // Only four bytes of the little-endian int are written here, and ParseEntry reads four
         // bytes at offset 16 back.
         Array.Copy(buffer2, record.Hash, 4);
         record.Mode = (byte)FUserCount;
@@ -188,9 +187,9 @@ internal sealed class RecordCodec2
         textArray[11] = "\r\n";
         string str = string.Concat(textArray);
         SENDDATA = Encoding.Default.GetBytes(str);
-        // This is the character count, not the byte count. It differs from SENDDATA.Length when
+        // This is the byte count, not the character count. It differs from str.Length when
         // the text holds characters that the default code page encodes as more than one byte.
-        ln_SENDDATA = str.Length;
+        ln_SENDDATA = SENDDATA.Length;
     }
 
     public void ParseDateRecord(byte[] data, out string valid, out string code, out string flag, out string value0, out string value1, out string value2, out string value3, out string time)
@@ -258,7 +257,7 @@ internal sealed class RecordCodec2
         textArray[15] = "\r\n";
         string str = string.Concat(textArray);
         SENDDATA = Encoding.Default.GetBytes(str);
-        ln_SENDDATA = str.Length;
+        ln_SENDDATA = SENDDATA.Length;
     }
 
     public void ParseTimestamp(byte[] data, out int status, out int group, out int index, out int revision, out string dateText, out string label)
