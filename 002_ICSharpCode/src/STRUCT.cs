@@ -98,12 +98,12 @@ internal sealed class RecordCodec
 		Array.Copy(data, 11, textBytes, 0, 24);
 		payload = Encoding.Default.GetString(textBytes);
 		checksum = 0;
-		// This reads bytes 35–38 as a little-endian value, since 16^(2k) equals 256^k. For
-		// example, bytes 01 02 00 00 give 0x0201 = 513. If byte 38 is 128 or more, the sum exceeds
-		// int.MaxValue and Convert.ToInt32 throws OverflowException.
+		// This reads bytes 35–38 as a little-endian value, shifting each byte by 8 bits per
+		// position. For example, bytes 01 02 00 00 give 0x0201 = 513. If byte 38 is 128 or more,
+		// the result is negative, as BitConverter wrote it.
 		for (int i = 35; i <= 38; i++)
 		{
-			checksum += Convert.ToInt32(data[i] * Math.Pow(16.0, 2 * (i - 35)));
+			checksum |= data[i] << (8 * (i - 35));
 		}
 		mode = header.Mode;
 		byte[] indexBytes = new byte[8];
@@ -142,12 +142,9 @@ internal sealed class RecordCodec
 		Array.Copy(checksumBytes, header.Checksum, 4);
 		header.Mode = (byte)mode;
 		indexBytes = Encoding.Default.GetBytes(indices);
-		// Only the first 4 bytes of the indices are written, so the string must encode to at least
-		// 4 bytes.
-		header.Indices[0] = indexBytes[0];
-		header.Indices[1] = indexBytes[1];
-		header.Indices[2] = indexBytes[2];
-		header.Indices[3] = indexBytes[3];
+		// Up to 8 bytes of the indices are written, the 8 that ParseRecord reads; longer input is
+		// truncated to 8.
+		Array.Copy(indexBytes, header.Indices, Math.Min(indexBytes.Length, 8));
 		tailBytes = Encoding.Default.GetBytes(tail);
 		Array.Copy(tailBytes, header.Tail, 24);
 		Array.Copy(NativeConverter.StructToBytes(header), buffer, 72);
@@ -205,8 +202,8 @@ internal sealed class RecordCodec
 			}
 		}
 		dataHex = Encoding.Default.GetString(decoded);
-		blockData = Encoding.Default.GetBytes(dataHex);
-		Array.Copy(blockData, block.Data, dataHex.Length);
+		blockData = decoded;
+		Array.Copy(blockData, block.Data, blockData.Length);
 		// The 2576-byte buffer is the 16-byte header plus the 2560-byte data block.
 		Array.Copy(NativeConverter.StructToBytes(block), buffer, 2576);
 	}
