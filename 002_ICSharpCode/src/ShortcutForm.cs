@@ -220,30 +220,32 @@ MessageDialog.ShowMessage(StringTable.GetString7(), StringTable.GetString2240(),
             if (ConnectionForm.GetSdkKind() == StringTable.GetString0()) {
                 // Deshabilitar el dispositivo (Deshabilita tambien el teclado)
                 ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), false);
+                try {
                 // Recorrer las conbinaciones de teclas desde la 1 a la 15.
                 for (j = 0; j < 15; j++) {
                     // The read result is ignored. If a read fails, the row shows whatever the
                     // previous slot's name and function were.
                     ConnectionForm.GetSerialDevice().SSR_GetJobCostShortkey(j, out zkeu_string_value, out d);
-                    shortkeyListView.Items.Add(j.ToString());
-                    shortkeyListView.Items[j].SubItems.Add(zkeu_string_value);
-                    shortkeyListView.Items[j].SubItems.Add(d);
+                    shortkeyListView.Items.Add(new System.Windows.Forms.ListViewItem(new string[] { j.ToString(), zkeu_string_value, d }));
                 }
+                } finally {
                 // Volver a habilitar el dispositivo (Habilita tambien el teclado)
                 ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
+                }
             }
             else {
                 // Deshabilitar el dispositivo (Deshabilita tambien el teclado)
                 ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), false);
+                try {
                 // Recorrer las conbinaciones de teclas desde la 1 a la 15.
                 for (j = 0; j < 15; j++) {
                     ConnectionForm.GetNetDevice().SSR_GetJobCostShortkey(j, ref zkeu_string_value, ref d);
-                    shortkeyListView.Items.Add(j.ToString());
-                    shortkeyListView.Items[j].SubItems.Add(zkeu_string_value);
-                    shortkeyListView.Items[j].SubItems.Add(d);
+                    shortkeyListView.Items.Add(new System.Windows.Forms.ListViewItem(new string[] { j.ToString(), zkeu_string_value, d }));
                 }
+                } finally {
                 // Volver a habilitar el dispositivo (Habilita tambien el teclado)
                 ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
+                }
             }
             // Mostrar el puntero del mouse normal
             Cursor = System.Windows.Forms.Cursors.Default;
@@ -260,30 +262,34 @@ MessageDialog.ShowMessage(StringTable.GetString7(), StringTable.GetString2240(),
         }
         // Show wait cursor
         Cursor = System.Windows.Forms.Cursors.WaitCursor;
-        // The return values of the set calls are ignored, so success is reported unless a call
-        // throws. If one call throws, the slots written before it stay changed.
+        // Success is reported only if every set call returns true and none throws. If one call
+        // fails or throws, the slots written before it stay changed.
         try {
+            bool zkeu_reset_ok = true;
             if (ConnectionForm.GetSdkKind() == StringTable.GetString0()) {
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(0, StringTable.GetString2241(), "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(1, "Pause Job", "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(2, "Check-IN", "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(3, "Start Last Job", "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(4, "End Job", "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(5, "Restart Job", "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(6, "Check-OUT", "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(7, "Reception Units", "");
-                ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(9, "SMS Key", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(0, StringTable.GetString2241(), "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(1, "Pause Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(2, "Check-IN", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(3, "Start Last Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(4, "End Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(5, "Restart Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(6, "Check-OUT", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(7, "Reception Units", "");
+                zkeu_reset_ok &= ConnectionForm.GetSerialDevice().SSR_SetJobCostShortkey(9, "SMS Key", "");
             }
             else {
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(0, "Start Job", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(1, "Pause Job", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(2, "Check-IN", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(3, "Start Last Job", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(4, "End Job", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(5, "Restart Job", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(6, "Check-OUT", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(7, "Reception Units", "");
-                ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(9, "SMS Key", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(0, "Start Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(1, "Pause Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(2, "Check-IN", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(3, "Start Last Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(4, "End Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(5, "Restart Job", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(6, "Check-OUT", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(7, "Reception Units", "");
+                zkeu_reset_ok &= ConnectionForm.GetNetDevice().SSR_SetJobCostShortkey(9, "SMS Key", "");
+            }
+            if (!zkeu_reset_ok) {
+                throw new System.InvalidOperationException();
             }
             // Mostrar el puntero del mouse normal
             Cursor = System.Windows.Forms.Cursors.Default;
@@ -323,9 +329,10 @@ MessageDialog.ShowMessage(StringTable.GetString7(), StringTable.GetString2240(),
                         if (ConnectionForm.GetSdkKind() == "C++") {
                             if ((c == "1")) {
 {
-  // The write result is not checked. The success message and the label changes follow unless the
-  // call throws.
+  // The success message and the label changes follow only if the write returns true and does not
+  // throw.
   bool zkeu_must_succeed = ConnectionForm.GetSerialDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "AlwaysShowState", "0");
+  if (!zkeu_must_succeed) throw new System.InvalidOperationException();
 }
                                 // Mostrar el puntero del mouse normal
                                 Cursor = System.Windows.Forms.Cursors.Default;
@@ -335,6 +342,7 @@ MessageDialog.ShowMessage(StringTable.GetString7(), StringTable.GetString2240(),
                             }else {
 {
   bool zkeu_must_succeed = ConnectionForm.GetSerialDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "AlwaysShowState", "1");
+  if (!zkeu_must_succeed) throw new System.InvalidOperationException();
 }
                                 // Mostrar el puntero del mouse normal
                                 Cursor = System.Windows.Forms.Cursors.Default;
@@ -344,14 +352,14 @@ MessageDialog.ShowMessage(StringTable.GetString7(), StringTable.GetString2240(),
                             }
                         } else {
                             if ((c == "1")) {
-                                ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "AlwaysShowState", "0");
+                                if (!ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "AlwaysShowState", "0")) throw new System.InvalidOperationException();
                                 // Mostrar el puntero del mouse normal
                                 Cursor = System.Windows.Forms.Cursors.Default;
                                 MessageDialog.ShowMessage("Success", "Set Hide ShortKey\'s successful!", "Success");
                                 showHideButton.Text = "Show defined Short Key\'s";
                                 stateValueLabel.Text = "Hide";
                             } else {
-                                ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "AlwaysShowState", "1");
+                                if (!ConnectionForm.GetNetDevice().SetSysOption(ConnectionForm.GetLastMachineNumber(), "AlwaysShowState", "1")) throw new System.InvalidOperationException();
                                 // Mostrar el puntero del mouse normal
                                 Cursor = System.Windows.Forms.Cursors.Default;
                                 MessageDialog.ShowMessage("Success", "Set Show ShortKey\'s successful!", "Success");
