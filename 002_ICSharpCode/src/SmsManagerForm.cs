@@ -55,9 +55,14 @@ public sealed partial class SmsManagerForm : Form
             return;
         }
 
-        // Convert.ToInt32 throws on text that is not a number, such as a value over Int32 range
-        // typed into the box; the SMS ID boxes take free text.
-        int iSMSID = Convert.ToInt32(this.cbSMSID3.Text.Trim());
+        // The SMS ID boxes take free text, so text that is not a number, such as a value over
+        // Int32 range typed into the box, is rejected here.
+        int iSMSID;
+        if (!int.TryParse(this.cbSMSID3.Text.Trim(), out iSMSID))
+        {
+            MessageDialog.ShowMessage("Invalid Value", "Please input a valid 'SMS ID'!", "Alert");
+            return;
+        }
         int iTag = 0, iValidMins = 0;
         string sStartTime = "", sContent = "";
         int idwErrorCode = 0;
@@ -144,7 +149,12 @@ public sealed partial class SmsManagerForm : Form
         }
 
         int iTag = 0, iValidMins = 0;
-        int iSMSID = Convert.ToInt32(this.cbSMSID3.Text.Trim());
+        int iSMSID;
+        if (!int.TryParse(this.cbSMSID3.Text.Trim(), out iSMSID))
+        {
+            MessageDialog.ShowMessage("Invalid Value", "Please input a valid 'SMS ID'!", "Alert");
+            return;
+        }
         string sStartTime = "", sContent = "";
         int idwErrorCode = 0;
 
@@ -169,6 +179,7 @@ public sealed partial class SmsManagerForm : Form
 
         if (this.tbValidMinutes.Text.Trim() == "")
         {
+            this.Cursor = Cursors.Default;
             MessageDialog.ShowMessage("Value required", "Please input 'Valid Minutes' value first!", "Alert");
             return;
         }
@@ -178,6 +189,7 @@ public sealed partial class SmsManagerForm : Form
         // value above Int32 range throws in Convert.ToInt32 before this check.
         if (iValidMins < 0 || iValidMins > 65535)
         {
+            this.Cursor = Cursors.Default;
             MessageDialog.ShowMessage("Invalid Value", "'Valid Minutes' value is Beetween 0 and 65535!", "Alert");
             return;
         }
@@ -185,6 +197,7 @@ public sealed partial class SmsManagerForm : Form
         // order of digits and separators are passed on to the device unchecked.
         if (this.tbStartTime.Text.Trim() == "" || this.tbStartTime.Text.Trim().Length != 19)
         {
+            this.Cursor = Cursors.Default;
             MessageDialog.ShowMessage("Invalid Value", "Enter a valid 'Start Time' value (Format: YYYY-MM-DD HH:MM:SS)!", "Alert");
             return;
         }
@@ -216,11 +229,15 @@ public sealed partial class SmsManagerForm : Form
                 return;
             }
 
-            // Runs only after a successful SetSMS. Its result is not checked, so a failed user
-            // assignment goes unreported after the success message.
+            // Runs only after a successful SetSMS. A failed user assignment is reported after the
+            // success message.
             if (this.cbUserIDStatus.Visible)
             {
-                ConnectionForm.GetSerialDevice().SSR_SetUserSMS(ConnectionForm.GetLastMachineNumber(), this.cbUserIDStatus.Text.Trim(), iSMSID);
+                if (!ConnectionForm.GetSerialDevice().SSR_SetUserSMS(ConnectionForm.GetLastMachineNumber(), this.cbUserIDStatus.Text.Trim(), iSMSID))
+                {
+                    ConnectionForm.GetSerialDevice().GetLastError(ref idwErrorCode);
+                    MessageDialog.ShowMessage("Error", "Operation failed, ErrorCode = " + idwErrorCode.ToString() + "." + ConnectionForm.GetAltErrorText(idwErrorCode), "Error");
+                }
             }
         }
         else
@@ -241,7 +258,11 @@ public sealed partial class SmsManagerForm : Form
 
             if (this.cbUserIDStatus.Visible)
             {
-                ConnectionForm.GetNetDevice().SSR_SetUserSMS(ConnectionForm.GetLastMachineNumber(), this.cbUserIDStatus.Text.Trim(), iSMSID);
+                if (!ConnectionForm.GetNetDevice().SSR_SetUserSMS(ConnectionForm.GetLastMachineNumber(), this.cbUserIDStatus.Text.Trim(), iSMSID))
+                {
+                    ConnectionForm.GetNetDevice().GetLastError(ref idwErrorCode);
+                    MessageDialog.ShowMessage("Error", "Operation failed, ErrorCode = " + idwErrorCode.ToString() + "." + ConnectionForm.GetAltErrorText(idwErrorCode), "Error");
+                }
             }
         }
 
@@ -263,7 +284,12 @@ public sealed partial class SmsManagerForm : Form
 
         string sEnrollNumber;
 
-        int iSMSID = Convert.ToInt32(this.cbSMSID2.Text.Trim());
+        int iSMSID;
+        if (!int.TryParse(this.cbSMSID2.Text.Trim(), out iSMSID))
+        {
+            MessageDialog.ShowMessage("Invalid Value", "Please input a valid 'SMS ID'!", "Alert");
+            return;
+        }
         int iTag = 0, iValidMins = 0;
         string sStartTime = "", sContent = "";
         int idwErrorCode = 0;
@@ -336,7 +362,12 @@ public sealed partial class SmsManagerForm : Form
             return;
         }
 
-        int iSMSID = Convert.ToInt32(this.cbSMSID1.Text.Trim());
+        int iSMSID;
+        if (!int.TryParse(this.cbSMSID1.Text.Trim(), out iSMSID))
+        {
+            MessageDialog.ShowMessage("Invalid Value", "Please input a valid 'SMS ID'!", "Alert");
+            return;
+        }
         int iTag = 0, iValidMins = 0;
         string sStartTime = "", sContent = "";
         int idwErrorCode = 0;
@@ -407,7 +438,12 @@ public sealed partial class SmsManagerForm : Form
             return;
         }
 
-        int iSMSID = Convert.ToInt32(this.cbSMSID1.Text.Trim());
+        int iSMSID;
+        if (!int.TryParse(this.cbSMSID1.Text.Trim(), out iSMSID))
+        {
+            MessageDialog.ShowMessage("Invalid Value", "Please input a valid 'SMS ID'!", "Alert");
+            return;
+        }
         string sEnrollNumber;
         sEnrollNumber = cbUserID1.Text.Trim();
         int idwErrorCode = 0;
@@ -568,8 +604,8 @@ public sealed partial class SmsManagerForm : Form
                 if (ConnectionForm.GetSdkKind() == "C++")
                 {
                     // The device is disabled while its user table is read and re-enabled on every
-                    // exit path of this branch except an exception thrown during the read loop,
-                    // which skips the re-enable.
+                    // exit path of this branch; after an exception thrown during the read loop,
+                    // the catch below re-enables it.
                     ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), false);//disable the device
                     if (!ConnectionForm.GetSerialDevice().ReadAllUserID(ConnectionForm.GetLastMachineNumber()))
                     {
@@ -658,6 +694,13 @@ public sealed partial class SmsManagerForm : Form
             // the failure.
             timer.Stop();
             timer.Enabled = false;
+            if (ConnectionForm.GetLastConnectStatus())
+            {
+                if (ConnectionForm.GetSdkKind() == "C++")
+                    ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);//enable the device
+                else
+                    ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);//enable the device
+            }
             MessageDialog.ShowMessage("Error", "Error getting All User Info:\r\n" + ex.Message, "Error");
         }
     }
