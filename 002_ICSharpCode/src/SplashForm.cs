@@ -16,6 +16,8 @@ public sealed class SplashForm : System.Windows.Forms.Form
 
 	private static System.Threading.Thread splashThread;
 
+	private static readonly ManualResetEvent splashCreated = new ManualResetEvent(false);
+
 	private double opacityStep;
 
 	private double fadeOutStep;
@@ -72,24 +74,39 @@ public sealed class SplashForm : System.Windows.Forms.Form
 
 	public static void ShowSplash(string A_0)
 	{
-		// Only one splash at a time; later calls are ignored until CloseSplash clears the
-		// instance.
-		if (instance != null)
+		lock (splashCreated)
 		{
-			return;
+			// Only one splash at a time; later calls are ignored until CloseSplash clears the
+			// instance.
+			if (instance != null)
+			{
+				return;
+			}
+			source = A_0;
+			splashCreated.Reset();
+			splashThread = new System.Threading.Thread(new ThreadStart(RunSplash));
+			splashThread.IsBackground = true;
+			// Windows Forms needs an STA thread for its own message loop.
+			splashThread.ApartmentState = ApartmentState.STA;
+			splashThread.Start();
+			splashCreated.WaitOne();
 		}
-		source = A_0;
-		splashThread = new System.Threading.Thread(new ThreadStart(RunSplash));
-		splashThread.IsBackground = true;
-		// Windows Forms needs an STA thread for its own message loop.
-		splashThread.ApartmentState = ApartmentState.STA;
-		splashThread.Start();
 	}
 
 	private static void RunSplash()
 	{
-		instance = new SplashForm();
-		Application.Run(instance);
+		SplashForm form;
+		try
+		{
+			instance = form = new SplashForm();
+		}
+		finally
+		{
+			splashCreated.Set();
+		}
+		// CloseSplash may clear instance before this line; the form runs all the same and closes
+		// itself once faded out.
+		Application.Run(form);
 	}
 
 	public static void CloseSplash()
