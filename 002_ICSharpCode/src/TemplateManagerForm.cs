@@ -170,6 +170,7 @@ public sealed class TemplateManagerForm : Form
         if (length % 72 != 0)
         {
             MessageDialog.Show(StringTable.GetString7(), StringTable.GetString630(), StringTable.GetString7());
+            stream.Close();
             return;
         }
         int count = length / 72;
@@ -267,7 +268,7 @@ public sealed class TemplateManagerForm : Form
         {
             // A line ends at a CR followed by LF. Bytes after the last CRLF are never parsed, so a
             // final line without a terminator is dropped.
-            if (data[i] == 13 && data[i + 1] == 10)
+            if (data[i] == 13 && i + 1 < length && data[i + 1] == 10)
             {
                 // The line length includes the CR and LF. For example, with start 0 and a CR at
                 // index 10, lineLength is 12, and the next line starts at 12.
@@ -520,6 +521,7 @@ public sealed class TemplateManagerForm : Form
         if (length % 608 != 0)
         {
             MessageDialog.Show(StringTable.GetString7(), StringTable.GetString630(), StringTable.GetString7());
+            stream.Close();
             return;
         }
         int count = length / 608;
@@ -603,6 +605,7 @@ public sealed class TemplateManagerForm : Form
         if (length % 1070 != 0)
         {
             MessageDialog.Show("Error", "Data Error! Please check whether you have chosen the right file!", "Error");
+            stream.Close();
             return;
         }
         // Here i serves only as a cursor. The real position is offset, and the jump to offset-1
@@ -612,6 +615,10 @@ public sealed class TemplateManagerForm : Form
             // The record size is a little-endian 16-bit value in the first two bytes of the
             // record. For example, bytes 46 and 4 give 46 + 4*256 = 1070.
             size = data[i] + data[i + 1] * 256;
+            if (size == 0)
+            {
+                break;
+            }
             byte[] record = new byte[size];
             // The slice taken includes the two size bytes themselves.
             Array.Copy(data, offset, record, 0, size);
@@ -698,6 +705,7 @@ public sealed class TemplateManagerForm : Form
         if (length % 2576 != 0)
         {
             MessageDialog.Show("Error", "Data Error! Please check whether you have chosen the right file!", "Error");
+            stream.Close();
             return;
         }
         int count = length / 2576;
@@ -814,6 +822,7 @@ public sealed class TemplateManagerForm : Form
             if (length % recordSize != 0)
             {
                 MessageDialog.Show("Error", "Data Error! Please check whether you have chosen the right file!", "Error");
+                stream.Close();
                 return;
             }
             extended = false;
