@@ -441,10 +441,10 @@ public sealed class TranslatorService
         }
         WebFetcher webService = new WebFetcher();
         // The request is built by plain concatenation: a fixed prefix, the trimmed input, a fixed
-        // separator, then the language pair. The input is trimmed but not URL-encoded here, so
-        // characters such as '&', '#' or spaces reach the fetched address as they are. A null
+        // separator, then the language pair. The input is trimmed and URL-encoded here, so
+        // characters such as '&', '#' or spaces reach the fetched address escaped. A null
         // textToTranslate throws at Trim before any request is made.
-        webService.Load(StringTable.GetString2196() + textToTranslate.Trim() + StringTable.GetString2197() + text);
+        webService.Load(StringTable.GetString2196() + Uri.EscapeDataString(textToTranslate.Trim()) + StringTable.GetString2197() + text);
         string text2 = webService.GetContent();
         // An empty or whitespace-only page is treated as no connection and raised as an exception.
         // This check runs before parsing, so a blank response never reaches the empty-string path
