@@ -20,8 +20,7 @@ public sealed partial class VeinUserForm : Form
             // Selecting one row extends the selection to every row with the same PIN2 and finger
             // ID, so a finger's templates are handled as a group. g_rowslt records their indices
             // for deletion.
-            g_rowslt = new int[lvClientFV.SelectedItems.Count];
-            int i = 0;
+            List<int> rows = new List<int>();
             if (lvClientFV.SelectedItems.Count > 0)
             {
                 // Only the first selected item decides the group. Subitem 1 is PIN2 and subitem 3
@@ -34,8 +33,7 @@ public sealed partial class VeinUserForm : Form
                         && fid == lvClientFV.Items[item_index].SubItems[3].Text)
                     {
                         lvClientFV.Items[item_index].Selected = true;
-                        g_rowslt[i] = lvClientFV.Items[item_index].Index;
-                        i++;
+                        rows.Add(lvClientFV.Items[item_index].Index);
                     }
                     else
                     {
@@ -50,6 +48,7 @@ public sealed partial class VeinUserForm : Form
                     lvClientFV.Items[item_index].Selected = false;
                 }
             }
+            g_rowslt = rows.ToArray();
         }
         catch
         { }
@@ -67,13 +66,15 @@ public sealed partial class VeinUserForm : Form
 
             // On failure the method returns before the list is cleared, so the list keeps its old
             // rows.
-            int ret = PickFvTemplate(out g_dtFingerVein);
+            DataTable dtRead;
+            int ret = PickFvTemplate(out dtRead);
             if (ret < 0)
             {
                 int err = MessageDialog.PullLastError();
                 MessageDialog.ShowMessage(StringTable.GetString7(), StringTable.LookupString3688() + err.ToString() + "." + DeviceConnection.GetErrorString(err), "Error");
                 return;
             }
+            g_dtFingerVein = dtRead;
 
             // Subitem order must match the designer column order. The first column holds UserCode
             // at width 0, and other handlers read PIN2 at index 1 and FingerID at index 3.
