@@ -649,7 +649,7 @@ namespace TalleVik
                 //先得到版本号
                 string strVersionNumber = "";
                 this.GetSysOption(1, "~ZKFPVersion", ref strVersionNumber);
-                if (strVersionNumber != "" && strVersionNumber[0] == '1' && strVersionNumber[1] == '0')
+                if (strVersionNumber.Length > 1 && strVersionNumber[0] == '1' && strVersionNumber[1] == '0')
                 {
                     Size = myInterface.ZEMBPRO_READDATA(ref edwErrorCode, TmpData, Size, 3, BlockSize, WaitTimeFor1KData);
                 }
