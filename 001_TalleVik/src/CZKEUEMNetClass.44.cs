@@ -394,11 +394,11 @@ namespace TalleVik
 						// Non-TFT devices read the first four UserID bytes as an int, so UserID
 						// needs at least four bytes.
 						pin = BitConverter.ToInt32(UserID, 0);
-						cmdBuf[0] = (byte)SSR_GetPIN1(BitConverter.GetBytes(pin));
+						Array.Copy(BitConverter.GetBytes((ushort)SSR_GetPIN1(BitConverter.GetBytes(pin))), 0, cmdBuf, 0, 2);
 					}
 					else
 					{
-						cmdBuf[0] = (byte)SSR_GetPIN1(UserID);
+						Array.Copy(BitConverter.GetBytes((ushort)SSR_GetPIN1(UserID)), 0, cmdBuf, 0, 2);
 					}
 					cmdBuf[2] = (byte)FingerID;
 					cmdBuf[3] = (byte)Flag;
