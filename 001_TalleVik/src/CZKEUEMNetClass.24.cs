@@ -230,7 +230,7 @@ namespace TalleVik
             {
                 return -1;
             }
-            Array.Copy(BitConverter.GetBytes(enrollNumber), buffer, enrollNumber.ToString().Length);
+            Array.Copy(BitConverter.GetBytes(enrollNumber), buffer, Math.Min(enrollNumber.ToString().Length, 4));
             this.myInterface.SendCmd(ref num2, buffer, buffer.Length, buffer.Length, this.WaitTimeForACommand);
             if ((num2 != 0x7d0))
             {
