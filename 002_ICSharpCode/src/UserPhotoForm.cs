@@ -803,10 +803,9 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                                 }
 
                                 // The subfolder is chosen by the dash in the name, with BadPic as
-                                // the default. OpenOrCreate does not truncate, so a shorter file
-                                // written over a longer existing one keeps the old trailing bytes.
+                                // the default. An existing file of that name is replaced.
                                 Directory.CreateDirectory(this.photoPath + text2);
-                                FileStream fileStream = new FileStream(this.photoPath + text2 + text, FileMode.OpenOrCreate);
+                                FileStream fileStream = new FileStream(this.photoPath + text2 + text, FileMode.Create);
                                 memoryStream.WriteTo(fileStream);
                                 fileStream.Close();
                                 // The image is copied because the original Bitmap and its stream
@@ -845,7 +844,7 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                             }
 
                             Directory.CreateDirectory(this.photoPath + text2);
-                            FileStream fileStream = new FileStream(this.photoPath + text2 + text, FileMode.OpenOrCreate);
+                            FileStream fileStream = new FileStream(this.photoPath + text2 + text, FileMode.Create);
                             memoryStream.WriteTo(fileStream);
                             fileStream.Close();
                             picture = new Bitmap(image);
@@ -920,7 +919,7 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                                     }
 
                                     Directory.CreateDirectory(this.photoPath + text3);
-                                    FileStream fileStream = new FileStream(this.photoPath + text3 + text, FileMode.OpenOrCreate);
+                                    FileStream fileStream = new FileStream(this.photoPath + text3 + text, FileMode.Create);
                                     memoryStream.WriteTo(fileStream);
                                     fileStream.Close();
                                     flag = true;
@@ -952,7 +951,7 @@ public sealed class UserPhotoForm : System.Windows.Forms.Form
                                     }
 
                                     Directory.CreateDirectory(this.photoPath + text3);
-                                    FileStream fileStream = new FileStream(this.photoPath + text3 + text, FileMode.OpenOrCreate);
+                                    FileStream fileStream = new FileStream(this.photoPath + text3 + text, FileMode.Create);
                                     memoryStream.WriteTo(fileStream);
                                     fileStream.Close();
                                     flag = true;
