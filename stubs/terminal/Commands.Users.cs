@@ -120,7 +120,7 @@ namespace TalneVo.StandIn
         {
             On(88, (s, d) => d.Length >= 3 ? ReadFinger(d, true) : Fail(0));
             // [PIN u16][finger][u16 length][template]; with only the 5-byte header the template
-            // was uploaded first. The SSR form has a one-byte PIN and a one-byte length.
+            // was uploaded first.
             On(10, (s, d) => PutFinger(U16(d, 0), Byte(d, 2), 1, d.Length == 5 ? s.TakeUpload() : d.Skip(5).ToArray()));
             // Appends to the user's first free finger: [PIN u16][0xFF]..[u16 length@11][template@13].
             On(17, (s, d) =>
