@@ -336,7 +336,7 @@ namespace TalleVik
             {
                 if (this.m_nLanguage == this.LanguageVietnamese)
                 {
-                    var nameBytes = Encoding.UTF8.GetBytes(Name);
+                    var nameBytes = Encoding.Unicode.GetBytes(Name);
                     Array.Copy(nameBytes, array, Math.Min(nameBytes.Length, array.Length));
                 }
                 else if (Name.Length < FCT_USERWORKCODE)
