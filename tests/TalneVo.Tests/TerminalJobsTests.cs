@@ -169,6 +169,8 @@ public class TerminalJobsTests : IDisposable
         bool enabled = false;
         Assert.True(sdk.SSR_GetUserInfo(1, "1002", ref name, ref password, ref privilege, ref enabled));
         Assert.Equal("Bob 3 True", $"{name} {privilege} {enabled}");
+        Assert.True(sdk.SSR_GetUserInfo(1, "1001", ref name, ref password, ref privilege, ref enabled));
+        Assert.Equal("Ann 111", $"{name} {password}");
 
         Assert.True(sdk.SSR_DeleteEnrollData(1, "1001", 12));
         Assert.Equal(new[] { "1002 Bob  3 True", "1003 Cy  1 False" }, ListUsers(sdk));
