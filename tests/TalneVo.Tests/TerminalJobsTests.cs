@@ -213,6 +213,20 @@ public class TerminalJobsTests : IDisposable
     }
 
     [Fact]
+    public void SetsTemplatesOfAHighUserNumberAndDeletesAllItsFingers()
+    {
+        var server = Start();
+        server.Terminal.Users[300] = new User { Pin = 300, Id = "300" };
+        var sdk = Connect(server);
+        Assert.True(sdk.SSR_SetUserTmp(1, "300", 0, Template(300, 5)));
+        Assert.True(sdk.SSR_SetUserTmp(1, "300", 6, Template(520, 6)));
+        Assert.Equal(new[] { Terminal.Key(300, 0), Terminal.Key(300, 6) }, server.Terminal.Fingers.Keys.OrderBy(k => k));
+        // Slot 9 holds nothing, but the two templates are gone: that is a success.
+        Assert.True(sdk.SSR_DeleteEnrollData(1, "300", 11));
+        Assert.Empty(server.Terminal.Fingers);
+    }
+
+    [Fact]
     public void SetsUsersAndBatchesAndEnablesAndEnrollsByFinger()
     {
         var tft = Start();
