@@ -227,6 +227,22 @@ public class TerminalJobsTests : IDisposable
     }
 
     [Fact]
+    public void SetsAndReadsTheHolidaysOfAUser()
+    {
+        var server = Start();
+        server.Terminal.Users[1] = new User { Pin = 1, Id = "1" };
+        var sdk = Connect(server);
+        Assert.True(sdk.SetUserHolidayEx_Spa(1, 1, "2024-05-06 07:08:10", "2024-05-07 18:00:00", 2));
+        Assert.True(sdk.ReadUserHoliday_Spa(1, 1));
+        string start = "", finish = "";
+        var slots = new List<string>();
+        while (sdk.GetUserHoliday_Spa(1, 1, ref start, ref finish))
+            slots.Add(start + " " + finish);
+        Assert.Equal(24, slots.Count);
+        Assert.Equal(new[] { " ", "2024-05-06 07:08:10 2024-05-07 18:00:00", " " }, slots.Take(3));
+    }
+
+    [Fact]
     public void SetsUsersAndBatchesAndEnablesAndEnrollsByFinger()
     {
         var tft = Start();
