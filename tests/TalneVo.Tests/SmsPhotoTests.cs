@@ -86,8 +86,13 @@ public class SmsPhotoTests : ScreenTest
             var names = Sdk.Get<ComboBox>(form, "cbPhotoName");
             Assert.Equal(new[] { "20240101100000-2001", "20240102100000" }, names.Items.Cast<string>());
             Do(form, "cbPhotoName", "2024", "btGetPhotoByName");
+            // A larger file of that name from before is replaced, not written over.
+            string photo = dir + "fresh/PassPic\\20240101100000-2001.jpg";
+            System.IO.Directory.CreateDirectory(dir + "fresh/PassPic\\");
+            System.IO.File.WriteAllBytes(photo, new byte[100000]);
             Do(form, "cbPhotoName", "20240101100000-2001", "btGetPhotoByName");
             Assert.Equal(240, Sdk.Get<PictureBox>(form, "pbUserPhoto").Image.Width);
+            Assert.Equal(T.Photos["20240101100000-2001"], System.IO.File.ReadAllBytes(photo));
             // The form keeps its capture-picture controls hidden: shown here to be used.
             Sdk.Get<TextBox>(form, "tbCapturePicPath").Text = dir;
             foreach (string button in new[] { "btGetCapturePics", "btDelCapturePics" })
