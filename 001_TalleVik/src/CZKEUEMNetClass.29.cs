@@ -224,7 +224,10 @@ namespace TalleVik
             {
                 if (!this.Z_ReadProjectInfo())
                 {
-                    this.m_LastError = -2;
+                    if (this.m_LastError != 0)
+                    {
+                        this.m_LastError = -2;
+                    }
                     return false;
                 }
             }
