@@ -153,7 +153,7 @@ namespace TalleVik
             {
                 return -2;
             }
-            using (FileStream stream = new FileStream(fileName, FileMode.OpenOrCreate))
+            using (FileStream stream = new FileStream(fileName, FileMode.Create))
             {
                 try
                 {
