@@ -100,6 +100,9 @@ public class BellsPicturesRolesTests : ScreenTest
         Picture("ad2.jpg", 240, 320);
         Picture("big.jpg", 100, 100);
         Picture("wp.jpg", 480, 240);
+        // A longer file of the same name, left by an earlier download, is replaced whole.
+        Directory.CreateDirectory("fresh");
+        File.WriteAllBytes("fresh/Wallpapers\\ad2.jpg", new byte[100000]);
         OnScreen(() => new DevicePhotoForm(), form =>
         {
             Sdk.Set(form, "f_appPath", folder + "/fresh/");
@@ -125,6 +128,8 @@ public class BellsPicturesRolesTests : ScreenTest
         Picture("7.jpg", 120, 160);
         Picture("8.jpg", 240, 320);
         Picture("9.jpg", 241, 100);
+        Directory.CreateDirectory("fresh");
+        File.WriteAllBytes("fresh/UserPics\\7.jpg", new byte[100000]);
         OnScreen(() => new DevicePhotoForm(), form =>
         {
             Sdk.Set(form, "f_appPath", folder + "/fresh/");
