@@ -75,6 +75,17 @@ public class JobCostScreensTests : ScreenTest
     }
 
     [Fact]
+    public void KeepsAJobNumberNameWithAccentsWhole()
+    {
+        OnScreen(() => new JobNumberForm(), form =>
+        {
+            Do(form, "txtJobNumber", "1003", "txtDescription", "Schweißen", "txtUnits", "2", "btnSetJobNumber");
+            Do(form, "btnReadJobNumbers");
+            Assert.Equal(new[] { "1003|Schweißen|2|" + today + "|" + today }, Rows(form, "listJobNumbers"));
+        });
+    }
+
+    [Fact]
     public void LinksJobNumbersToProjectsListsGetsDeletesAndClearsThem()
     {
         OnScreen(() => new JobNumberForm(), form =>
@@ -113,6 +124,17 @@ public class JobCostScreensTests : ScreenTest
             Assert.Empty(T.JobCosting[Terminal.Tasks]);
         });
         Assert.Equal(new[] { "[7]: [1694]", "Success: Set Task Success!", "Success: Set Task Success!", "[189]: [1693]", "Success: Delete Task Success!", "[189]: [1695]" }, messages);
+    }
+
+    [Fact]
+    public void KeepsATaskNameWithAccentsWhole()
+    {
+        OnScreen(() => new TaskManagerForm(), form =>
+        {
+            Do(form, "tbTaskCode", "7", "tbTaskDesc", "Glühen", "cbTaskHour", "00", "cbTaskMinute", "10", "cbTaskSecond", "00", "btSetTask");
+            Do(form, "btGetAllTasks");
+            Assert.Equal(new[] { "7|Glühen|00:10:00" }, Rows(form, "lvTasks"));
+        });
     }
 
     [Fact]
