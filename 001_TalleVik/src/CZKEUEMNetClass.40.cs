@@ -444,10 +444,10 @@ namespace TalleVik
                                 case ('S'):
                                     {
                                         int len = s2.Length;
-                                        // The prefix is the length written as two ASCII digits.
-                                        // For example, a 12-character value is stored as '1', '2'
-                                        // and then its 12 bytes.
-                                        Array.Copy(Encoding.ASCII.GetBytes(len.ToString()), 0, sBuf, sBuf_len, 2);
+                                        // The prefix is the length in two bytes, in BitConverter
+                                        // order. For example, a 12-character value is stored as
+                                        // 0C 00 and then its 12 bytes.
+                                        Array.Copy(BitConverter.GetBytes(len), 0, sBuf, sBuf_len, 2);
                                         sBuf_len += 2;
 
                                         Array.Copy(Encoding.ASCII.GetBytes(s2), 0, sBuf, sBuf_len, s2.Length);
@@ -497,7 +497,7 @@ namespace TalleVik
                                         {
                                             sBuf[sBuf_len] = 4;
                                             sBuf_len++;
-                                            Array.Copy(Encoding.ASCII.GetBytes(val2.ToString()), 0, sBuf, sBuf_len, 4);
+                                            Array.Copy(BitConverter.GetBytes(val2), 0, sBuf, sBuf_len, 4);
                                             sBuf_len += 4;
                                             break;
                                         }
@@ -505,7 +505,7 @@ namespace TalleVik
                                         {
                                             sBuf[sBuf_len] = 3;
                                             sBuf_len++;
-                                            Array.Copy(Encoding.ASCII.GetBytes(val2.ToString()), 0, sBuf, sBuf_len, 3);
+                                            Array.Copy(BitConverter.GetBytes(val2), 0, sBuf, sBuf_len, 3);
                                             sBuf_len += 3;
                                             break;
                                         }
@@ -513,7 +513,7 @@ namespace TalleVik
                                         {
                                             sBuf[sBuf_len] = 2;
                                             sBuf_len++;
-                                            Array.Copy(Encoding.ASCII.GetBytes(val2.ToString()), 0, sBuf, sBuf_len, 2);
+                                            Array.Copy(BitConverter.GetBytes(val2), 0, sBuf, sBuf_len, 2);
                                             sBuf_len += 2;
                                             break;
                                         }

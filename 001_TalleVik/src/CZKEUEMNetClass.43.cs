@@ -243,13 +243,13 @@ namespace TalleVik
                                             // The length byte is chosen from the highest non-zero
                                             // byte of the low 32 bits. For example, 300 is 0x12C,
                                             // so the 0x0000FF00 test matches and the length is 2.
-                                            // For lengths 2 to 4, that many bytes are copied from
-                                            // the start of the value's decimal text.
+                                            // For lengths 2 to 4, that many low bytes of the value
+                                            // are copied in BitConverter order.
                                             if ((valueSTI & 0xFF000000) > 0)
                                             {
                                                 buf[TotalLen] = 4;
                                                 TotalLen += 1;
-                                                Array.Copy(Encoding.ASCII.GetBytes(valueSTI.ToString()), 0, buf, TotalLen, 4);
+                                                Array.Copy(BitConverter.GetBytes(valueSTI), 0, buf, TotalLen, 4);
                                                 TotalLen += 4;
 
                                             }
@@ -257,14 +257,14 @@ namespace TalleVik
                                             {
                                                 buf[TotalLen] = 3;
                                                 TotalLen += 1;
-                                                Array.Copy(Encoding.ASCII.GetBytes(valueSTI.ToString()), 0, buf, TotalLen, 3);
+                                                Array.Copy(BitConverter.GetBytes(valueSTI), 0, buf, TotalLen, 3);
                                                 TotalLen += 3;
                                             }
                                             else if ((valueSTI & 0x0000FF00) > 0)
                                             {
                                                 buf[TotalLen] = 2;
                                                 TotalLen += 1;
-                                                Array.Copy(Encoding.ASCII.GetBytes(valueSTI.ToString()), 0, buf, TotalLen, 2);
+                                                Array.Copy(BitConverter.GetBytes(valueSTI), 0, buf, TotalLen, 2);
                                                 TotalLen += 2;
                                             }
                                             else
