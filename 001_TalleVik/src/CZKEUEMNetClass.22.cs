@@ -28,18 +28,20 @@ namespace TalleVik
                             Array.Copy(DataBuffer, 32, bytes, 0, MAX_WORKCODE_LEN_NEW);
                             longEvent = BitConverter.ToInt32(bytes, 0);
                             enrollNumber = Encoding.ASCII.GetString(data, 0, I_VThreshold);
+                            uint enrollId;
+                            uint.TryParse(enrollNumber, out enrollId);
                             if ((DataBuffer[I_VThreshold] >= 0) && (DataBuffer[I_VThreshold] <= 0x7f))
                             {
                                 if (i != null)
                                 {
-                                    i(this, uint.Parse(enrollNumber), (DataBuffer[I_VThreshold] >> 7) & 1, DataBuffer[I_VThreshold] & 0x7f, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
+                                    i(this, enrollId, (DataBuffer[I_VThreshold] >> 7) & 1, DataBuffer[I_VThreshold] & 0x7f, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
                                 }
                             }
                             else
                             {
                                 if (i != null)
                                 {
-                                    i(this, uint.Parse(enrollNumber), 0, 0, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
+                                    i(this, enrollId, 0, 0, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
                                 }
                             }
                             return true;
