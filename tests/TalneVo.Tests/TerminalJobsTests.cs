@@ -101,6 +101,11 @@ public class TerminalJobsTests : IDisposable
         Assert.Equal(4, Error(sdk));
         Assert.False(sdk.GetSysOption(1, "NoSuchOption", ref value));
         Assert.Equal(-2, Error(sdk));
+        // By item number: 26 is ShowScore; 0 is no item.
+        Assert.True(sdk.SetDeviceInfo(1, 26, 1));
+        Assert.Equal("1", sdk.ReadOption("ShowScore"));
+        Assert.False(sdk.SetDeviceInfo(1, 0, 1));
+        Assert.Equal(4, Error(sdk));
     }
 
     [Fact]
