@@ -181,6 +181,15 @@ public class TerminalJobsTests : IDisposable
         Assert.Equal(new[] { "1002 Bob  3 True", "1003 Cy  1 False" }, ListUsers(sdk));
         Assert.False(sdk.SSR_GetUserInfo(1, "1001", ref name, ref password, ref privilege, ref enabled));
         Assert.Equal(0, Error(sdk));
+
+        // On the black-and-white model, deleting the password (backup 10) of a user who has no
+        // fingerprint deletes that user.
+        var bw = Start(Model.BlackWhite);
+        var old = Connect(bw);
+        Assert.True(old.SetUserInfo(1, 10, "Ed", "1", 0, true));
+        Assert.True(old.SetUserInfo(1, 31, "Di", "2", 0, true));
+        Assert.True(old.DeleteEnrollData(1, 31, 1, 10));
+        Assert.Equal(new[] { "10" }, bw.Terminal.Users.Values.Select(u => u.Id));
     }
 
     // A version-10 template (the TFT model's ~ZKFPVersion): its length big-endian in bytes 8-9.
