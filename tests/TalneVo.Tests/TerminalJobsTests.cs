@@ -396,6 +396,7 @@ public class TerminalJobsTests : IDisposable
         var sdk = Connect(server);
         Assert.True(sdk.SSR_SetUserInfo(1, "1001", "Ann", "", 0, true));
         Assert.True(sdk.SSR_SetUserInfo(1, "1002", "Bob", "", 0, true));
+        Assert.True(sdk.SSR_SetUserInfo(1, "A7", "Al", "", 0, true));
         var events = new List<string>();
         var arrived = new SemaphoreSlim(0);
         sdk.OnAttTransactionEx += (sender, id, invalid, state, verify, y, mo, d, h, mi, s, workCode) =>
@@ -410,9 +411,11 @@ public class TerminalJobsTests : IDisposable
         Assert.True(sdk.RegEvent(1, 0xFFFF));
         Assert.True(server.Terminal.Punch("1001", 0, 1, 0));
         Assert.True(server.Terminal.Punch("1002", 2, 15, 0));
-        Assert.True(arrived.Wait(5000) && arrived.Wait(5000));
+        // An ID that is not a number comes as user 0.
+        Assert.True(server.Terminal.Punch("A7", 0, 1, 0));
+        Assert.True(arrived.Wait(5000) && arrived.Wait(5000) && arrived.Wait(5000));
         var times = server.Terminal.AttLogs.Select(r => r.Time.ToString("yyyy-MM-dd HH:mm:ss")).ToList();
-        Assert.Equal(new[] { "1001 0 1 " + times[0], "1002 2 15 " + times[1] }, events);
+        Assert.Equal(new[] { "1001 0 1 " + times[0], "1002 2 15 " + times[1], "0 0 1 " + times[2] }, events);
 
         // Polled instead (ReadRTLog, GetRTLog) on the black-and-white model, past a door event
         // that nobody subscribed to.
