@@ -499,7 +499,7 @@ namespace TalleVik
 				int pHour2 = default(int);
 				int pMinute2 = default(int);
 				int pSecond2 = default(int);
-				Array.Copy(Encoding.Default.GetBytes(UserID), pin, UserID.Length);
+				Array.Copy(Encoding.Default.GetBytes(UserID), pin, Encoding.Default.GetByteCount(UserID));
 				m_LastError = Z_GetUserVD(pin, ref expires, ref validCount, ref pYear, ref pMonth, ref pDay, ref pHour, ref pMinute, ref pSecond, ref pYear2, ref pMonth2, ref pDay2, ref pHour2, ref pMinute2, ref pSecond2);
 				if (1 != m_LastError)
 				{

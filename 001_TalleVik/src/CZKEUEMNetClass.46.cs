@@ -413,8 +413,8 @@ namespace TalleVik
 				byte[] buffer = new byte[0x18];
 				Encoding default2 = Encoding.Default;
 				// The enroll number is copied into a zero-padded 24-byte field; a number longer
-				// than 24 characters makes Array.Copy throw.
-				Array.Copy(default2.GetBytes(strEnrollNumber), buffer, strEnrollNumber.Length);
+				// than 24 bytes makes Array.Copy throw.
+				Array.Copy(default2.GetBytes(strEnrollNumber), buffer, default2.GetByteCount(strEnrollNumber));
 				byte[] destinationArray = new byte[0x19];
 				this.m_LastError = this.Z_GetUserIDCard(buffer, ref destinationArray, ref DataLen);
 				if (1 != this.m_LastError)
@@ -468,7 +468,7 @@ namespace TalleVik
 				return false;
 			}
 			byte[] buffer = new byte[0x18];
-			Array.Copy(Encoding.Default.GetBytes(strEnrollNumber), buffer, strEnrollNumber.Length);
+			Array.Copy(Encoding.Default.GetBytes(strEnrollNumber), buffer, Encoding.Default.GetByteCount(strEnrollNumber));
 			byte[] cardData = new byte[0x19];
 			cardData[0] = IDCardData;
 			this.m_LastError = this.Z_SetUserIDCard(buffer, ref cardData, DataLen);
@@ -542,7 +542,7 @@ namespace TalleVik
 			{
 				byte[] buffer = new byte[0x18];
 				Encoding default2 = Encoding.Default;
-				Array.Copy(default2.GetBytes(strEnrollNumber), buffer, strEnrollNumber.Length);
+				Array.Copy(default2.GetBytes(strEnrollNumber), buffer, default2.GetByteCount(strEnrollNumber));
 				this.m_LastError = this.Z_DelUserIDCard(buffer);
 				if (1 != this.m_LastError)
 				{
