@@ -240,7 +240,12 @@ public sealed partial class DeviceSettingsForm2 : Form
         this.Cursor = Cursors.WaitCursor;
         if (this.disableTimeoutTextBox.Text.Trim() != "")
         {
-            timeout = int.Parse(this.disableTimeoutTextBox.Text);
+            if (!int.TryParse(this.disableTimeoutTextBox.Text.Trim(), out timeout))
+            {
+                this.Cursor = Cursors.Default;
+                MessageDialog.imd("Error", "Please input a valid number of seconds!", "Error");
+                return;
+            }
         }
         // The string "C++" selects the serial device object, and anything else goes to the network
         // device object. Both objects expose the same calls.
@@ -448,13 +453,19 @@ public sealed partial class DeviceSettingsForm2 : Form
             MessageDialog.imd("Value required", "Please choose the corresponding Info Type Number and his value!", "Alert");
             return;
         }
+        int infoValue;
+        if (!int.TryParse(this.setInfoValueTextBox.Text, out infoValue))
+        {
+            MessageDialog.imd("Error", "The value must be a valid number!", "Error");
+            return;
+        }
         int errorCode = 0;
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
             // Writing uses the position plus one with no skip at 65, unlike the read path. Each
             // writable code has to line up with its list position exactly.
-            if (ConnectionForm.GetSerialDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.setInfoComboBox.SelectedIndex + 1, int.Parse(this.setInfoValueTextBox.Text)))
+            if (ConnectionForm.GetSerialDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.setInfoComboBox.SelectedIndex + 1, infoValue))
             {
                 this.Cursor = Cursors.Default;
                 ConnectionForm.GetSerialDevice().RefreshData(ConnectionForm.GetLastMachineNumber());
@@ -469,7 +480,7 @@ public sealed partial class DeviceSettingsForm2 : Form
         }
         else
         {
-            if (ConnectionForm.GetNetDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.setInfoComboBox.SelectedIndex + 1, int.Parse(this.setInfoValueTextBox.Text)))
+            if (ConnectionForm.GetNetDevice().SetDeviceInfo(ConnectionForm.GetLastMachineNumber(), this.setInfoComboBox.SelectedIndex + 1, infoValue))
             {
                 this.Cursor = Cursors.Default;
                 ConnectionForm.GetNetDevice().RefreshData(ConnectionForm.GetLastMachineNumber());
@@ -1592,7 +1603,12 @@ public sealed partial class DeviceSettingsForm2 : Form
         }
         int errorCode = 0;
         // The voice index is taken from the combo text, not from its list position.
-        int index = Convert.ToInt32(this.voiceIndexComboBox.Text.Trim());
+        int index;
+        if (!int.TryParse(this.voiceIndexComboBox.Text.Trim(), out index))
+        {
+            MessageDialog.imd("Error", "Position (Voice Index) must be a valid number!", "Error");
+            return;
+        }
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
@@ -1890,9 +1906,15 @@ public sealed partial class DeviceSettingsForm2 : Form
             MessageDialog.imd("Value required", "Please input the WorkCodeID and AWorkCode values!", "Alert");
             return;
         }
-        // IDs above 65534 are refused before the device is contacted. int.Parse throws on text
-        // that is not an integer or that overflows Int32.
-        if (int.Parse(this.workCodeIdTextBox.Text.Trim()) > 65534)
+        // IDs above 65534 are refused before the device is contacted, and so is an ID that is not
+        // an integer or that overflows Int32.
+        int workCodeId;
+        if (!int.TryParse(this.workCodeIdTextBox.Text.Trim(), out workCodeId))
+        {
+            MessageDialog.imd("Value required", "Please input the WorkCodeID!", "Alert");
+            return;
+        }
+        if (workCodeId > 65534)
         {
             MessageDialog.imd("Wrong Value", "WorkCodeID value cannot be bigger than 65534!", "Alert");
             return;
@@ -1900,7 +1922,6 @@ public sealed partial class DeviceSettingsForm2 : Form
         int errorCode = 0;
         // The work code is converted after the ID check, and a non-numeric work code throws here.
         int workCode = Convert.ToInt32(this.workCodeTextBox.Text.Trim());
-        int workCodeId = Convert.ToInt32(this.workCodeIdTextBox.Text.Trim());
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
@@ -1952,14 +1973,19 @@ public sealed partial class DeviceSettingsForm2 : Form
         }
         // This is the same 65534 limit as for setting a work code, checked before the device is
         // asked.
-        if (int.Parse(this.workCodeIdTextBox.Text.Trim()) > 65534)
+        int workCodeId;
+        if (!int.TryParse(this.workCodeIdTextBox.Text.Trim(), out workCodeId))
+        {
+            MessageDialog.imd("Value required", "Please input the WorkCodeID!", "Alert");
+            return;
+        }
+        if (workCodeId > 65534)
         {
             MessageDialog.imd("Wrong Value", "WorkCodeID value cannot be bigger than 65534!", "Alert");
             return;
         }
         int errorCode = 0;
         int workCode = 0;
-        int workCodeId = Convert.ToInt32(this.workCodeIdTextBox.Text.Trim());
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
@@ -2014,7 +2040,12 @@ public sealed partial class DeviceSettingsForm2 : Form
         }
         int errorCode = 0;
         // Deleting does not apply the 65534 limit that setting and reading use.
-        int workCodeId = Convert.ToInt32(this.workCodeIdTextBox.Text.Trim());
+        int workCodeId;
+        if (!int.TryParse(this.workCodeIdTextBox.Text.Trim(), out workCodeId))
+        {
+            MessageDialog.imd("Value required", "Please input the WorkCodeID!", "Alert");
+            return;
+        }
         this.Cursor = Cursors.WaitCursor;
         if (ConnectionForm.GetSdkKind() == "C++")
         {
