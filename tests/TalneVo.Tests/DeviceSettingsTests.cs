@@ -161,6 +161,7 @@ public partial class DeviceSettingsTests : ScreenTest
         OnScreen(form =>
         {
             Do(form, "voiceIndexBox", "2", "scheduleButton2");
+            Do(form, "voiceIndexBox", "99999999999", "scheduleButton2");
             Do(form, "startTimeCombo", "1", "lengthCombo", "3", "scheduleButton1");
             Do(form, "lengthCombo", "", "scheduleButton1");
             Find<ComboBox>(form, "daylightModeBox").SelectedIndex = 1;
@@ -169,7 +170,7 @@ public partial class DeviceSettingsTests : ScreenTest
             Do(form, "zoneButton2");
         }, open: Screen(secondScreen));
         Assert.Equal(new[] { "1", (3 << 24 | 29 << 16 | 2 << 8).ToString(), (10 << 24 | 25 << 16 | 3 << 8).ToString() }, new[] { "DaylightSavingTimeOn", "DaylightSavingTime", "StandardTime" }.Select(T.Option));
-        Assert.Equal(new[] { "Success: PlayVoiceByIndex 2", "Success: Play Voice from 1 to 3", "Value required: Position and Length cannot be null!", secondScreen ? "[189]: [326]" : "Success: SetDaylight!", "Error: Operation failed, ErrorCode = -2.[2]Read/Write File Error (Z_ERROR_IO)" }, messages);
+        Assert.Equal(new[] { "Success: PlayVoiceByIndex 2", "Error: Position (Voice Index) must be a valid number!", "Success: Play Voice from 1 to 3", "Value required: Position and Length cannot be null!", secondScreen ? "[189]: [326]" : "Success: SetDaylight!", "Error: Operation failed, ErrorCode = -2.[2]Read/Write File Error (Z_ERROR_IO)" }, messages);
     }
 
     [Fact]
