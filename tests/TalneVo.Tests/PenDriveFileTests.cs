@@ -144,6 +144,7 @@ public class PenDriveFileTests : IDisposable
         byte[] bob = (byte[])Codec("RecordCodec2", "BuildEntry", null, 2, 0, "00000", "Bob Ray ", 0, 2, 5, 12)[0];
         Write("user.dat", ann, bob);
         Write("short_user.dat", ann, new byte[1]);
+        Write("empty_attlog.dat");
         OnScreen("dataFilesItem", form =>
         {
             Assert.IsType<DeviceManagerForm>(form);
@@ -177,6 +178,9 @@ public class PenDriveFileTests : IDisposable
             Click(form, "OpenLog", "2_attlog.dat");
             Assert.Equal(edited, Rows(form, "rListView"));
             Assert.Equal("2002|2026-12-18 08:01:00|1|1|1|0", edited[1]);
+            // An empty log opens to nothing and leaves the list as it was.
+            Click(form, "OpenLog", "empty_attlog.dat");
+            Assert.Equal(edited, Rows(form, "rListView"));
         });
         Assert.Equal(new[] { "[7]: [630]" }, messages);
     }
@@ -291,5 +295,36 @@ public class PenDriveFileTests : IDisposable
                 Refused(form, save, "saved.dat");
         });
         Assert.Equal(new[] { "[7]: [630]", "Error: Data Error! Please check whether you have chosen the right file!" }, messages);
+    }
+
+    // Files cut short or ended plainly: a last attendance line with no CR LF, or with a CR only,
+    // a template 10 file with one byte after its last record, and a work-code file whose records
+    // do not divide, which leaves the header of the file read before it.
+    [Fact]
+    public void DeviceToolReadsTheLastLineOfALogAndSkipsATrailingByte()
+    {
+        byte[] first = (byte[])Codec("RecordCodec2", "FormatTabLine", null, 0, "2002", "2026-12-18 08:01:00", "1", "0", "1", "0")[0];
+        byte[] last = (byte[])Codec("RecordCodec2", "FormatTabLine", null, 0, "2001", "2026-12-18 17:30:00", "1", "5", "2", "7")[0];
+        Write("open_attlog.dat", first, last.Take(last.Length - 2).ToArray());
+        Write("cr_attlog.dat", first, last.Take(last.Length - 1).ToArray());
+        Write("trailing.fp10", (byte[])Codec("RecordCodec3", "HexToBytes", null, 1070, 7, 3, 1, "0A0B0C")[0], new byte[1]);
+        byte[] header = new byte[1024];
+        header[0] = 1;
+        Write("workcode.dat", header, (byte[])Codec("RecordCodec3", "EncodeNames", null, 1, Pad("11", 8), Pad("Install", 24))[0]);
+        Write("odd_workcode.dat", new byte[1024], new byte[61]);
+        OnScreen(main => new DeviceToolForm(0).Show(), form =>
+        {
+            foreach (string log in new[] { "open_attlog.dat", "cr_attlog.dat" })
+            {
+                Click(form, "buttonAttLogLoad", log);
+                Assert.Equal(new[] { "2001|2026-12-18 17:30:00|1|5|2|7", "2002|2026-12-18 08:01:00|1|0|1|0" }, Rows(form, "listViewAttLog"));
+            }
+            Click(form, "buttonTemplate10Load", "trailing.fp10");
+            Assert.Equal(new[] { "1070|7|3|1|0A0B0C" }, Templates(form, "listViewTemplate10"));
+            Click(form, "buttonWorkCodeLoad", "workcode.dat");
+            Click(form, "buttonWorkCodeLoad", "odd_workcode.dat");
+            Assert.Equal(1, Field<byte[]>(form, "workCodeHeader")[0]);
+        });
+        Assert.Equal(new[] { "[7]: [630]" }, messages);
     }
 }
