@@ -208,16 +208,24 @@ public class AccessPanelTests
                 Find<TextBox>(form, "tbGW1").Text = "300";
                 Click(form, "btSaveConfig");
                 Find<TextBox>(form, "tbGW1").Text = "192";
+                Find<TextBox>(form, "tbPort").Text = "99999";
+                Click(form, "btSaveConfig");
                 Find<TextBox>(form, "tbPort").Text = "4371";
                 Find<TextBox>(form, "tbIP4").Text = "5";
                 Click(form, "btSaveConfig");
                 Assert.True(form.IsDisposed);
+                // A terminal without a mask option opens the dialog with the mask boxes empty.
+                server.Terminal.Options.Remove("NetMask");
+                var bare = new DeviceIpConfigForm("127.0.0.1", server.Port.ToString(), 3000, "COM SDK", "Panel");
+                bare.Show();
+                Assert.Equal("|192", Find<TextBox>(bare, "tbSNM1").Text + "|" + Find<TextBox>(bare, "tbGW1").Text);
+                bare.Close();
             });
             Assert.Equal("192.0.0.0", server.Terminal.Options["GATEIPAddress"]);
             Assert.Equal("4371", server.Terminal.Options["TCPPort"]);
             Assert.Equal("127.0.0.5", server.Terminal.Options["IPAddress"]);
         }
         Assert.Equal(new[] { "Cannot connect: Cannot access to the Device at this Time.\nPlease try later or check Device connection.",
-            "[312]: [313]", "Configuration saved: Configuration Saved! Please scan Devices again on main menu." }, messages);
+            "[312]: [313]", "Invalid value: 'TCP Port' must be a number from 0 to 65535.", "Configuration saved: Configuration Saved! Please scan Devices again on main menu." }, messages);
     }
 }
