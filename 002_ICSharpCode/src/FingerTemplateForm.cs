@@ -517,7 +517,8 @@ public sealed class FingerTemplateForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				int num = this.ReadTemplates(out this.templateTable);
+				DataTable dataTable;
+				int num = this.ReadTemplates(out dataTable);
 				bool flag2 = num < 0;
 				if (flag2)
 				{
@@ -526,6 +527,7 @@ public sealed class FingerTemplateForm : System.Windows.Forms.Form
 				}
 				else
 				{
+					this.templateTable = dataTable;
 					this.templateListView.Items.Clear();
 					for (int i = 0; i < this.templateTable.Rows.Count; i++)
 					{
