@@ -145,8 +145,8 @@ public sealed partial class UserInfoForm : Form
             }
 
             // A negative result means failure, and the error detail is pulled separately.
-            // UserTable is still replaced through the out parameter before the check.
-            int isSuccess = GetUserInfoFromTerminal(out UserTable);
+            DataTable table;
+            int isSuccess = GetUserInfoFromTerminal(out table);
             if (isSuccess < 0)
             {
                 int errorCode = MessageDialog.PullLastError();
@@ -156,6 +156,7 @@ public sealed partial class UserInfoForm : Form
 
             // The list and text boxes are cleared only after a successful read, so a failed read
             // leaves the previous list on screen.
+            UserTable = table;
             lvUsers.Items.Clear();
             ClearTextBox();
 
