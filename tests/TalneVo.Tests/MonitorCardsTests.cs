@@ -201,4 +201,21 @@ public class MonitorCardsTests : ScreenTest
             "Success: All Operation Logs have been cleared from terminal!", "Alert: No Data from Device returns!",
         }, messages);
     }
+
+    [Fact]
+    public void ReadsOperationLogsIntoASortedList()
+    {
+        var t = Start();
+        t.AddOp(3, 55);
+        t.OpLogs.Add(new OpRecord { Op = 6, Time = t.Now, Users = new ushort[] { 7, 0, 2, 300 } });
+        OnScreen(() => new OperationLogForm(1, false), form =>
+        {
+            Click(form, "buttonStatistic");
+            // A click on the first column sorts it descending; a new read keeps each row whole.
+            Sdk.Call(Sdk.Get<ListView>(form, "listView1"), "OnColumnClick", new ColumnClickEventArgs(0));
+            Click(form, "buttonStatistic");
+            string time = t.OpLogs[2].Time.ToString("dd-MM-yyyy HH:mm:ss");
+            Assert.Equal(new[] { "1|1|---|0|0|0|0|0|", "2|1|---|3|55|0|0|0|", "3|1|7|6|7|0|2|300|" }, Enumerable.Reverse(Rows(form, "listView1")).Take(3).Select(r => r.Substring(0, r.Length - time.Length)));
+        });
+    }
 }
