@@ -52,9 +52,12 @@ public class OptionsTests : ScreenTest
             Pick(form, "cbWorkingMode", 3);
             Pick(form, "cbJobNumbVerify", 1);
             Do(form, "tbDefaultProject", "7", "tbDefaultTask", "9", "cbHour", "", "btSaveJCSettings");
+            // Pasted text passes the key filter.
+            Do(form, "cbHour", "9h", "btSaveJCSettings");
             Do(form, "cbHour", "9", "cbMinute", "5", "btSaveJCSettings");
         }, "C++");
         Assert.Equal("Value required: Max Start-End Time must be inputted first!", messages[0]);
+        Assert.Equal("Value required: Max Start-End Time must contain digits only!", messages[1]);
         Assert.Equal(new[] { "0", "0", "7", "9", "1", "0", "0905" }, new[] { "MustChoiceProject", "MustChoiceTask", "DefaultProject", "DefaultTask", "VerifyJobNumber", "VerifyRelJobNumberTask", "MaxStartEndTime" }.Select(T.Option));
         // The C# SDK saves under the hidden option names.
         OnScreen(() => new JobCostSetupForm(), form => Do(form, "tbDefaultProject", "12", "btSaveJCSettings"));
