@@ -33,11 +33,11 @@ internal sealed class RecordCodec3
         Array.Copy(buffer, 11, byName, 0, 24);
         Name = System.Text.Encoding.Default.GetString(byName);
         Password = 0;
-        // Little-endian read: 16^(2k) is 256^k, so bytes 01 02 00 00 give 1 + 2*256 = 513. Values
-        // with the top bit set overflow Int32.
+        // Little-endian read, 8 bits a byte: bytes 01 02 00 00 give 1 + 2*256 = 513. Values with
+        // the top bit set come back negative, as BitConverter wrote them in EncodeRecord.
         for (int i = 35; i <= 38; i++)
         {
-            Password += Convert.ToInt32(buffer[i] * Math.Pow(16, 2 * (i - 35)));
+            Password |= buffer[i] << (8 * (i - 35));
         }
         Enabled = uInfo.Mode;
         Array.Copy(buffer, 40, byTemp, 0, 8);
@@ -47,8 +47,8 @@ internal sealed class RecordCodec3
     }
 
     /// <summary>
-    /// Each text argument must encode to at least as many bytes as its field (8, 24, 4, 24),
-    /// otherwise Array.Copy throws.
+    /// Each text argument but the card number must encode to at least as many bytes as its field
+    /// (8, 24, 24), otherwise Array.Copy throws.
     /// </summary>
     public void EncodeRecord(out byte[] buffer, int UserID, int Privilege, string EnrollNumber, string Name, int Password, int Enabled, string strCardNo, string AccGroup)
     {
@@ -64,13 +64,10 @@ internal sealed class RecordCodec3
         Array.Copy(tmp1, uInfo.Checksum, 4);
         uInfo.Mode = (byte)Enabled;
 
-        // Only the first four card-number bytes are stored, so a card number shorter than four
-        // bytes throws.
+        // Up to 8 card-number bytes are stored, the 8 that DecodeRecord reads; longer input is
+        // truncated to 8.
         byte[] bySysCardNum = Encoding.Default.GetBytes(strCardNo);
-        uInfo.Indices[0] = bySysCardNum[0];
-        uInfo.Indices[1] = bySysCardNum[1];
-        uInfo.Indices[2] = bySysCardNum[2];
-        uInfo.Indices[3] = bySysCardNum[3];
+        Array.Copy(bySysCardNum, uInfo.Indices, Math.Min(bySysCardNum.Length, 8));
 
         byte[] byTemp = Encoding.Default.GetBytes(AccGroup);
         Array.Copy(byTemp, uInfo.Tail, 24);
