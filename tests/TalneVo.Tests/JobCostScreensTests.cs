@@ -2,6 +2,7 @@ extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using standin::TalneVo.StandIn;
 using Xunit;
@@ -177,6 +178,23 @@ public class JobCostScreensTests : ScreenTest
             Assert.All(T.JobCostKeys, k => Assert.All(k, b => Assert.Equal(0, b)));
         });
         Assert.Equal(new[] { "[189]: [2238]", "Success: Resetting ShortKey's successful!", "[189]: [188]", "[7]: [2239]", "[189]: [190]" }, messages);
+    }
+
+    [Fact]
+    public void ReloadsTheShortKeysSortedByName()
+    {
+        OnScreen(() => new ShortcutForm(), form =>
+        {
+            Sdk.Get<ComboBox>(form, "numberComboBox").SelectedIndex = 10;
+            Sdk.Get<ComboBox>(form, "nameComboBox").SelectedIndex = 1;
+            Do(form, "functionTextBox", "Cut", "setButton");
+            // A click on the name column's header, then a reload: each row keeps its own slot.
+            ListView list = Sdk.Get<ListView>(form, "shortkeyListView");
+            typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new ColumnClickEventArgs(1) });
+            Do(form, "loadButton");
+            Assert.Equal(new[] { "10|[2272]|Cut" }, Rows(form, "shortkeyListView").Where(r => r != "" && !r.EndsWith("||")));
+            Assert.Equal(Enumerable.Range(0, 15).Select(n => n.ToString()), Rows(form, "shortkeyListView").Select(r => r.Split('|')[0]).OrderBy(int.Parse));
+        });
     }
 
     [Fact]
