@@ -53,6 +53,24 @@ public class SmsPhotoTests : ScreenTest
         }, messages);
     }
 
+    [Fact]
+    public void ReportsAUserTheTerminalCannotLinkAndAMissingValueWithTheCursorBack()
+    {
+        OnScreen(() => new SmsManagerForm(), form =>
+        {
+            Sdk.Get<ComboBox>(form, "cbTag").SelectedIndex = 1;
+            Do(form, "cbSMSID3", "3", "cbUserIDStatus", "3001", "tbValidMinutes", "60", "tbStartTime", "2024-01-31 08:05:00", "tbContent", "See me", "btSetSMS");
+            Assert.Equal(new[] { 3 }, T.Messages.Keys);
+            Assert.Empty(Links);
+            Do(form, "cbSMSID3", "4", "tbValidMinutes", "", "btSetSMS");
+            Assert.Equal(Cursors.Default, form.Cursor);
+        });
+        Assert.Equal(3, messages.Count);
+        Assert.Equal("Success: Successfully set SMS! SMSType = 254", messages[0]);
+        Assert.StartsWith("Error: Operation failed, ErrorCode = 0.", messages[1]);
+        Assert.Equal("Value required: Please input 'Valid Minutes' value first!", messages[2]);
+    }
+
     // The camera saves a pass photo at each punch and a bad one for a finger nobody matched.
     private void Capture(string time, string id)
     {
