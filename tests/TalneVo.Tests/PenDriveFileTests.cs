@@ -247,6 +247,18 @@ public class PenDriveFileTests : IDisposable
         Assert.Equal(new[] { "Error: Data Error! Please check whether you have chosen the right file!" }, messages);
     }
 
+    [Fact]
+    public void TemplateManagerReadsFaceBytesOf128AndUp()
+    {
+        Write("ssrface.dat", (byte[])Codec("RecordCodec", "WriteHeader", null, 2576, 9, 2, 1, 0, 0, 0, "80FF7F")[0]);
+        OnScreen("templateFilesItem", form =>
+        {
+            Click(form, "faceOpenButton", "ssrface.dat");
+            Assert.Equal(new[] { "2576|9|2|1|0|0|0|80FF7F" }, Templates(form, "faceListView"));
+        });
+        Assert.Empty(messages);
+    }
+
     private static string Pad(string text, int length)
     {
         return text.PadRight(length, '\0');
