@@ -186,6 +186,20 @@ public class PenDriveFileTests : IDisposable
     }
 
     [Fact]
+    public void DeviceManagerReadsAUserWhoseCardFieldHasAFifthByte()
+    {
+        byte[] cy = (byte[])Codec("RecordCodec2", "BuildEntry", null, 3, 0, "00000", "Cy Dee  ", 1002, 1, 1, 14)[0];
+        cy[20] = 1;
+        Write("user.dat", cy);
+        OnScreen("dataFilesItem", form =>
+        {
+            Click(form, "OpenUsers", "user.dat");
+            Assert.Equal(new[] { "14|Cy Dee  |1002|0|00000|1|1|3" }, Rows(form, "uListView"));
+        });
+        Assert.Empty(messages);
+    }
+
+    [Fact]
     public void DeviceManagerReadsTemplatesMessagesAndOperationLogs()
     {
         Write("template.dat", (byte[])Codec("RecordCodec2", "BuildRecordHash", null, 7, 3, 6, 1, "0A0B0C")[0], (byte[])Codec("RecordCodec2", "BuildRecordHash", null, 8, 0, 4, 1, "0D0E")[0]);
