@@ -142,6 +142,9 @@ public class LogScreensTests : IDisposable
             columnClick.Invoke(list, new object[] { new ColumnClickEventArgs(1) });
             columnClick.Invoke(list, new object[] { new ColumnClickEventArgs(1) });
             Assert.Equal(new[] { "2003", "2002", "2001" }, Rows(form, "ListView_AttLogs").Select(r => r.Split('|')[0]));
+            // Downloaded again into the sorted list, each record keeps its own cells.
+            Click(form, "BV_DownloadAttLogs_Forms");
+            Assert.Equal(new[] { "2003|15|1[2710]", "2002|0: FP|4: OT-IN", "2001|1: PIN|0: Check-IN" }, Rows(form, "ListView_AttLogs").Select(r => r.Substring(0, r.LastIndexOf('|'))));
             Click(form, "BV_GetLogCount");
         });
         Assert.Equal(new[] { "Error: Please connect the Device first!", "[189]: [4172]3" }, messages);
