@@ -124,6 +124,19 @@ public class AccessControlTests : IDisposable
     }
 
     [Fact]
+    public void LeavesOutAUserIdThatIsNoNumberAndEnablesTheTerminalAgain()
+    {
+        var server = Start();
+        server.Terminal.PutUser(new User { Pin = server.Terminal.FreePin(), Id = "A9" });
+        OnScreen(server, form =>
+        {
+            Assert.Equal(new object[] { 7L, 8L, 12L }, ((ComboBox)Field(form, "userIdBox")).Items.Cast<object>());
+            Assert.True(server.Terminal.Enabled);
+        });
+        Assert.Empty(messages);
+    }
+
+    [Fact]
     public void ReadsAndSetsTimeZonesAndTheTimeZonesOfGroups()
     {
         var server = Start();
