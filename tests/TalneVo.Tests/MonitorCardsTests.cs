@@ -132,6 +132,24 @@ public class MonitorCardsTests : ScreenTest
     }
 
     [Fact]
+    public void WritesNoCardForAUserIdBeyondTheCardsRange()
+    {
+        var t = Start();
+        t.Options["~PIN2Width"] = "10";
+        t.Users[3] = new User { Pin = 3, Id = "3000000000" };
+        OnScreen(() => new CardManagementForm(1), form =>
+        {
+            var users = Sdk.Get<ComboBox>(form, "cbUserID");
+            PullHost.Pump(() => users.Items.Count == 3);
+            users.SelectedIndex = 2;
+            Sdk.Get<ComboBox>(form, "cbTmpToWrite").SelectedIndex = 0;
+            Click(form, "btWriteCard");
+            Assert.False(t.Records.ContainsKey("76:0"));
+        });
+        Assert.Equal(new[] { "Error: UserID is out of range for WriteCard!" }, messages);
+    }
+
+    [Fact]
     public void ListsUsersSetsOneWithACardNumberAndKeepsItsIdCardData()
     {
         var t = Start();
