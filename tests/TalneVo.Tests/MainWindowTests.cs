@@ -169,6 +169,18 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void ConnectsNotWithAPortThatIsNoNumber()
+    {
+        OnWindow(1, form =>
+        {
+            Find<TextBox>(form, "portBox").Text = "43o0";
+            Click(form, "connectButton");
+            Assert.Equal("Connect", Find<Button>(form, "connectButton").Text);
+        });
+        Assert.Equal(new[] { "Value required: Port must be a number" }, messages);
+    }
+
+    [Fact]
     public void ConnectsWithTheCommPasswordSetInTheOptionsDialog()
     {
         var server = Start(commKey: 4321);
