@@ -120,8 +120,8 @@ namespace TalneVo.StandIn
         }
 
         // 10002: [table][n][field index x n], an options byte (0), then the conditions:
-        // [m][field index x m] and a value each (i: width 1 and the byte, or a width and that many
-        // decimal digits; s: a length byte and the text). The reply is the request's header and
+        // [m][field index x m] and a value each (i: a width and that many bytes, low byte first;
+        // s: a length byte and the text). The reply is the request's header and
         // the matching rows in the same encoding (i at least 1 byte wide).
         private Reply GetRows(byte[] d)
         {
@@ -137,7 +137,7 @@ namespace TalneVo.StandIn
                     return Fail(0);
                 int length = Math.Min(d[at], d.Length - at - 1);
                 string text = Encoding.ASCII.GetString(d, at + 1, length);
-                wanted[fields[column].Key] = fields[column].Value == 'i' && length == 1 ? d[at + 1].ToString() : text;
+                wanted[fields[column].Key] = fields[column].Value == 'i' ? BitConverter.ToUInt32(d.Skip(at + 1).Take(length).Concat(new byte[4]).ToArray(), 0).ToString() : text;
                 at += 1 + length;
             }
             var reply = new MemoryStream();
