@@ -1,8 +1,8 @@
 /*
  * Stand-in for ZKFingerObj.dll, the fingerprint-template helper that TalleVik.CZKEUEMNetClass
  * P/Invokes: TestTemplate_, TestTemplate41_, SetBiokeyTemplateLen_, BiokeyTemplateLength_.
- * Callers: CZKEUEMNetClass.15.cs (FPTempConvert*), .18.cs (SSR_Z_SetUserTmp*), .26.cs
- * (Z_FPTempLength), .44.cs (Z_SetUserTmpEx).
+ * Callers: CZKEUEMNetClass.OpLogAndFiles.cs (FPTempConvert*), .SsrTemplates.cs
+ * (SSR_Z_SetUserTmp*), .KeyClashAndCards.cs (Z_FPTempLength), .WorkCodesEx.cs (Z_SetUserTmpEx).
  *
  * Template layout (chosen here; the callers need a length that can be read from the bytes, a
  * template that can be cut short, and that a version-10 template is not taken for this kind):

@@ -1,7 +1,7 @@
 /*
  * Stand-in for kernel32.dll: the six functions TalleVik.CZKEUEMNetClass P/Invokes
- * (CZKEUEMNetClass.cs, region TFT). Callers: CZKEUEMNetClass.24.cs waits one second on the
- * current thread; CZKEUEMNetClass.40.cs writebuffer() opens c:\logs\teste.txt, writes the
+ * (CZKEUEMNetClass.cs, region TFT). Callers: CZKEUEMNetClass.PlatformAndVoice.cs waits one second on the
+ * current thread; CZKEUEMNetClass.TableBuffers.cs writebuffer() opens c:\logs\teste.txt, writes the
  * outgoing bytes at offset 0, flushes and closes it.
  *
  * Handles: GetCurrentThread gives the pseudo-handle -2, as Windows does. A file handle is the

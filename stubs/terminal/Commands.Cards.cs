@@ -4,7 +4,7 @@
  * else u16][four u16 lengths, each with its finger index after it][the templates]), 78 empties
  * it; each raises its realtime event after the reply, write card (2048) and empty card (4096),
  * with the result (0: done) as u16 first. The rest of the write-card event is zeros: the SDK
- * reads its user number and length over the result's bytes (CZKEUEMNetClass.4.cs), so nothing
+ * reads its user number and length over the result's bytes (CZKEUEMNetClass.RealtimeCallback.cs), so nothing
  * put there would read back. A HID card swiped at the terminal is the console's
  * "event 1024 HEX" (the card number as u32). The users' ID-card data is in Commands.Users.cs.
  */

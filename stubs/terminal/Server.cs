@@ -2,7 +2,7 @@
  * Stand-in for a fingerprint time-attendance terminal: the wire side. It listens on
  * one port for UDP datagrams and TCP connections (a serial link reaches the TCP port through a
  * pseudo terminal, e.g. socat, since it carries the same frames) and speaks the terminal's side
- * of the protocol described at the top of 001_TalleVik/src/IMyInterface.cs: sessions (CONNECT,
+ * of the protocol described at the top of src/TalleVik/IMyInterface.cs: sessions (CONNECT,
  * the comm key, disconnect), the checksum, TCP frames, large replies fetched in pieces, uploads
  * kept for the command that follows them, and realtime events (command 500) pushed to the
  * sessions that registered for them. Commands*.cs answers the commands; Terminal.cs keeps the

@@ -280,7 +280,7 @@ public class PenDriveFileTests : IDisposable
 
     // Every save of this tool and its opening of short messages are given a hidden file filter,
     // so only its opens are driven here, on files made by the codecs the tool writes with. Its
-    // opener (ConnectionForm.4.cs) is not in the build yet: the test opens it as that does.
+    // opener (ConnectionForm.ScreenOpeners.cs) is not in the build yet: the test opens it as that does.
     [Fact]
     public void DeviceToolOpensEachFileKindAndRefusesItsHiddenFilters()
     {

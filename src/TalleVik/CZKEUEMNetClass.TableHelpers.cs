@@ -1,11 +1,11 @@
 /*
- * The helpers of the data-table code (CZKEUEMNetClass.37.cs to .43.cs): the string lists, the
+ * The helpers of the data-table code (the UserPhotos, CompatTable and Table pieces of CZKEUEMNetClass): the string lists, the
  * request buffer, the text form of binary fields, the read of the terminal's table descriptor,
  * and the two compatible-mode pieces that stand in for the table commands, the user-table read
  * and the delete dispatch. A string list holds the text lines of a block (slSetLines) or the
  * items of one line (slSetText) in strs[0 .. count). An item is name, value separator, value;
  * the value separator is the one given to slCreate, '=' by default, and an item without it is a
- * bare name. Z_ReadTableStruct fills proStruct, which the encoders and decoders of 40 to 43
+ * bare name. Z_ReadTableStruct fills proStruct, which the encoders and decoders of the Table pieces
  * read, and decides whether the terminal is driven through the table commands (PULL) or through
  * the emulation over the classic user and template commands (COMPATIABLE).
  */

@@ -1105,7 +1105,7 @@ public sealed partial class ConnectionForm : Form
     private ToolStripMenuItem pullToolsItem;
 
     /// <summary>
-    /// The hub of the access-panel screens; like the screens of ConnectionForm.4.cs, one window at
+    /// The hub of the access-panel screens; like the screens of ConnectionForm.ScreenOpeners.cs, one window at
     /// a time, opened at this window's top-left corner.
     /// </summary>
     private void OnPullToolsOpenClick(object sender, EventArgs e)
@@ -1128,7 +1128,7 @@ public sealed partial class ConnectionForm : Form
     private ToolStripMenuItem deviceToolItem;
 
     /// <summary>
-    /// The offline pen-drive data-file tools, opened as ConnectionForm.4.cs opens DeviceToolForm.
+    /// The offline pen-drive data-file tools, opened as ConnectionForm.ScreenOpeners.cs opens DeviceToolForm.
     /// </summary>
     private void OnDataFilesOpenClick(object sender, EventArgs e)
     {

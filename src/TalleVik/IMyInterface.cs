@@ -10,7 +10,7 @@
  *   [0] command   the request code, or in a reply the reply code
  *   [2] checksum  16-bit ones'-complement sum over the whole packet, read as little-endian words
  *                 (an odd last byte adds as a low byte), with this field zero, then complemented:
- *                 the algorithm of in_chksum in CZKEUEMNetClass.4.cs
+ *                 the algorithm of in_chksum in CZKEUEMNetClass.RealtimeCallback.cs
  *   [4] session   the session id from the terminal's reply to CONNECT; 0 before that
  *   [6] reply no  the client adds one for every request (the first is 1; it wraps to 0 after
  *                 65535); a reply carries the number of the request it answers
