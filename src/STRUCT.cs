@@ -201,7 +201,6 @@ internal sealed class RecordCodec
 				decoded[i / 2] = 0;
 			}
 		}
-		dataHex = Encoding.Default.GetString(decoded);
 		blockData = decoded;
 		Array.Copy(blockData, block.Data, blockData.Length);
 		// The 2576-byte buffer is the 16-byte header plus the 2560-byte data block.
