@@ -1,22 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-// The screens these openers name stand in the program under other names: the access-control
-// screen, the attendance logs, the second device-settings screen, the system options and the
-// online enroll screen (users and fingerprints).
-using ViewerForm = AccessControlForm;
-using DraftForm = AttendanceLogForm;
-using EditorForm = DeviceSettingsForm2;
-using ReportForm = GlobalOptionsForm;
-using SearchForm = OnlineEnrollForm;
 
 public sealed partial class ConnectionForm : Form
 {
     private void OnEditorOpenClick(object sender, EventArgs e)
     {
-        // Only one EditorForm can be open at a time. OnProfileOpenClick looks up the same type, so
+        // Only one DeviceSettingsForm2 can be open at a time. OnProfileOpenClick looks up the same type, so
         // either menu entry brings the same window to the front.
-        EditorForm form = (EditorForm)FindOpenForm(typeof(EditorForm));
+        DeviceSettingsForm2 form = (DeviceSettingsForm2)FindOpenForm(typeof(DeviceSettingsForm2));
         if (form != null)
         {
             // Selecting the existing window lets the user return to it without building a second
@@ -24,7 +16,7 @@ public sealed partial class ConnectionForm : Form
             form.Select();
             return;
         }
-        form = new EditorForm();
+        form = new DeviceSettingsForm2();
         form.Show();
         // The position is set after Show, so the form's own start-position setting cannot move it
         // afterwards. The new window opens at the same top-left corner as this one.
@@ -33,15 +25,15 @@ public sealed partial class ConnectionForm : Form
 
     private void OnViewerOpenClick(object sender, EventArgs e)
     {
-        // ViewerForm is looked up by type alone. If OnHistoryOpenClick already opened it with mode
+        // AccessControlForm is looked up by type alone. If OnHistoryOpenClick already opened it with mode
         // 1, this entry selects that window and does not open one with mode 0.
-        ViewerForm form = (ViewerForm)FindOpenForm(typeof(ViewerForm));
+        AccessControlForm form = (AccessControlForm)FindOpenForm(typeof(AccessControlForm));
         if (form != null)
         {
             form.Select();
             return;
         }
-        form = new ViewerForm(0, false);
+        form = new AccessControlForm(0, false);
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
@@ -89,7 +81,7 @@ public sealed partial class ConnectionForm : Form
 
     private void OnSearchOpenClick(object sender, EventArgs e)
     {
-        SearchForm form = (SearchForm)FindOpenForm(typeof(SearchForm));
+        OnlineEnrollForm form = (OnlineEnrollForm)FindOpenForm(typeof(OnlineEnrollForm));
         if (form != null)
         {
             form.Select();
@@ -107,11 +99,11 @@ public sealed partial class ConnectionForm : Form
         {
             // Only the second constructor flag depends on the detail label. The third flag comes
             // from the address test above.
-            form = new SearchForm(0, true, addressMatches);
+            form = new OnlineEnrollForm(0, true, addressMatches);
         }
         else
         {
-            form = new SearchForm(0, false, addressMatches);
+            form = new OnlineEnrollForm(0, false, addressMatches);
         }
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
@@ -175,13 +167,13 @@ public sealed partial class ConnectionForm : Form
 
     private void OnReportOpenClick(object sender, EventArgs e)
     {
-        ReportForm form = (ReportForm)FindOpenForm(typeof(ReportForm));
+        GlobalOptionsForm form = (GlobalOptionsForm)FindOpenForm(typeof(GlobalOptionsForm));
         if (form != null)
         {
             form.Select();
             return;
         }
-        form = new ReportForm();
+        form = new GlobalOptionsForm();
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
@@ -190,13 +182,13 @@ public sealed partial class ConnectionForm : Form
     {
         // OnArchiveOpenClick opens the same type with the same argument, so both entries share one
         // window.
-        DraftForm form = (DraftForm)FindOpenForm(typeof(DraftForm));
+        AttendanceLogForm form = (AttendanceLogForm)FindOpenForm(typeof(AttendanceLogForm));
         if (form != null)
         {
             form.Select();
             return;
         }
-        form = new DraftForm(0);
+        form = new AttendanceLogForm(0);
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
@@ -262,28 +254,28 @@ public sealed partial class ConnectionForm : Form
 
     private void OnProfileOpenClick(object sender, EventArgs e)
     {
-        EditorForm form = (EditorForm)FindOpenForm(typeof(EditorForm));
+        DeviceSettingsForm2 form = (DeviceSettingsForm2)FindOpenForm(typeof(DeviceSettingsForm2));
         if (form != null)
         {
             form.Select();
             return;
         }
-        form = new EditorForm();
+        form = new DeviceSettingsForm2();
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
     private void OnHistoryOpenClick(object sender, EventArgs e)
     {
-        ViewerForm form = (ViewerForm)FindOpenForm(typeof(ViewerForm));
+        AccessControlForm form = (AccessControlForm)FindOpenForm(typeof(AccessControlForm));
         if (form != null)
         {
             form.Select();
             return;
         }
-        // If a ViewerForm is already open, even one opened with mode 0 by OnViewerOpenClick, this
+        // If an AccessControlForm is already open, even one opened with mode 0 by OnViewerOpenClick, this
         // handler returns before here and the mode 1 argument is never used.
-        form = new ViewerForm(1, false);
+        form = new AccessControlForm(1, false);
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
@@ -342,9 +334,9 @@ public sealed partial class ConnectionForm : Form
 
     private void OnExportOpenClick(object sender, EventArgs e)
     {
-        // SearchForm is also opened by OnSearchOpenClick. An open search window is reused
+        // OnlineEnrollForm is also opened by OnSearchOpenClick. An open search window is reused
         // whichever entry created it, so the address flag it was built with stays as it is.
-        SearchForm form = (SearchForm)FindOpenForm(typeof(SearchForm));
+        OnlineEnrollForm form = (OnlineEnrollForm)FindOpenForm(typeof(OnlineEnrollForm));
         if (form != null)
         {
             form.Select();
@@ -353,11 +345,11 @@ public sealed partial class ConnectionForm : Form
         if (detailLabel.Text.ToLower().Contains(StringTable.GetString22()))
         {
             // Here the address flag is always false, whatever the hint label says.
-            form = new SearchForm(0, true, false);
+            form = new OnlineEnrollForm(0, true, false);
         }
         else
         {
-            form = new SearchForm(0, false, false);
+            form = new OnlineEnrollForm(0, false, false);
         }
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
@@ -404,13 +396,13 @@ public sealed partial class ConnectionForm : Form
 
     private void OnArchiveOpenClick(object sender, EventArgs e)
     {
-        DraftForm form = (DraftForm)FindOpenForm(typeof(DraftForm));
+        AttendanceLogForm form = (AttendanceLogForm)FindOpenForm(typeof(AttendanceLogForm));
         if (form != null)
         {
             form.Select();
             return;
         }
-        form = new DraftForm(0);
+        form = new AttendanceLogForm(0);
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
