@@ -191,7 +191,7 @@ public sealed partial class ConnectionForm : Form
         // 
         deviceToolItem.Name = "deviceToolItem";
         deviceToolItem.Text = "Pen-Drive Tool";
-        deviceToolItem.Click += new EventHandler(OnChartOpenClick);
+        deviceToolItem.Click += new EventHandler(OnDeviceToolOpenClick);
         // 
         // connectionGroup
         // 
@@ -579,7 +579,7 @@ public sealed partial class ConnectionForm : Form
         monitorButton.TabIndex = 1;
         monitorButton.Text = "Online Monitor";
         monitorButton.UseVisualStyleBackColor = true;
-        monitorButton.Click += OnListOpenClick;
+        monitorButton.Click += OnDeviceLogOpenClick;
         // 
         // advancedGroup
         // 
@@ -661,7 +661,7 @@ public sealed partial class ConnectionForm : Form
         reportButton.TabIndex = 0;
         reportButton.Text = "Attendance Logs";
         reportButton.UseVisualStyleBackColor = true;
-        reportButton.Click += OnArchiveOpenClick;
+        reportButton.Click += OnMa300AttendanceLogOpenClick;
         // 
         // networkTab
         // 
@@ -684,7 +684,7 @@ public sealed partial class ConnectionForm : Form
         saveButton.TabIndex = 0;
         saveButton.Text = "Users && Fingerprints";
         saveButton.UseVisualStyleBackColor = true;
-        saveButton.Click += OnExportOpenClick;
+        saveButton.Click += OnBlackWhiteOnlineEnrollOpenClick;
         // 
         // importButton
         // 
@@ -694,7 +694,7 @@ public sealed partial class ConnectionForm : Form
         importButton.TabIndex = 1;
         importButton.Text = "Device Settings";
         importButton.UseVisualStyleBackColor = true;
-        importButton.Click += OnEditorOpenClick;
+        importButton.Click += OnBlackWhiteDeviceSettings2OpenClick;
         // 
         // logButton
         // 
@@ -704,7 +704,7 @@ public sealed partial class ConnectionForm : Form
         logButton.TabIndex = 2;
         logButton.Text = "Attendance Logs";
         logButton.UseVisualStyleBackColor = true;
-        logButton.Click += OnDraftOpenClick;
+        logButton.Click += OnBlackWhiteAttendanceLogOpenClick;
         // 
         // securityTab
         // 
@@ -735,7 +735,7 @@ public sealed partial class ConnectionForm : Form
         browseButton.TabIndex = 0;
         browseButton.Text = "Users && Fingerprints";
         browseButton.UseVisualStyleBackColor = true;
-        browseButton.Click += OnSearchOpenClick;
+        browseButton.Click += OnTftOnlineEnrollOpenClick;
         // 
         // getTimeButton
         // 
@@ -745,7 +745,7 @@ public sealed partial class ConnectionForm : Form
         getTimeButton.TabIndex = 1;
         getTimeButton.Text = "Capture && Photos";
         getTimeButton.UseVisualStyleBackColor = true;
-        getTimeButton.Click += OnDetailOpenClick;
+        getTimeButton.Click += OnUserPhotoOpenClick;
         // 
         // generateButton
         // 
@@ -755,7 +755,7 @@ public sealed partial class ConnectionForm : Form
         generateButton.TabIndex = 2;
         generateButton.Text = "Device Settings";
         generateButton.UseVisualStyleBackColor = true;
-        generateButton.Click += OnHelpOpenClick;
+        generateButton.Click += OnDeviceSettingsOpenClick;
         // 
         // importLogButton
         // 
@@ -765,7 +765,7 @@ public sealed partial class ConnectionForm : Form
         importLogButton.TabIndex = 3;
         importLogButton.Text = "Operation Logs";
         importLogButton.UseVisualStyleBackColor = true;
-        importLogButton.Click += OnFilterOpenClick;
+        importLogButton.Click += OnOperationLogOpenClick;
         // 
         // lockoutButton
         // 
@@ -775,7 +775,7 @@ public sealed partial class ConnectionForm : Form
         lockoutButton.TabIndex = 4;
         lockoutButton.Text = "Cards";
         lockoutButton.UseVisualStyleBackColor = true;
-        lockoutButton.Click += OnPreviewOpenClick;
+        lockoutButton.Click += OnCardManagementOpenClick;
         // 
         // stampButton
         // 
@@ -795,7 +795,7 @@ public sealed partial class ConnectionForm : Form
         seedButton.TabIndex = 6;
         seedButton.Text = "Access Control";
         seedButton.UseVisualStyleBackColor = true;
-        seedButton.Click += OnHistoryOpenClick;
+        seedButton.Click += OnTftAccessControlOpenClick;
         // 
         // selectButton
         // 
@@ -805,7 +805,7 @@ public sealed partial class ConnectionForm : Form
         selectButton.TabIndex = 8;
         selectButton.Text = "Short Messages";
         selectButton.UseVisualStyleBackColor = true;
-        selectButton.Click += OnPanelOpenClick;
+        selectButton.Click += OnSmsManagerOpenClick;
         // 
         // getIpButton
         // 
@@ -835,7 +835,7 @@ public sealed partial class ConnectionForm : Form
         quitButton.TabIndex = 11;
         quitButton.Text = "System Options";
         quitButton.UseVisualStyleBackColor = true;
-        quitButton.Click += OnReportOpenClick;
+        quitButton.Click += OnGlobalOptionsOpenClick;
         // 
         // userTab
         // 
@@ -860,7 +860,7 @@ public sealed partial class ConnectionForm : Form
         powerButton.TabIndex = 0;
         powerButton.Text = "Device Settings";
         powerButton.UseVisualStyleBackColor = true;
-        powerButton.Click += OnProfileOpenClick;
+        powerButton.Click += OnTftProfessionalDeviceSettings2OpenClick;
         // 
         // timeButton
         // 
@@ -870,7 +870,7 @@ public sealed partial class ConnectionForm : Form
         timeButton.TabIndex = 1;
         timeButton.Text = "Pen-Drive Settings";
         timeButton.UseVisualStyleBackColor = true;
-        timeButton.Click += OnUserOpenClick;
+        timeButton.Click += OnTftProfessionalPenDriveSettingsOpenClick;
         // 
         // dateButton
         // 
@@ -880,7 +880,7 @@ public sealed partial class ConnectionForm : Form
         dateButton.TabIndex = 2;
         dateButton.Text = "Barcodes";
         dateButton.UseVisualStyleBackColor = true;
-        dateButton.Click += OnTagOpenClick;
+        dateButton.Click += OnTftProfessionalBarcodeOpenClick;
         // 
         // infoButton
         // 
@@ -890,7 +890,7 @@ public sealed partial class ConnectionForm : Form
         infoButton.TabIndex = 3;
         infoButton.Text = "Verify Methods";
         infoButton.UseVisualStyleBackColor = true;
-        infoButton.Click += OnLogOpenClick;
+        infoButton.Click += OnPersonalVerifyOpenClick;
         // 
         // setTimeButton
         // 
@@ -900,7 +900,7 @@ public sealed partial class ConnectionForm : Form
         setTimeButton.TabIndex = 4;
         setTimeButton.Text = "Capture && Photos";
         setTimeButton.UseVisualStyleBackColor = true;
-        setTimeButton.Click += OnDetailOpenClick;
+        setTimeButton.Click += OnUserPhotoOpenClick;
         // 
         // fingerprintTab
         // 
@@ -928,7 +928,7 @@ public sealed partial class ConnectionForm : Form
         cancelButton.TabIndex = 0;
         cancelButton.Text = "Job Costing Logs";
         cancelButton.UseVisualStyleBackColor = true;
-        cancelButton.Click += OnCatalogOpenClick;
+        cancelButton.Click += OnJobCostingOpenClick;
         // 
         // applyButton
         // 
@@ -938,7 +938,7 @@ public sealed partial class ConnectionForm : Form
         applyButton.TabIndex = 1;
         applyButton.Text = "Pen-Drive Settings";
         applyButton.UseVisualStyleBackColor = true;
-        applyButton.Click += OnSettingsOpenClick;
+        applyButton.Click += OnTftJobCostingPenDriveSettingsOpenClick;
         // 
         // exportButton
         // 
@@ -948,7 +948,7 @@ public sealed partial class ConnectionForm : Form
         exportButton.TabIndex = 2;
         exportButton.Text = "Barcodes";
         exportButton.UseVisualStyleBackColor = true;
-        exportButton.Click += OnDialogOpenClick;
+        exportButton.Click += OnTftJobCostingBarcodeOpenClick;
         // 
         // actionButton
         // 
@@ -958,7 +958,7 @@ public sealed partial class ConnectionForm : Form
         actionButton.TabIndex = 3;
         actionButton.Text = "Projects";
         actionButton.UseVisualStyleBackColor = true;
-        actionButton.Click += OnStatusOpenClick;
+        actionButton.Click += OnProjectOpenClick;
         // 
         // downloadButton
         // 
@@ -968,7 +968,7 @@ public sealed partial class ConnectionForm : Form
         downloadButton.TabIndex = 4;
         downloadButton.Text = "Job Numbers";
         downloadButton.UseVisualStyleBackColor = true;
-        downloadButton.Click += OnTaskOpenClick;
+        downloadButton.Click += OnJobNumberOpenClick;
         // 
         // refreshButton
         // 
@@ -978,7 +978,7 @@ public sealed partial class ConnectionForm : Form
         refreshButton.TabIndex = 5;
         refreshButton.Text = "Tasks";
         refreshButton.UseVisualStyleBackColor = true;
-        refreshButton.Click += OnNoteOpenClick;
+        refreshButton.Click += OnTaskManagerOpenClick;
         // 
         // backupButton
         // 
@@ -988,7 +988,7 @@ public sealed partial class ConnectionForm : Form
         backupButton.TabIndex = 6;
         backupButton.Text = "Short Keys";
         backupButton.UseVisualStyleBackColor = true;
-        backupButton.Click += OnAccountOpenClick;
+        backupButton.Click += OnShortcutOpenClick;
         // 
         // restoreButton
         // 
@@ -1022,7 +1022,7 @@ public sealed partial class ConnectionForm : Form
         hashButton.TabIndex = 1;
         hashButton.Text = "Balances";
         hashButton.UseVisualStyleBackColor = true;
-        hashButton.Click += OnLayoutOpenClick;
+        hashButton.Click += OnBalanceMainOpenClick;
         // 
         // validateButton
         // 
@@ -1042,7 +1042,7 @@ public sealed partial class ConnectionForm : Form
         keyButton.TabIndex = 3;
         keyButton.Text = "Verify Methods";
         keyButton.UseVisualStyleBackColor = true;
-        keyButton.Click += OnLogOpenClick;
+        keyButton.Click += OnPersonalVerifyOpenClick;
         // 
         // unitButton
         // 
@@ -1052,7 +1052,7 @@ public sealed partial class ConnectionForm : Form
         unitButton.TabIndex = 4;
         unitButton.Text = "Access Control";
         unitButton.UseVisualStyleBackColor = true;
-        unitButton.Click += OnViewerOpenClick;
+        unitButton.Click += OnIFaceAccessControlOpenClick;
         // 
         // ConnectionForm
         // 

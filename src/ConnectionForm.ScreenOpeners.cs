@@ -4,10 +4,11 @@ using System.Windows.Forms;
 
 public sealed partial class ConnectionForm : Form
 {
-    private void OnEditorOpenClick(object sender, EventArgs e)
+    private void OnBlackWhiteDeviceSettings2OpenClick(object sender, EventArgs e)
     {
-        // Only one DeviceSettingsForm2 can be open at a time. OnProfileOpenClick looks up the same type, so
-        // either menu entry brings the same window to the front.
+        // Only one DeviceSettingsForm2 can be open at a time.
+        // OnTftProfessionalDeviceSettings2OpenClick looks up the same type, so either menu entry
+        // brings the same window to the front.
         DeviceSettingsForm2 form = (DeviceSettingsForm2)FindOpenForm(typeof(DeviceSettingsForm2));
         if (form != null)
         {
@@ -23,10 +24,10 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnViewerOpenClick(object sender, EventArgs e)
+    private void OnIFaceAccessControlOpenClick(object sender, EventArgs e)
     {
-        // AccessControlForm is looked up by type alone. If OnHistoryOpenClick already opened it with mode
-        // 1, this entry selects that window and does not open one with mode 0.
+        // AccessControlForm is looked up by type alone. If OnTftAccessControlOpenClick already
+        // opened it with mode 1, this entry selects that window and does not open one with mode 0.
         AccessControlForm form = (AccessControlForm)FindOpenForm(typeof(AccessControlForm));
         if (form != null)
         {
@@ -38,7 +39,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnListOpenClick(object sender, EventArgs e)
+    private void OnDeviceLogOpenClick(object sender, EventArgs e)
     {
         DeviceLogForm form = (DeviceLogForm)FindOpenForm(typeof(DeviceLogForm));
         if (form != null)
@@ -53,7 +54,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnChartOpenClick(object sender, EventArgs e)
+    private void OnDeviceToolOpenClick(object sender, EventArgs e)
     {
         DeviceToolForm form = (DeviceToolForm)FindOpenForm(typeof(DeviceToolForm));
         if (form != null)
@@ -66,7 +67,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnPanelOpenClick(object sender, EventArgs e)
+    private void OnSmsManagerOpenClick(object sender, EventArgs e)
     {
         SmsManagerForm form = (SmsManagerForm)FindOpenForm(typeof(SmsManagerForm));
         if (form != null)
@@ -79,7 +80,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnSearchOpenClick(object sender, EventArgs e)
+    private void OnTftOnlineEnrollOpenClick(object sender, EventArgs e)
     {
         OnlineEnrollForm form = (OnlineEnrollForm)FindOpenForm(typeof(OnlineEnrollForm));
         if (form != null)
@@ -109,7 +110,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnDetailOpenClick(object sender, EventArgs e)
+    private void OnUserPhotoOpenClick(object sender, EventArgs e)
     {
         UserPhotoForm form = (UserPhotoForm)FindOpenForm(typeof(UserPhotoForm));
         if (form != null)
@@ -122,10 +123,11 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnDialogOpenClick(object sender, EventArgs e)
+    private void OnTftJobCostingBarcodeOpenClick(object sender, EventArgs e)
     {
-        // BarcodeForm is also opened by OnTagOpenClick with argument 1. Whichever entry runs first
-        // decides the argument, and the other entry only selects that window.
+        // BarcodeForm is also opened by OnTftProfessionalBarcodeOpenClick with argument 1.
+        // Whichever entry runs first decides the argument, and the other entry only selects that
+        // window.
         BarcodeForm form = (BarcodeForm)FindOpenForm(typeof(BarcodeForm));
         if (form != null)
         {
@@ -137,7 +139,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnLayoutOpenClick(object sender, EventArgs e)
+    private void OnBalanceMainOpenClick(object sender, EventArgs e)
     {
         BalanceMainForm form = (BalanceMainForm)FindOpenForm(typeof(BalanceMainForm));
         if (form != null)
@@ -150,10 +152,10 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnSettingsOpenClick(object sender, EventArgs e)
+    private void OnTftJobCostingPenDriveSettingsOpenClick(object sender, EventArgs e)
     {
-        // OnUserOpenClick opens the same type through the constructor that takes 1. An open window
-        // of either kind is reused here as it is.
+        // OnTftProfessionalPenDriveSettingsOpenClick opens the same type through the constructor
+        // that takes 1. An open window of either kind is reused here as it is.
         PenDriveSettingsForm form = (PenDriveSettingsForm)FindOpenForm(typeof(PenDriveSettingsForm));
         if (form != null)
         {
@@ -165,7 +167,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnReportOpenClick(object sender, EventArgs e)
+    private void OnGlobalOptionsOpenClick(object sender, EventArgs e)
     {
         GlobalOptionsForm form = (GlobalOptionsForm)FindOpenForm(typeof(GlobalOptionsForm));
         if (form != null)
@@ -178,10 +180,10 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnDraftOpenClick(object sender, EventArgs e)
+    private void OnBlackWhiteAttendanceLogOpenClick(object sender, EventArgs e)
     {
-        // OnArchiveOpenClick opens the same type with the same argument, so both entries share one
-        // window.
+        // OnMa300AttendanceLogOpenClick opens the same type with the same argument, so both entries
+        // share one window.
         AttendanceLogForm form = (AttendanceLogForm)FindOpenForm(typeof(AttendanceLogForm));
         if (form != null)
         {
@@ -193,7 +195,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnLogOpenClick(object sender, EventArgs e)
+    private void OnPersonalVerifyOpenClick(object sender, EventArgs e)
     {
         PersonalVerifyForm form = (PersonalVerifyForm)FindOpenForm(typeof(PersonalVerifyForm));
         if (form != null)
@@ -206,7 +208,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnFilterOpenClick(object sender, EventArgs e)
+    private void OnOperationLogOpenClick(object sender, EventArgs e)
     {
         OperationLogForm form = (OperationLogForm)FindOpenForm(typeof(OperationLogForm));
         if (form != null)
@@ -215,8 +217,8 @@ public sealed partial class ConnectionForm : Form
             return;
         }
         bool addressMatches = false;
-        // This is the same hint-label test as in OnSearchOpenClick. The result is fixed when the
-        // window is created and does not follow later label changes.
+        // This is the same hint-label test as in OnTftOnlineEnrollOpenClick. The result is fixed
+        // when the window is created and does not follow later label changes.
         if (addressHintLabel.Text.Trim().ToLower().Contains(StringTable.GetString13()))
         {
             addressMatches = true;
@@ -226,7 +228,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnPreviewOpenClick(object sender, EventArgs e)
+    private void OnCardManagementOpenClick(object sender, EventArgs e)
     {
         CardManagementForm form = (CardManagementForm)FindOpenForm(typeof(CardManagementForm));
         if (form != null)
@@ -239,7 +241,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnHelpOpenClick(object sender, EventArgs e)
+    private void OnDeviceSettingsOpenClick(object sender, EventArgs e)
     {
         DeviceSettingsForm form = (DeviceSettingsForm)FindOpenForm(typeof(DeviceSettingsForm));
         if (form != null)
@@ -252,7 +254,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnProfileOpenClick(object sender, EventArgs e)
+    private void OnTftProfessionalDeviceSettings2OpenClick(object sender, EventArgs e)
     {
         DeviceSettingsForm2 form = (DeviceSettingsForm2)FindOpenForm(typeof(DeviceSettingsForm2));
         if (form != null)
@@ -265,7 +267,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnHistoryOpenClick(object sender, EventArgs e)
+    private void OnTftAccessControlOpenClick(object sender, EventArgs e)
     {
         AccessControlForm form = (AccessControlForm)FindOpenForm(typeof(AccessControlForm));
         if (form != null)
@@ -273,14 +275,15 @@ public sealed partial class ConnectionForm : Form
             form.Select();
             return;
         }
-        // If an AccessControlForm is already open, even one opened with mode 0 by OnViewerOpenClick, this
-        // handler returns before here and the mode 1 argument is never used.
+        // If an AccessControlForm is already open, even one opened with mode 0 by
+        // OnIFaceAccessControlOpenClick, this handler returns before here and the mode 1 argument
+        // is never used.
         form = new AccessControlForm(1, false);
         form.Show();
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnCatalogOpenClick(object sender, EventArgs e)
+    private void OnJobCostingOpenClick(object sender, EventArgs e)
     {
         JobCostingForm form = (JobCostingForm)FindOpenForm(typeof(JobCostingForm));
         if (form != null)
@@ -293,7 +296,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnStatusOpenClick(object sender, EventArgs e)
+    private void OnProjectOpenClick(object sender, EventArgs e)
     {
         ProjectForm form = (ProjectForm)FindOpenForm(typeof(ProjectForm));
         if (form != null)
@@ -306,7 +309,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnTaskOpenClick(object sender, EventArgs e)
+    private void OnJobNumberOpenClick(object sender, EventArgs e)
     {
         JobNumberForm form = (JobNumberForm)FindOpenForm(typeof(JobNumberForm));
         if (form != null)
@@ -319,7 +322,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnNoteOpenClick(object sender, EventArgs e)
+    private void OnTaskManagerOpenClick(object sender, EventArgs e)
     {
         TaskManagerForm form = (TaskManagerForm)FindOpenForm(typeof(TaskManagerForm));
         if (form != null)
@@ -332,10 +335,10 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnExportOpenClick(object sender, EventArgs e)
+    private void OnBlackWhiteOnlineEnrollOpenClick(object sender, EventArgs e)
     {
-        // OnlineEnrollForm is also opened by OnSearchOpenClick. An open search window is reused
-        // whichever entry created it, so the address flag it was built with stays as it is.
+        // OnlineEnrollForm is also opened by OnTftOnlineEnrollOpenClick. An open search window is
+        // reused whichever entry created it, so the address flag it was built with stays as it is.
         OnlineEnrollForm form = (OnlineEnrollForm)FindOpenForm(typeof(OnlineEnrollForm));
         if (form != null)
         {
@@ -355,7 +358,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnTagOpenClick(object sender, EventArgs e)
+    private void OnTftProfessionalBarcodeOpenClick(object sender, EventArgs e)
     {
         BarcodeForm form = (BarcodeForm)FindOpenForm(typeof(BarcodeForm));
         if (form != null)
@@ -368,7 +371,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnUserOpenClick(object sender, EventArgs e)
+    private void OnTftProfessionalPenDriveSettingsOpenClick(object sender, EventArgs e)
     {
         PenDriveSettingsForm form = (PenDriveSettingsForm)FindOpenForm(typeof(PenDriveSettingsForm));
         if (form != null)
@@ -381,7 +384,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X, DesktopLocation.Y);
     }
 
-    private void OnAccountOpenClick(object sender, EventArgs e)
+    private void OnShortcutOpenClick(object sender, EventArgs e)
     {
         ShortcutForm form = (ShortcutForm)FindOpenForm(typeof(ShortcutForm));
         if (form != null)
@@ -394,7 +397,7 @@ public sealed partial class ConnectionForm : Form
         form.DesktopLocation = new Point(DesktopLocation.X - 5, DesktopLocation.Y);
     }
 
-    private void OnArchiveOpenClick(object sender, EventArgs e)
+    private void OnMa300AttendanceLogOpenClick(object sender, EventArgs e)
     {
         AttendanceLogForm form = (AttendanceLogForm)FindOpenForm(typeof(AttendanceLogForm));
         if (form != null)
