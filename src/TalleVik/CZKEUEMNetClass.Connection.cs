@@ -343,8 +343,8 @@ namespace TalleVik
                         WaitTimeFor1KData = 20000;
                         BufferLen = 512;
                     }
-                    if (p != null)
-                        p(this);
+                    if (onConnected != null)
+                        onConnected(this);
                     return true;
                 }
                 catch
@@ -403,8 +403,8 @@ namespace TalleVik
                         EmKeyOptions.ZKFPVersion = int.Parse(strZKFPVersion);
                     WaitTimeFor1KData = 10000;
                     getLanguage();
-                    if (p != null)
-                        p(this);
+                    if (onConnected != null)
+                        onConnected(this);
                     return true;
                 }
                 catch
@@ -456,8 +456,8 @@ namespace TalleVik
                     EmKeyOptions.ZKFPVersion = int.Parse(strZKFPVersion);
                 // The serial link gets the longest 1K-data timeout of the three connect paths.
                 WaitTimeFor1KData = 80000;
-                if (p != null)
-                    p(this);
+                if (onConnected != null)
+                    onConnected(this);
                 return true;
             }
             catch

@@ -19,38 +19,38 @@ namespace TalleVik
         /// </summary>
         public event OnWriteCardEvent OnWriteCard
         {
-            add { w += value; }
-            remove { w -= value; }
+            add { onWriteCard += value; }
+            remove { onWriteCard -= value; }
         }
 
         public event OnEmptyCardEvent OnEmptyCard
         {
-            add { x += value; }
-            remove { x -= value; }
+            add { onEmptyCard += value; }
+            remove { onEmptyCard -= value; }
         }
 
         public event OnDeleteTemplateEvent OnDeleteTemplate
         {
-            add { y += value; }
-            remove { y -= value; }
+            add { onDeleteTemplate += value; }
+            remove { onDeleteTemplate -= value; }
         }
 
         public event OnEnterMenuEvent OnEnterMenu
         {
-            add { z += value; }
-            remove { z -= value; }
+            add { onEnterMenu += value; }
+            remove { onEnterMenu -= value; }
         }
 
         public event OnEventNumEvent OnEventNum
         {
-            add { aa += value; }
-            remove { aa -= value; }
+            add { onEventNum += value; }
+            remove { onEventNum -= value; }
         }
 
         public event OnIsInvalidUserEvent OnIsInvalidUser
         {
-            add { ab += value; }
-            remove { ab -= value; }
+            add { onIsInvalidUser += value; }
+            remove { onIsInvalidUser -= value; }
         }
 
         /// <summary>

@@ -12,27 +12,27 @@ namespace TalleVik
 
     public partial class CZKEUEMNetClass
     {
-        private OnAttTransactionEvent h;
-        private OnAttTransactionExEvent i;
-        private OnJobCostingTransactionExEvent j;
-        private OnFingerEvent k;
-        private OnKeyPressEvent l;
-        private OnEnrollFingerEvent m;
-        private OnEnrollFingerExEvent n;
-        private OnNewUserEvent o;
-        private OnConnectedEvent p;
-        private OnDisConnectedEvent q;
-        private OnVerifyEvent r;
-        private OnFingerFeatureEvent s;
-        private OnHIDNumEvent t;
-        private OnDoorEvent u;
-        private OnAlarmEvent v;
-        private OnWriteCardEvent w;
-        private OnEmptyCardEvent x;
-        private OnDeleteTemplateEvent y;
-        private OnEnterMenuEvent z;
-        private OnEventNumEvent aa;
-        private OnIsInvalidUserEvent ab;
+        private OnAttTransactionEvent onAttTransaction;
+        private OnAttTransactionExEvent onAttTransactionEx;
+        private OnJobCostingTransactionExEvent onJobCostingTransactionEx;
+        private OnFingerEvent onFinger;
+        private OnKeyPressEvent onKeyPress;
+        private OnEnrollFingerEvent onEnrollFinger;
+        private OnEnrollFingerExEvent onEnrollFingerEx;
+        private OnNewUserEvent onNewUser;
+        private OnConnectedEvent onConnected;
+        private OnDisConnectedEvent onDisConnected;
+        private OnVerifyEvent onVerify;
+        private OnFingerFeatureEvent onFingerFeature;
+        private OnHIDNumEvent onHIDNum;
+        private OnDoorEvent onDoor;
+        private OnAlarmEvent onAlarm;
+        private OnWriteCardEvent onWriteCard;
+        private OnEmptyCardEvent onEmptyCard;
+        private OnDeleteTemplateEvent onDeleteTemplate;
+        private OnEnterMenuEvent onEnterMenu;
+        private OnEventNumEvent onEventNum;
+        private OnIsInvalidUserEvent onIsInvalidUser;
 
         private const string COMM_WDM = "WDM";
         private const string COMM_WDM_HTTP = "WDM_HTTP";

@@ -46,7 +46,7 @@ namespace TalleVik
                             workCode = 0;
                         }
 
-                        if (i != null)
+                        if (onAttTransactionEx != null)
                         {
                             string userId = Encoding.ASCII.GetString(data, 0, 36);
                             if (userId.IndexOf("\0") != -1)
@@ -57,15 +57,15 @@ namespace TalleVik
                             uint.TryParse(userId, out enrollId);
                             if (data[25] < 0 || data[25] > 127)
                             {
-                                i(this, enrollId, 0, 0, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
+                                onAttTransactionEx(this, enrollId, 0, 0, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
                             }
                             else
                             {
-                                i(this, enrollId, data[25] >> 7 & 1, data[25] & 127, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
+                                onAttTransactionEx(this, enrollId, data[25] >> 7 & 1, data[25] & 127, data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], workCode);
                             }
                         }
 
-                        if (data.Length > 68 && j != null)
+                        if (data.Length > 68 && onJobCostingTransactionEx != null)
                         {
                             Encoding ascii = Encoding.ASCII;
                             uint jobUserId = 0u;
@@ -116,7 +116,7 @@ namespace TalleVik
                             {
                                 verifyMethod = 1;
                             }
-                            j(this, jobUserId, verifyMethod, data[25], data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], jobText1.ToString(), jobText2.ToString(), jobNumber1, jobNumber2, jobNumber3);
+                            onJobCostingTransactionEx(this, jobUserId, verifyMethod, data[25], data[24], data[26] + 2000, data[27], data[28], data[29], data[30], data[31], jobText1.ToString(), jobText2.ToString(), jobNumber1, jobNumber2, jobNumber3);
                         }
                     }
                     else if (m_PINWidth == 5)
@@ -132,24 +132,24 @@ namespace TalleVik
 
                         if (data[3] < 0 || data[3] > 127)
                         {
-                            if (i != null)
+                            if (onAttTransactionEx != null)
                             {
-                                i(this, BitConverter.ToUInt16(data, 0), 0, 0, data[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
+                                onAttTransactionEx(this, BitConverter.ToUInt16(data, 0), 0, 0, data[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
                             }
-                            if (h != null)
+                            if (onAttTransaction != null)
                             {
-                                h(this, BitConverter.ToUInt16(data, 0), 0, 0, data[2], data[4] + 2000, data[5], data[6], data[7], data[8], data[9]);
+                                onAttTransaction(this, BitConverter.ToUInt16(data, 0), 0, 0, data[2], data[4] + 2000, data[5], data[6], data[7], data[8], data[9]);
                             }
                         }
                         else
                         {
-                            if (i != null)
+                            if (onAttTransactionEx != null)
                             {
-                                i(this, BitConverter.ToUInt16(data, 0), data[3] >> 4, data[3] & 15, data[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
+                                onAttTransactionEx(this, BitConverter.ToUInt16(data, 0), data[3] >> 4, data[3] & 15, data[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
                             }
-                            if (h != null)
+                            if (onAttTransaction != null)
                             {
-                                h(this, BitConverter.ToUInt16(data, 0), data[3] >> 4, data[3] & 15, data[2], data[4] + 2000, data[5], data[6], data[7], data[8], data[9]);
+                                onAttTransaction(this, BitConverter.ToUInt16(data, 0), data[3] >> 4, data[3] & 15, data[2], data[4] + 2000, data[5], data[6], data[7], data[8], data[9]);
                             }
                         }
                     }
@@ -180,38 +180,38 @@ namespace TalleVik
 
                         if (data[5] < 0 || data[5] > 127)
                         {
-                            if (i != null)
+                            if (onAttTransactionEx != null)
                             {
-                                i(this, BitConverter.ToUInt32(data, 0), 0, 0, data[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
+                                onAttTransactionEx(this, BitConverter.ToUInt32(data, 0), 0, 0, data[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
                             }
-                            if (h != null)
+                            if (onAttTransaction != null)
                             {
-                                h(this, BitConverter.ToUInt32(data, 0), 0, 0, data[4], data[6] + 2000, data[7], data[8], data[9], data[10], data[11]);
+                                onAttTransaction(this, BitConverter.ToUInt32(data, 0), 0, 0, data[4], data[6] + 2000, data[7], data[8], data[9], data[10], data[11]);
                             }
                         }
                         else
                         {
-                            if (i != null)
+                            if (onAttTransactionEx != null)
                             {
-                                i(this, BitConverter.ToUInt32(data, 0), data[5] >> 4, data[5] & 15, data[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
+                                onAttTransactionEx(this, BitConverter.ToUInt32(data, 0), data[5] >> 4, data[5] & 15, data[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, workCode);
                             }
-                            if (h != null)
+                            if (onAttTransaction != null)
                             {
-                                h(this, BitConverter.ToUInt32(data, 0), data[5] >> 4, data[5] & 15, data[4], data[6] + 2000, data[7], data[8], data[9], data[10], data[11]);
+                                onAttTransaction(this, BitConverter.ToUInt32(data, 0), data[5] >> 4, data[5] & 15, data[4], data[6] + 2000, data[7], data[8], data[9], data[10], data[11]);
                             }
                         }
                     }
                     break;
 
                 case 2:
-                    if (k != null)
+                    if (onFinger != null)
                     {
-                        k(this);
+                        onFinger(this);
                     }
                     break;
 
                 case 4:
-                    if (o != null)
+                    if (onNewUser != null)
                     {
                         byte[] password = new byte[10];
                         byte[] cardNumber = new byte[9];
@@ -221,17 +221,17 @@ namespace TalleVik
                         Array.Copy(data, 8, cardNumber, 0, 8);
                         if (m_PINWidth == 5)
                         {
-                            o(this, BitConverter.ToUInt16(data, 0), cardNumber, password, privilege);
+                            onNewUser(this, BitConverter.ToUInt16(data, 0), cardNumber, password, privilege);
                         }
                         else
                         {
-                            o(this, BitConverter.ToUInt32(data, 0), cardNumber, password, privilege);
+                            onNewUser(this, BitConverter.ToUInt32(data, 0), cardNumber, password, privilege);
                         }
                     }
                     break;
 
                 case 8:
-                    if (m != null)
+                    if (onEnrollFinger != null)
                     {
                         byte[] template = new byte[1024];
                         int templateLength = 0;
@@ -243,29 +243,29 @@ namespace TalleVik
                                 {
                                     templateLength = BitConverter.ToInt16(data, 1);
                                     Array.Copy(BitConverter.GetBytes(templateLength), 0, template, 0, BitConverter.GetBytes(templateLength).Length);
-                                    if (m != null)
+                                    if (onEnrollFinger != null)
                                     {
-                                        m(this, BitConverter.ToUInt16(data, 2), data[6], BitConverter.ToUInt16(data, 0), templateLength, template);
+                                        onEnrollFinger(this, BitConverter.ToUInt16(data, 2), data[6], BitConverter.ToUInt16(data, 0), templateLength, template);
                                     }
                                 }
                             }
-                            else if (m_PINWidth == 9 && m != null)
+                            else if (m_PINWidth == 9 && onEnrollFinger != null)
                             {
-                                m(this, BitConverter.ToUInt16(data, 1), data[8], BitConverter.ToUInt16(data, 0), data[1], template);
+                                onEnrollFinger(this, BitConverter.ToUInt16(data, 1), data[8], BitConverter.ToUInt16(data, 0), data[1], template);
                             }
 
-                            if (Is_TFTMachine == 1 && n != null)
+                            if (Is_TFTMachine == 1 && onEnrollFingerEx != null)
                             {
                                 Array.Copy(data, 4, pinBuffer, 0, m_PINWidth);
                                 string enrollNumber = Encoding.Default.GetString(pinBuffer).Replace("\0", "");
-                                n(this, enrollNumber, data[6], BitConverter.ToUInt16(data, 0), data[1], template);
+                                onEnrollFingerEx(this, enrollNumber, data[6], BitConverter.ToUInt16(data, 0), data[1], template);
                             }
                         }
-                        else if (Is_TFTMachine == 1 && n != null)
+                        else if (Is_TFTMachine == 1 && onEnrollFingerEx != null)
                         {
                             Array.Copy(data, 4, pinBuffer, 0, m_PINWidth);
                             string enrollNumber = Encoding.Default.GetString(pinBuffer).Replace("\0", "");
-                            n(this, enrollNumber, data[m_PINWidth + 4], BitConverter.ToUInt16(data, 0), data[1], template);
+                            onEnrollFingerEx(this, enrollNumber, data[m_PINWidth + 4], BitConverter.ToUInt16(data, 0), data[1], template);
                         }
 
                         m_NeedRefresh = true;
@@ -273,14 +273,14 @@ namespace TalleVik
                     break;
 
                 case 16:
-                    if (l != null)
+                    if (onKeyPress != null)
                     {
-                        l(this, new _IZKEMEvents_OnKeyPressEvent(data[0]));
+                        onKeyPress(this, new _IZKEMEvents_OnKeyPressEvent(data[0]));
                     }
                     break;
 
                 case 128:
-                    if (r != null)
+                    if (onVerify != null)
                     {
                         int userId = 0;
                         int matchedUserId = 0;
@@ -289,129 +289,129 @@ namespace TalleVik
                         {
                             matchedUserId = userId;
                         }
-                        r(this, userId, matchedUserId);
+                        onVerify(this, userId, matchedUserId);
                     }
                     break;
 
                 case 256:
-                    if (s != null)
+                    if (onFingerFeature != null)
                     {
-                        s(this, new _IZKEMEvents_OnFingerFeatureEvent(data[0]));
+                        onFingerFeature(this, new _IZKEMEvents_OnFingerFeatureEvent(data[0]));
                     }
                     break;
 
                 case 512:
-                    if (u != null && v != null)
+                    if (onDoor != null && onAlarm != null)
                     {
                         if (eventtype == 4)
                         {
                             if (data[0] == 55)
                             {
-                                v(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
+                                onAlarm(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
                             }
                             else if (data[0] == 53)
                             {
-                                u(this, new _IZKEMEvents_OnDoorEvent(data[0]));
+                                onDoor(this, new _IZKEMEvents_OnDoorEvent(data[0]));
                             }
                             else if (data[0] == 58)
                             {
-                                v(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
+                                onAlarm(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
                             }
                             else if (data[0] == 59)
                             {
-                                v(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
+                                onAlarm(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
                             }
                             else
                             {
-                                v(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
+                                onAlarm(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
                             }
                         }
                         else if (eventtype == 8)
                         {
                             if (data[0] == 54)
                             {
-                                u(this, new _IZKEMEvents_OnDoorEvent(BitConverter.ToInt32(data, 4)));
+                                onDoor(this, new _IZKEMEvents_OnDoorEvent(BitConverter.ToInt32(data, 4)));
                             }
                             else if (data[0] == 58)
                             {
-                                v(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
+                                onAlarm(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
                             }
                             else if (data[0] == 59)
                             {
-                                v(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
+                                onAlarm(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
                             }
                             else
                             {
-                                v(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
+                                onAlarm(this, new _IZKEMEvents_OnAlarmEvent(data[0], 0u, 0));
                             }
                         }
                         else if ((eventtype == 12 || eventtype == 16) && (ushort)BitConverter.ToInt16(data, 0) == 65535)
                         {
-                            v(this, new _IZKEMEvents_OnAlarmEvent(BitConverter.ToInt16(data, 1) & 65535, BitConverter.ToUInt32(data, 1) >> 16, BitConverter.ToInt32(data, 2)));
+                            onAlarm(this, new _IZKEMEvents_OnAlarmEvent(BitConverter.ToInt16(data, 1) & 65535, BitConverter.ToUInt32(data, 1) >> 16, BitConverter.ToInt32(data, 2)));
                         }
                     }
                     break;
 
                 case 600:
-                    if (ab != null && eventtype >= 2)
+                    if (onIsInvalidUser != null && eventtype >= 2)
                     {
                         byte[] templateData = new byte[eventtype - 2];
                         Array.Copy(data, 2, templateData, 0, eventtype - 2);
-                        ab(this, BitConverter.ToUInt16(data, 0), templateData);
+                        onIsInvalidUser(this, BitConverter.ToUInt16(data, 0), templateData);
                     }
                     break;
 
                 case 1024:
                     Array.Copy(data, ENVENT_CardNumver, 4);
                     HIDEvent = 1;
-                    if (t != null)
+                    if (onHIDNum != null)
                     {
-                        t(this, new _IZKEMEvents_OnHIDNumEvent(BitConverter.ToUInt32(data, 0)));
+                        onHIDNum(this, new _IZKEMEvents_OnHIDNumEvent(BitConverter.ToUInt32(data, 0)));
                     }
                     break;
 
                 case 2048:
-                    if (w != null)
+                    if (onWriteCard != null)
                     {
                         if (m_PINWidth > 5)
                         {
-                            w(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt32(data, 1), BitConverter.ToUInt16(data, 0), BitConverter.ToUInt16(data, 1)));
+                            onWriteCard(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt32(data, 1), BitConverter.ToUInt16(data, 0), BitConverter.ToUInt16(data, 1)));
                         }
                         else
                         {
-                            w(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt16(data, 2), BitConverter.ToUInt16(data, 0), BitConverter.ToUInt16(data, 1)));
+                            onWriteCard(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt16(data, 2), BitConverter.ToUInt16(data, 0), BitConverter.ToUInt16(data, 1)));
                         }
                     }
                     break;
 
                 case 4096:
-                    if (x != null)
+                    if (onEmptyCard != null)
                     {
-                        x(this, new _IZKEMEvents_OnEmptyCardEvent(BitConverter.ToUInt16(data, 0)));
+                        onEmptyCard(this, new _IZKEMEvents_OnEmptyCardEvent(BitConverter.ToUInt16(data, 0)));
                     }
                     break;
 
                 case 8192:
-                    if (y != null)
+                    if (onDeleteTemplate != null)
                     {
-                        y(this, BitConverter.ToUInt32(data, 0), data[4]);
+                        onDeleteTemplate(this, BitConverter.ToUInt32(data, 0), data[4]);
                     }
                     break;
 
                 case 16384:
-                    if (z != null)
+                    if (onEnterMenu != null)
                     {
                         char[] menuChars = new char[9];
                         Array.Copy(data, 0, menuChars, 0, 9);
                         string menu = new string(menuChars);
-                        z(this, menu);
+                        onEnterMenu(this, menu);
                     }
                     break;
 
                 case 32768:
-                    if (aa != null)
+                    if (onEventNum != null)
                     {
-                        aa(this, BitConverter.ToInt32(data, 0));
+                        onEventNum(this, BitConverter.ToInt32(data, 0));
                     }
                     break;
             }

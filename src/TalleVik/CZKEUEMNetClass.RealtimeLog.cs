@@ -32,16 +32,16 @@ namespace TalleVik
                             uint.TryParse(enrollNumber, out enrollId);
                             if ((DataBuffer[I_VThreshold] >= 0) && (DataBuffer[I_VThreshold] <= 0x7f))
                             {
-                                if (i != null)
+                                if (onAttTransactionEx != null)
                                 {
-                                    i(this, enrollId, (DataBuffer[I_VThreshold] >> 7) & 1, DataBuffer[I_VThreshold] & 0x7f, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
+                                    onAttTransactionEx(this, enrollId, (DataBuffer[I_VThreshold] >> 7) & 1, DataBuffer[I_VThreshold] & 0x7f, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
                                 }
                             }
                             else
                             {
-                                if (i != null)
+                                if (onAttTransactionEx != null)
                                 {
-                                    i(this, enrollId, 0, 0, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
+                                    onAttTransactionEx(this, enrollId, 0, 0, DataBuffer[0x18], DataBuffer[0x1a] + 0x7d0, DataBuffer[0x1b], DataBuffer[0x1c], DataBuffer[0x1d], DataBuffer[MAX_TASK_NAME_LEN], DataBuffer[0x1f], longEvent);
                                 }
                             }
                             return true;
@@ -55,24 +55,24 @@ namespace TalleVik
                             longEvent = BitConverter.ToInt32(workCodeBuffer, 0);
                             if ((DataBuffer[3] >= 0) && (DataBuffer[3] <= 0x7f))
                             {
-                                if (i != null)
+                                if (onAttTransactionEx != null)
                                 {
-                                    i(this, pin, DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                    onAttTransactionEx(this, pin, DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                                 }
-                                if (h != null)
+                                if (onAttTransaction != null)
                                 {
-                                    h(this, pin, DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
+                                    onAttTransaction(this, pin, DataBuffer[3] >> 4, DataBuffer[3] & I_FunRS485, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
                                 }
                             }
                             else
                             {
-                                if (i != null)
+                                if (onAttTransactionEx != null)
                                 {
-                                    i(this, pin, 0, 0, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                    onAttTransactionEx(this, pin, 0, 0, DataBuffer[2], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                                 }
-                                if (h != null)
+                                if (onAttTransaction != null)
                                 {
-                                    h(this, pin, 0, 0, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
+                                    onAttTransaction(this, pin, 0, 0, DataBuffer[2], DataBuffer[4] + 0x7d0, DataBuffer[5], DataBuffer[6], DataBuffer[7], DataBuffer[8], DataBuffer[9]);
                                 }
                             }
                             return true;
@@ -84,32 +84,32 @@ namespace TalleVik
                         longEvent = BitConverter.ToInt32(workCodeBytes, 0);
                         if ((DataBuffer[5] >= 0) && (DataBuffer[5] <= 0x7f))
                         {
-                            if (i != null)
+                            if (onAttTransactionEx != null)
                             {
-                                i(this, widePin, DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                onAttTransactionEx(this, widePin, DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                             }
-                            if (h != null)
+                            if (onAttTransaction != null)
                             {
-                                h(this, widePin, DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
+                                onAttTransaction(this, widePin, DataBuffer[5] >> 4, DataBuffer[5] & I_FunRS485, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
                             }
                         }
                         else
                         {
-                            if (i != null)
+                            if (onAttTransactionEx != null)
                             {
-                                i(this, widePin, 0, 0, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
+                                onAttTransactionEx(this, widePin, 0, 0, DataBuffer[4], DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, longEvent);
                             }
-                            if (h != null)
+                            if (onAttTransaction != null)
                             {
-                                h(this, widePin, 0, 0, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
+                                onAttTransaction(this, widePin, 0, 0, DataBuffer[4], DataBuffer[6] + 0x7d0, DataBuffer[7], DataBuffer[8], DataBuffer[9], DataBuffer[10], DataBuffer[I_STOPBIT]);
                             }
                         }
                         break;
                     }
                 case 2:
-                    if (k != null)
+                    if (onFinger != null)
                     {
-                        k(this);
+                        onFinger(this);
                     }
                     break;
 
@@ -123,14 +123,14 @@ namespace TalleVik
                         Array.Copy(DataBuffer, 8, tailBytes, 0, 8);
                         if (m_PINWidth == 5)
                         {
-                            if (o != null)
+                            if (onNewUser != null)
                             {
-                                o(this, BitConverter.ToUInt16(DataBuffer, 0), tailBytes, sourceArray, flagBytes);
+                                onNewUser(this, BitConverter.ToUInt16(DataBuffer, 0), tailBytes, sourceArray, flagBytes);
                             }
                         }
-                        else if (o != null)
+                        else if (onNewUser != null)
                         {
-                            o(this, BitConverter.ToUInt32(DataBuffer, 0), tailBytes, sourceArray, flagBytes);
+                            onNewUser(this, BitConverter.ToUInt32(DataBuffer, 0), tailBytes, sourceArray, flagBytes);
                         }
                         break;
                     }
@@ -143,9 +143,9 @@ namespace TalleVik
                             dataLength = BitConverter.ToInt16(DataBuffer, 2);
                             dataLength = Math.Max(0, Math.Min(dataLength, Math.Min(payload.Length, DataBuffer.Length - 8)));
                             Array.Copy(DataBuffer, 8, payload, 0, dataLength);
-                            if (m != null)
+                            if (onEnrollFinger != null)
                             {
-                                m(this, BitConverter.ToUInt16(DataBuffer, 4), DataBuffer[6], BitConverter.ToUInt16(DataBuffer, 0), dataLength, payload);
+                                onEnrollFinger(this, BitConverter.ToUInt16(DataBuffer, 4), DataBuffer[6], BitConverter.ToUInt16(DataBuffer, 0), dataLength, payload);
                             }
                         }
                         else if (9 == m_PINWidth)
@@ -153,18 +153,18 @@ namespace TalleVik
                             dataLength = BitConverter.ToInt16(DataBuffer, 4);
                             dataLength = Math.Max(0, Math.Min(dataLength, Math.Min(payload.Length, DataBuffer.Length - 12)));
                             Array.Copy(DataBuffer, 12, payload, 0, dataLength);
-                            if (m != null)
+                            if (onEnrollFinger != null)
                             {
-                                m(this, BitConverter.ToUInt32(DataBuffer, 8), DataBuffer[6], BitConverter.ToUInt16(DataBuffer, 0), dataLength, payload);
+                                onEnrollFinger(this, BitConverter.ToUInt32(DataBuffer, 8), DataBuffer[6], BitConverter.ToUInt16(DataBuffer, 0), dataLength, payload);
                             }
                         }
                         m_NeedRefresh = true;
                         break;
                     }
                 case 0x10:
-                    if (l != null)
+                    if (onKeyPress != null)
                     {
-                        l(this, new _IZKEMEvents_OnKeyPressEvent(DataBuffer[0]));
+                        onKeyPress(this, new _IZKEMEvents_OnKeyPressEvent(DataBuffer[0]));
                     }
                     break;
 
@@ -177,80 +177,80 @@ namespace TalleVik
                         {
                             firstCardValue = cardValue;
                         }
-                        if (r != null)
+                        if (onVerify != null)
                         {
-                            r(this, cardValue, firstCardValue);
+                            onVerify(this, cardValue, firstCardValue);
                         }
                         break;
                     }
                 case 0x100:
-                    if (s != null)
+                    if (onFingerFeature != null)
                     {
-                        s(this, new _IZKEMEvents_OnFingerFeatureEvent(DataBuffer[0]));
+                        onFingerFeature(this, new _IZKEMEvents_OnFingerFeatureEvent(DataBuffer[0]));
                     }
                     break;
 
                 case 0x200:
                     if (DataBuffer[0] == 0x37)
                     {
-                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
+                        onAlarm?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
                     }
                     else if (DataBuffer[0] == 0x35)
                     {
-                        u?.Invoke(this, new _IZKEMEvents_OnDoorEvent(DataBuffer[0]));
+                        onDoor?.Invoke(this, new _IZKEMEvents_OnDoorEvent(DataBuffer[0]));
                     }
                     else if (DataBuffer[0] == 0x36)
                     {
-                        u?.Invoke(this, new _IZKEMEvents_OnDoorEvent(BitConverter.ToInt32(DataBuffer, 1)));
+                        onDoor?.Invoke(this, new _IZKEMEvents_OnDoorEvent(BitConverter.ToInt32(DataBuffer, 1)));
                     }
                     else if (DataBuffer[0] == 0x3a)
                     {
-                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
+                        onAlarm?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
                     }
                     else if (DataBuffer[0] == 0x3b)
                     {
-                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
+                        onAlarm?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
                     }
                     else if (DataBuffer[0] == 0xffff)
                     {
-                        v?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(BitConverter.ToInt16(DataBuffer, 1) & 0xffff, BitConverter.ToUInt32(DataBuffer, 1) >> I_FunVoice, BitConverter.ToInt32(DataBuffer, 2)));
+                        onAlarm?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(BitConverter.ToInt16(DataBuffer, 1) & 0xffff, BitConverter.ToUInt32(DataBuffer, 1) >> I_FunVoice, BitConverter.ToInt32(DataBuffer, 2)));
                     }
                     break;
 
                 case 0x400:
                     Array.Copy(DataBuffer, ENVENT_CardNumver, 4);
                     HIDEvent = 1;
-                    if (t != null)
+                    if (onHIDNum != null)
                     {
-                        t(this, new _IZKEMEvents_OnHIDNumEvent(BitConverter.ToUInt32(DataBuffer, 0)));
+                        onHIDNum(this, new _IZKEMEvents_OnHIDNumEvent(BitConverter.ToUInt32(DataBuffer, 0)));
                     }
                     break;
 
                 case 0x800:
                     if (m_PINWidth > 5)
                     {
-                        if (w != null)
+                        if (onWriteCard != null)
                         {
-                            w(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt32(DataBuffer, 1), BitConverter.ToUInt16(DataBuffer, 0), BitConverter.ToUInt16(DataBuffer, 1)));
+                            onWriteCard(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt32(DataBuffer, 1), BitConverter.ToUInt16(DataBuffer, 0), BitConverter.ToUInt16(DataBuffer, 1)));
                         }
                     }
-                    else if (w != null)
+                    else if (onWriteCard != null)
                     {
-                        w(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt16(DataBuffer, 2), BitConverter.ToUInt16(DataBuffer, 0), BitConverter.ToUInt16(DataBuffer, 1)));
+                        onWriteCard(this, new _IZKEMEvents_OnWriteCardEvent(BitConverter.ToUInt16(DataBuffer, 2), BitConverter.ToUInt16(DataBuffer, 0), BitConverter.ToUInt16(DataBuffer, 1)));
                     }
                     break;
 
                 case 0x1000:
-                    if (x != null)
+                    if (onEmptyCard != null)
                     {
-                        x(this, new _IZKEMEvents_OnEmptyCardEvent(BitConverter.ToUInt16(DataBuffer, 0)));
+                        onEmptyCard(this, new _IZKEMEvents_OnEmptyCardEvent(BitConverter.ToUInt16(DataBuffer, 0)));
                     }
                     break;
 
                 case 0x2000:
-                    if (y != null)
+                    if (onDeleteTemplate != null)
                     {
-                        y(this, BitConverter.ToUInt32(DataBuffer, 0), DataBuffer[4]);
+                        onDeleteTemplate(this, BitConverter.ToUInt32(DataBuffer, 0), DataBuffer[4]);
                     }
                     break;
             }
@@ -337,9 +337,9 @@ namespace TalleVik
                 return false;
             }
             Disconnect();
-            if (q != null)
+            if (onDisConnected != null)
             {
-                q(this);
+                onDisConnected(this);
             }
             return true;
         }

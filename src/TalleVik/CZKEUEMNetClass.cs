@@ -726,10 +726,10 @@ namespace TalleVik
 		/// An event with no subscribers is null, so code that raises one of these must check for
 		/// null first.
 		/// </summary>
-		public event OnAttTransactionEvent OnAttTransaction { add { h += value; } remove { h -= value; } }
-		public event OnAttTransactionExEvent OnAttTransactionEx { add { i += value; } remove { i -= value; } }
-		public event OnJobCostingTransactionExEvent OnJobCostingTransactionEx { add { j += value; } remove { j -= value; } }
-		public event OnFingerEvent OnFinger { add { k += value; } remove { k -= value; } }
+		public event OnAttTransactionEvent OnAttTransaction { add { onAttTransaction += value; } remove { onAttTransaction -= value; } }
+		public event OnAttTransactionExEvent OnAttTransactionEx { add { onAttTransactionEx += value; } remove { onAttTransactionEx -= value; } }
+		public event OnJobCostingTransactionExEvent OnJobCostingTransactionEx { add { onJobCostingTransactionEx += value; } remove { onJobCostingTransactionEx -= value; } }
+		public event OnFingerEvent OnFinger { add { onFinger += value; } remove { onFinger -= value; } }
 		#endregion
 	}
 }
