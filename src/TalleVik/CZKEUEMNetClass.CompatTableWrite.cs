@@ -541,7 +541,7 @@ namespace TalleVik {
         /// holds the outcome either way.
         /// </summary>
         public bool ReadTimeGLogData(int dwMachineNumber, string sTime, string eTime) {
-            TTime2 startTime = default, endTime = default;
+            TmTime startTime = default, endTime = default;
             if (!Connected) {
                 m_LastError = -1;
                 return false;
@@ -562,7 +562,7 @@ namespace TalleVik {
                 int recordCount = 0;
                 string fields = "";
                 string filter = "";
-                // The DateTime parts are copied into TTime2 and rebuilt into DateTime below, so
+                // The DateTime parts are copied into TmTime and rebuilt into DateTime below, so
                 // startValue and endValue equal start and end to the second.
                 startTime.tm_year = start.Year;
                 startTime.tm_mon = start.Month;

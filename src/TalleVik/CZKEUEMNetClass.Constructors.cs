@@ -22,7 +22,7 @@ namespace TalleVik
         /// Nine ints in the same field order as C's struct tm: seconds, minutes, hours, day of
         /// month, month, year, weekday, day of year and daylight-saving flag.
         /// </summary>
-        private struct TTime2
+        private struct TmTime
         {
             public int tm_sec;
             public int tm_min;

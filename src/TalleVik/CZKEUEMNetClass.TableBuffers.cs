@@ -29,13 +29,13 @@ namespace TalleVik
         {
             int len, num;
             ushort ec;
-            TTime2 tm, tm2;
+            TmTime tm, tm2;
 
             len = 0;
             num = 1;
             ec = 0x2714;
-            tm = new TTime2();
-            tm2 = new TTime2();
+            tm = new TmTime();
+            tm2 = new TmTime();
 
             #region check_data_from_user_code
 

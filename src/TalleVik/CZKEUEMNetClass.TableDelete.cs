@@ -353,8 +353,8 @@ namespace TalleVik
                     if (hour1 >= 0 && hour1 <= 24 && min1 >= 0 && min1 <= MAX_SMS_CONTENT_SIZE && sec1 >= 0 && sec1 <= MAX_SMS_CONTENT_SIZE
                          && hour2 >= 0 && hour2 <= 24 && min2 >= 0 && min2 <= MAX_SMS_CONTENT_SIZE && sec2 >= 0 && sec2 <= MAX_SMS_CONTENT_SIZE)
                     {
-                        TTime2 tm1 = new TTime2();
-                        TTime2 tm2 = new TTime2();
+                        TmTime tm1 = new TmTime();
+                        TmTime tm2 = new TmTime();
 
                         // The fields follow the C tm convention: years counted from 1900 and
                         // months from 0. For example, March 2023 becomes tm_year 123 and tm_mon 2.
@@ -427,10 +427,10 @@ namespace TalleVik
 
                 int m_result = 0;
                 string m_options = "";
-                TTime2 tm;
+                TmTime tm;
                 System.DateTime tt2;
-                tm = new TTime2();
-                // Unlike Z_DeleteAttlogBetweenTheDate, these TTime2 fields hold plain calendar
+                tm = new TmTime();
+                // Unlike Z_DeleteAttlogBetweenTheDate, these TmTime fields hold plain calendar
                 // values with no 1900 or month offset, and they are only used to rebuild a
                 // DateTime.
                 tm.tm_year = yr;
@@ -492,7 +492,7 @@ namespace TalleVik
                     if (hour >= 0 && hour <= 24 && min >= 0 && min <= MAX_SMS_CONTENT_SIZE && sec >= 0 && sec <= MAX_SMS_CONTENT_SIZE)
                     {
 
-                        TTime2 tm = new TTime2();
+                        TmTime tm = new TmTime();
                         tm.tm_year = year;
                         tm.tm_mon = month;
                         tm.tm_mday = day;

@@ -915,10 +915,10 @@ namespace TalleVik
             // otherwise the twelve date parts go to Z_DeleteAttlogBetweenTheDate.
             if (m_IsUserDeviceDataAPI > 0)
             {
-                // The TTime2 fields keep months as 1-12 and years in full, just as DateTime gives
+                // The TmTime fields keep months as 1-12 and years in full, just as DateTime gives
                 // them, and the DateTime constructors below read them back the same way.
-                TTime2 time1 = default(TTime2);
-                TTime2 time2 = default(TTime2);
+                TmTime time1 = default(TmTime);
+                TmTime time2 = default(TmTime);
 
                 time1.tm_year = Year;
                 time1.tm_mon = Month;

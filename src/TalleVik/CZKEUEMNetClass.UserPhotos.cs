@@ -393,13 +393,13 @@ namespace TalleVik
             return m_LastError == 1;
         }
 
-        private int OldEncodeTime(ref TTime2 tm)
+        private int OldEncodeTime(ref TmTime tm)
         {
             return (tm.tm_hour * MAX_SMS_CONTENT_SIZE + tm.tm_min) * MAX_SMS_CONTENT_SIZE + tm.tm_sec
                 + ((tm.tm_year - 100) * 12 * 31 + tm.tm_mon * 31 + tm.tm_mday - 1) * 86400;
         }
 
-        private TTime2 OldDecodeTime(int t, ref TTime2 tm)
+        private TmTime OldDecodeTime(int t, ref TmTime tm)
         {
             tm.tm_sec = t % MAX_SMS_CONTENT_SIZE;
             t /= MAX_SMS_CONTENT_SIZE;

@@ -62,8 +62,8 @@ namespace TalleVik
 				return -1;
 			}
 			ushort command = 10021;
-			TTime2 start = new TTime2();
-			TTime2 end = new TTime2();
+			TmTime start = new TmTime();
+			TmTime end = new TmTime();
 			int startValue = 0;
 			int endValue = 0;
 			TLawfulDay lawfulDay = new TLawfulDay();
@@ -85,7 +85,7 @@ namespace TalleVik
 			end.tm_min = endMinute;
 			end.tm_sec = endSecond;
 
-			// OldEncodeTime turns each TTime2 into the int stored in StartDate and FinishDate.
+			// OldEncodeTime turns each TmTime into the int stored in StartDate and FinishDate.
 			startValue = OldEncodeTime(ref start);
 			endValue = OldEncodeTime(ref end);
 

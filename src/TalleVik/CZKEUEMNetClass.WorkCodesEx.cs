@@ -526,8 +526,8 @@ namespace TalleVik
 					return -1;
 				}
 				TLawfulDay tLawfulDay = new TLawfulDay();
-				TTime2 t = default(TTime2);
-				TTime2 t2 = default(TTime2);
+				TmTime t = default(TmTime);
+				TmTime t2 = default(TmTime);
 				ushort command = 10020;
 				byte[] pinBuf = new byte[50];
 				Array.Copy(PIN2, tLawfulDay.PIN2, 24);
