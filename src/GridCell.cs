@@ -80,7 +80,7 @@ public sealed class GridCell
 	{ 
 		 get
 		{
-			return owner.Columns[column].apl();
+			return owner.Columns[column].GetWidth();
 		}
 	}
 

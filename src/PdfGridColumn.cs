@@ -7,7 +7,7 @@ public sealed class PdfGridColumn : GridSelection
 	/// <summary>
 	/// The column's width weight.
 	/// </summary>
-	internal int kch;
+	internal int Weight;
 
 	/// <summary>
 	/// The width in points on the current page; below 0 until worked out.
@@ -23,15 +23,15 @@ public sealed class PdfGridColumn : GridSelection
 		endColumn = index;
 	}
 
-	internal void kcl(int weight)
+	internal void SetWeight(int weight)
 	{
-		kch = weight;
+		Weight = weight;
 	}
 
 	/// <summary>
 	/// Sets the width; -1 makes the next page work it out again.
 	/// </summary>
-	internal void kck(double value)
+	internal void SetWidth(double value)
 	{
 		width = value;
 	}
@@ -40,16 +40,16 @@ public sealed class PdfGridColumn : GridSelection
 	/// The width in points: the weight's part of all the columns' weights, of the width of the
 	/// area the table is being drawn in.
 	/// </summary>
-	internal double apl()
+	internal double GetWidth()
 	{
 		if (width < 0.0)
 		{
 			int total = 0;
 			foreach (PdfGridColumn column in owner.Columns)
 			{
-				total += column.kch;
+				total += column.Weight;
 			}
-			width = owner.RemainingArea.width * kch / total;
+			width = owner.RemainingArea.width * Weight / total;
 		}
 		return width;
 	}

@@ -128,7 +128,7 @@ public sealed class PdfTable : GridSelection
 			{
 				throw new Exception(StringTable.GetString2660());
 			}
-			this.Columns[i].kcl(a[i]);
+			this.Columns[i].SetWeight(a[i]);
 		}
 		if (this.Parent != null)
 		{
@@ -197,7 +197,7 @@ public sealed class PdfTable : GridSelection
 			PdfGridColumn column = new PdfGridColumn(this, i);
 			// This is an integer share of 100. Three columns get 33 each, which totals 99, not
 			// 100.
-			column.kch = 100 / this.ColumnCount;
+			column.Weight = 100 / this.ColumnCount;
 			this.ColumnList.Add(column);
 		}
 	}
@@ -303,11 +303,11 @@ public sealed class PdfTable : GridSelection
 		// paginating.
 		foreach (PdfGridColumn column in this.Columns)
 		{
-			column.kck(-1.0);
+			column.SetWidth(-1.0);
 		}
 		foreach (PdfGridColumn column in this.Parent.Columns)
 		{
-			column.kck(-1.0);
+			column.SetWidth(-1.0);
 		}
 		return result;
 	}
