@@ -15,12 +15,12 @@ public sealed class PdfCell
 	/// <summary>
 	/// The content operators that draw the rows.
 	/// </summary>
-	internal string iyq = "";
+	internal string Content = "";
 
 	/// <summary>
 	/// Each cell's area (a PdfBox), under "row,column".
 	/// </summary>
-	internal Hashtable iym = new Hashtable();
+	internal Hashtable CellAreas = new Hashtable();
 
 	/// <summary>
 	/// The area from the first cell of the first row to the last cell of the last row.
@@ -37,8 +37,8 @@ public sealed class PdfCell
 	/// <summary>
 	/// Takes the area of the whole part from its corner cells, once their areas are in.
 	/// </summary>
-	internal void iyu()
+	internal void ComputeArea()
 	{
-		Area = ((PdfBox)iym[FirstRow + ",0"]).Union((PdfBox)iym[LastRow + "," + (ColumnCount - 1)]);
+		Area = ((PdfBox)CellAreas[FirstRow + ",0"]).Union((PdfBox)CellAreas[LastRow + "," + (ColumnCount - 1)]);
 	}
 }

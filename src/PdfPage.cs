@@ -21,7 +21,7 @@ internal sealed class PdfPage : PdfElement
 	/// </summary>
 	internal void Add(PdfCell tablePage)
 	{
-		content.Append(tablePage.iyq);
+		content.Append(tablePage.Content);
 	}
 
 	internal void evf(PdfCell tablePage) { Add(tablePage); }

@@ -292,7 +292,7 @@ public sealed class PdfTable : GridSelection
 			result = this.BuildSegment();
 			// Parent's content is appended after this grid's content. Parent's StartRow is then
 			// reset, so its rows are drawn again on the next page.
-			result.iyq += this.Parent.BuildSegment().iyq;
+			result.Content += this.Parent.BuildSegment().Content;
 			this.Parent.StartRow = 0;
 		}
 		else
@@ -356,14 +356,14 @@ public sealed class PdfTable : GridSelection
 				Cell cell = this.GetCell(j, i);
 				if (!cell.isMerged)
 				{
-					result.iym.Add(cell.row + "," + cell.column, cell.GetBounds());
+					result.CellAreas.Add(cell.row + "," + cell.column, cell.GetBounds());
 				}
 			}
 		}
 		// RenderContent reads StartRow and RowsOnPage, so it must run before they are advanced
 		// below.
-		result.iyq = this.RenderContent();
-		result.iyu();
+		result.Content = this.RenderContent();
+		result.ComputeArea();
 		this.StartRow = num;
 		this.RowsOnPage = 0;
 		return result;
