@@ -41,7 +41,7 @@ public sealed class PdfFrame
 	/// <summary>
 	/// The line colour and width operators, e.g. "0 0 0 RG\n1 w\n".
 	/// </summary>
-	internal string jse()
+	internal string StrokeStyle()
 	{
 		return ColorFormatter.aos(StrokeColor) + LineWidth.ToString("0.##", CultureInfo.InvariantCulture) + " w\n";
 	}
@@ -49,7 +49,7 @@ public sealed class PdfFrame
 	/// <summary>
 	/// The frame's outline, in the line colour and width set before.
 	/// </summary>
-	internal string jsf()
+	internal string Outline()
 	{
 		return Rectangle() + " re S\n";
 	}
@@ -57,9 +57,9 @@ public sealed class PdfFrame
 	/// <summary>
 	/// The frame filled with its fill colour and outlined in its line colour and width.
 	/// </summary>
-	internal string jsg()
+	internal string FillAndOutline()
 	{
-		return jse() + ColorFormatter.aot(FillColor) + Rectangle() + " re B\n";
+		return StrokeStyle() + ColorFormatter.aot(FillColor) + Rectangle() + " re B\n";
 	}
 
 	/// <summary>

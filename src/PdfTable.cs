@@ -383,7 +383,7 @@ public sealed class PdfTable : GridSelection
 				Cell cell = this.GetCell(i, j);
 				if (!cell.isMerged && !cell.isVisible)
 				{
-					stringBuilder.Append(cell.GetBounds().InsetHorizontally(1.0).CreateElement(cell.backColor, cell.backColor).jsg());
+					stringBuilder.Append(cell.GetBounds().InsetHorizontally(1.0).CreateElement(cell.backColor, cell.backColor).FillAndOutline());
 				}
 			}
 		}
@@ -426,11 +426,11 @@ public sealed class PdfTable : GridSelection
 		// The constructor sets the width to 0, so no borders are drawn until SetBorder is called.
 		if (this.borderWidth > 0.0)
 		{
-			stringBuilder.Append(new PdfBoxElement(this.Document, new PdfBox(this.Document, 0.0, 0.0, 1.0, 1.0), this.borderColor, this.borderWidth).jse());
+			stringBuilder.Append(new PdfBoxElement(this.Document, new PdfBox(this.Document, 0.0, 0.0, 1.0, 1.0), this.borderColor, this.borderWidth).StrokeStyle());
 			GridBorderStyle style = this.borderStyle;
 			if (style == GridBorderStyle.Bounds || style == GridBorderStyle.RowsAndBounds || style == GridBorderStyle.ColumnsAndBounds || style == GridBorderStyle.CompleteGrid)
 			{
-				stringBuilder.Append(this.RemainingArea.CreateElement(this.borderColor, this.borderWidth).jsf());
+				stringBuilder.Append(this.RemainingArea.CreateElement(this.borderColor, this.borderWidth).Outline());
 			}
 			for (int i = this.StartRow; i < this.StartRow + this.RowsOnPage; i++)
 			{
