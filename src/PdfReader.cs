@@ -36,7 +36,7 @@ public sealed class PdfReader
 
     internal PdfStreamEntry[] GetAllObjects()
     {
-        return (PdfStreamEntry[])this.pages.cbs().ToArray(typeof(PdfStreamEntry));
+        return (PdfStreamEntry[])this.pages.GetPages().ToArray(typeof(PdfStreamEntry));
     }
 
     public int GetObjectCount()
@@ -69,11 +69,11 @@ public sealed class PdfReader
         {
             reader.trailer = reader.ReadTrailer(reader.startXref);
         }
-        reader.root = reader.trailer.cbj(StringTable.CachedText3311());
-        reader.root.cbi(PdfObjectKind.Root);
-        reader.pages = reader.root.cbj(StringTable.CachedText3312());
-        reader.isEncrypted = (reader.trailer.cbj(StringTable.CachedText3313()) != null);
-        reader.objectCount = reader.pages.cbk(StringTable.LookupString1011()).Value;
+        reader.root = reader.trailer.Resolve(StringTable.CachedText3311());
+        reader.root.SetKind(PdfObjectKind.Root);
+        reader.pages = reader.root.Resolve(StringTable.CachedText3312());
+        reader.isEncrypted = (reader.trailer.Resolve(StringTable.CachedText3313()) != null);
+        reader.objectCount = reader.pages.GetNumber(StringTable.LookupString1011()).Value;
         return reader;
     }
 
@@ -97,9 +97,9 @@ public sealed class PdfReader
     private PdfStreamEntry ReadTrailer(long offset)
     {
         PdfStreamEntry trailerEntry = new PdfStreamEntry(this);
-        trailerEntry.cbi("");
+        trailerEntry.SetText("");
         trailerEntry.ObjectID = 0;
-        trailerEntry.cbi(PdfObjectKind.Trailer);
+        trailerEntry.SetKind(PdfObjectKind.Trailer);
         this.pdfStream.Seek(offset, SeekOrigin.Begin);
         StreamReader streamReader = new StreamReader(this.pdfStream);
         bool inTrailer = false;
@@ -113,12 +113,12 @@ public sealed class PdfReader
             }
             if (text.StartsWith(StringTable.CachedText3315()))
             {
-                trailerEntry.cbi("");
+                trailerEntry.SetText("");
                 inTrailer = true;
             }
             if (inTrailer)
             {
-                trailerEntry.cbi(trailerEntry.cbi() + text + "\r");
+                trailerEntry.SetText(trailerEntry.GetText() + text + "\r");
             }
         }
         throw new Exception("Cannot find trailer");
@@ -312,14 +312,14 @@ public sealed class PdfReader
         List<PdfStreamEntry> list = new List<PdfStreamEntry>();
         foreach (PdfStreamEntry current2 in dictionary.Values)
         {
-            if (current2.cbq() == PdfObjectKind.ObjStm)
+            if (current2.GetKind() == PdfObjectKind.ObjStm)
             {
                 list.Add(current2);
             }
         }
         foreach (PdfStreamEntry current3 in list)
         {
-            foreach (PdfStreamEntry current4 in current3.cbv())
+            foreach (PdfStreamEntry current4 in current3.GetPackedObjects())
             {
                 dictionary[current4.ObjectID] = current4;
             }

@@ -38,7 +38,7 @@ internal sealed class PdfStreamEntry
     /// <summary>
     /// The object's text, read from the file on first use; stream data is left out.
     /// </summary>
-    internal string cbi()
+    internal string GetText()
     {
         if (text == null)
         {
@@ -52,12 +52,12 @@ internal sealed class PdfStreamEntry
         return text;
     }
 
-    internal void cbi(string value)
+    internal void SetText(string value)
     {
         text = value;
     }
 
-    internal void cbi(PdfObjectKind value)
+    internal void SetKind(PdfObjectKind value)
     {
         kind = value;
     }
@@ -65,11 +65,11 @@ internal sealed class PdfStreamEntry
     /// <summary>
     /// The kind the reader set, else the one the object's /Type names.
     /// </summary>
-    internal PdfObjectKind cbq()
+    internal PdfObjectKind GetKind()
     {
         if (kind == PdfObjectKind.UnKnown)
         {
-            Match type = Regex.Match(cbi(), @"/Type\s*/(\w+)");
+            Match type = Regex.Match(GetText(), @"/Type\s*/(\w+)");
             switch (type.Success ? type.Groups[1].Value : "")
             {
                 case "ObjStm":
@@ -96,10 +96,10 @@ internal sealed class PdfStreamEntry
     /// The object that the reference under the key points to; null when the key is absent or the
     /// object is not in the file.
     /// </summary>
-    internal PdfStreamEntry cbj(string key)
+    internal PdfStreamEntry Resolve(string key)
     {
         PdfStreamEntry entry = null;
-        Match match = Regex.Match(cbi(), Regex.Escape(key) + @"\s+(\d+)\s+\d+\s+R");
+        Match match = Regex.Match(GetText(), Regex.Escape(key) + @"\s+(\d+)\s+\d+\s+R");
         if (match.Success)
         {
             reader.xrefEntries.TryGetValue(int.Parse(match.Groups[1].Value), out entry);
@@ -110,9 +110,9 @@ internal sealed class PdfStreamEntry
     /// <summary>
     /// The number under the key, or null when there is none.
     /// </summary>
-    internal int? cbk(string key)
+    internal int? GetNumber(string key)
     {
-        Match match = Regex.Match(cbi(), Regex.Escape(key) + @"\s+(\d+)");
+        Match match = Regex.Match(GetText(), Regex.Escape(key) + @"\s+(\d+)");
         if (!match.Success)
         {
             return null;
@@ -123,10 +123,10 @@ internal sealed class PdfStreamEntry
     /// <summary>
     /// The pages under this page-tree node in order, with nested nodes opened.
     /// </summary>
-    internal ArrayList cbs()
+    internal ArrayList GetPages()
     {
         ArrayList pages = new ArrayList();
-        Match kids = Regex.Match(cbi(), @"/Kids\s*\[([^\]]*)\]");
+        Match kids = Regex.Match(GetText(), @"/Kids\s*\[([^\]]*)\]");
         foreach (Match kid in Regex.Matches(kids.Groups[1].Value, @"(\d+)\s+\d+\s+R"))
         {
             PdfStreamEntry entry;
@@ -134,9 +134,9 @@ internal sealed class PdfStreamEntry
             {
                 continue;
             }
-            if (entry.cbq() == PdfObjectKind.Pages)
+            if (entry.GetKind() == PdfObjectKind.Pages)
             {
-                pages.AddRange(entry.cbs());
+                pages.AddRange(entry.GetPages());
             }
             else
             {
@@ -149,10 +149,10 @@ internal sealed class PdfStreamEntry
     /// <summary>
     /// The objects packed in this object stream (/Type /ObjStm), each with its number and text.
     /// </summary>
-    internal IEnumerable<PdfStreamEntry> cbv()
+    internal IEnumerable<PdfStreamEntry> GetPackedObjects()
     {
         byte[] data = ReadBytes(StreamPosition, StreamLength);
-        if (cbi().Contains("/FlateDecode"))
+        if (GetText().Contains("/FlateDecode"))
         {
             using (InflaterInputStream inflater = new InflaterInputStream(new MemoryStream(data)))
             using (MemoryStream plain = new MemoryStream())
@@ -162,8 +162,8 @@ internal sealed class PdfStreamEntry
             }
         }
         string content = Latin1.GetString(data);
-        int count = cbk("/N").Value;
-        int first = cbk("/First").Value;
+        int count = GetNumber("/N").Value;
+        int first = GetNumber("/First").Value;
         // The stream opens with count pairs of object number and offset from first.
         string[] header = Regex.Split(content.Substring(0, first).Trim(), @"\s+");
         List<PdfStreamEntry> entries = new List<PdfStreamEntry>();
@@ -173,7 +173,7 @@ internal sealed class PdfStreamEntry
             int end = i + 1 < count ? first + int.Parse(header[2 * i + 3]) : content.Length;
             PdfStreamEntry entry = new PdfStreamEntry(reader);
             entry.ObjectID = int.Parse(header[2 * i]);
-            entry.cbi(content.Substring(start, end - start));
+            entry.SetText(content.Substring(start, end - start));
             entries.Add(entry);
         }
         return entries;
