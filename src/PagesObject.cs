@@ -16,15 +16,15 @@ internal sealed class PagesObject : PdfElement
     internal override int WriteObject(Stream stream)
     {
         var length = 0;
-        length += ColorFormatter.aop(stream, aps(), true);
-        length += ColorFormatter.aop(stream, "<<\n/Type /Pages\n/Count " + app.imy, true);
+        length += ColorFormatter.aop(stream, ObjectHeader(), true);
+        length += ColorFormatter.aop(stream, "<<\n/Type /Pages\n/Count " + Document.imy, true);
         length += ColorFormatter.aop(stream, StringTable.CachedText793(), false);
         // Only elements of type cd are listed as children; other document elements are skipped.
-        foreach (PdfElement item in app.imw)
+        foreach (PdfElement item in Document.imw)
         {
             if (item is PdfPage)
             {
-                length += ColorFormatter.aop(stream, item.apr(), false);
+                length += ColorFormatter.aop(stream, item.Reference(), false);
             }
         }
         // Closes the child list opened by the cached text written above.

@@ -108,7 +108,7 @@ public sealed class PdfDocument2
 		{
 			if (item is PdfPage)
 			{
-				kids += item.apr() + " ";
+				kids += item.Reference() + " ";
 			}
 		}
 		using (FileStream stream = new FileStream(fileName, FileMode.Create))
@@ -131,9 +131,9 @@ public sealed class PdfDocument2
 				PdfPage page = item as PdfPage;
 				if (page != null)
 				{
-					offsets[page.apq] = length;
+					offsets[page.ObjectNumber] = length;
 					length += page.WriteObject(stream);
-					offsets[page.apq + 1] = length;
+					offsets[page.ObjectNumber + 1] = length;
 					length += page.WriteContents(stream);
 				}
 			}

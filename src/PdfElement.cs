@@ -5,12 +5,12 @@ using System.IO;
 /// </summary>
 public abstract class PdfElement
 {
-	internal PdfDocument2 app;
+	internal PdfDocument2 Document;
 
 	/// <summary>
 	/// The object number.
 	/// </summary>
-	internal int apq;
+	internal int ObjectNumber;
 
 	internal PdfElement()
 	{
@@ -18,23 +18,23 @@ public abstract class PdfElement
 
 	internal PdfElement(PdfDocument2 PdfDocument)
 	{
-		app = PdfDocument;
+		Document = PdfDocument;
 	}
 
 	/// <summary>
 	/// Reference to this object, e.g. "4 0 R".
 	/// </summary>
-	internal string apr()
+	internal string Reference()
 	{
-		return apq + " 0 R";
+		return ObjectNumber + " 0 R";
 	}
 
 	/// <summary>
 	/// Header that opens this object, e.g. "4 0 obj".
 	/// </summary>
-	internal string aps()
+	internal string ObjectHeader()
 	{
-		return apq + " 0 obj";
+		return ObjectNumber + " 0 obj";
 	}
 
 	/// <summary>

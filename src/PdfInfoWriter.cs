@@ -11,8 +11,8 @@ internal sealed class PdfInfoWriter : PdfElement2
 
 		internal PdfInfoWriter(PdfDocument3 PdfDocument, string subject, string title, string author)
 		{
-			this.app = PdfDocument;
-			this.apq = app.kcv();
+			this.Document = PdfDocument;
+			this.ObjectNumber = Document.kcv();
 			this.subject = subject;
 			this.title = title;
 			this.author = author;
@@ -27,7 +27,7 @@ internal sealed class PdfInfoWriter : PdfElement2
 			subject = ColorFormatter.aoq(subject);
 			title = ColorFormatter.aoq(title);
 			string value = "";
-		    value = value + this.aps() + "<<\n";
+		    value = value + this.ObjectHeader() + "<<\n";
 			value = value + "/Subject (";
 			value = value + subject;
 			value = value + ")\n/Title (";

@@ -110,7 +110,7 @@ public sealed class PdfLine : PdfElement
     {
         // The stream length is the character count of content; ASCII encoding keeps it equal to
         // the byte count written.
-        int objectNumber = apq;
+        int objectNumber = ObjectNumber;
         string content = "";
         content += BuildContent();
         StringBuilder stringBuilder = new StringBuilder();

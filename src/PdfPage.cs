@@ -12,7 +12,7 @@ internal sealed class PdfPage : PdfElement
 
 	internal PdfPage(PdfDocument2 PdfDocument) : base(PdfDocument)
 	{
-		apq = PdfDocument.kcv();
+		ObjectNumber = PdfDocument.kcv();
 		PdfDocument.kcv();
 	}
 
@@ -31,7 +31,7 @@ internal sealed class PdfPage : PdfElement
 	/// </summary>
 	internal void Add(TextBlock text)
 	{
-		app.kcr(text.Font);
+		Document.kcr(text.Font);
 		content.Append(text.BuildFontOperators());
 	}
 
@@ -42,7 +42,7 @@ internal sealed class PdfPage : PdfElement
 	/// </summary>
 	internal void SaveToDocument()
 	{
-		app.imw.Add(this);
+		Document.imw.Add(this);
 	}
 
 	internal void evh() { SaveToDocument(); }
@@ -53,9 +53,9 @@ internal sealed class PdfPage : PdfElement
 	/// </summary>
 	internal override int WriteObject(Stream stream)
 	{
-		int length = ColorFormatter.aop(stream, aps(), true);
-		length += ColorFormatter.aop(stream, "<<\n/Type /Page\n/Parent 2 0 R\n/Contents " + (apq + 1) + " 0 R\n/Resources << /Font <<", true);
-		foreach (DictionaryEntry font in app.FontObjects)
+		int length = ColorFormatter.aop(stream, ObjectHeader(), true);
+		length += ColorFormatter.aop(stream, "<<\n/Type /Page\n/Parent 2 0 R\n/Contents " + (ObjectNumber + 1) + " 0 R\n/Resources << /Font <<", true);
+		foreach (DictionaryEntry font in Document.FontObjects)
 		{
 			length += ColorFormatter.aop(stream, "/" + font.Key + " " + font.Value + " 0 R", true);
 		}
@@ -69,7 +69,7 @@ internal sealed class PdfPage : PdfElement
 	internal int WriteContents(Stream stream)
 	{
 		byte[] bytes = Encoding.ASCII.GetBytes(content.ToString());
-		int length = ColorFormatter.aop(stream, (apq + 1) + " 0 obj\n<< /Length " + bytes.Length + " >>\nstream", true);
+		int length = ColorFormatter.aop(stream, (ObjectNumber + 1) + " 0 obj\n<< /Length " + bytes.Length + " >>\nstream", true);
 		stream.Write(bytes, 0, bytes.Length);
 		return length + bytes.Length + ColorFormatter.aop(stream, "\nendstream\nendobj", true);
 	}

@@ -232,13 +232,13 @@ public sealed class PdfTextBlock : PdfElement
 
 	internal override int WriteObject(Stream stream)
 	{
-		int apq = this.apq;
+		int objectNumber = this.ObjectNumber;
 		string text = this.BuildStreamContent();
 		// The length entry must be the byte count of the written stream data, compressed or not,
 		// so it is taken after encoding.
 		byte[] array = (!PdfDocument2.ims) ? Encoding.ASCII.GetBytes(text) : ColorFormatter.aop(text);
 		string text2 = "";
-		text2 = text2 + apq.ToString() + " 0 obj\n";
+		text2 = text2 + objectNumber.ToString() + " 0 obj\n";
 		text2 = text2 + StringTable.StringAt2554() + array.Length;
 		if (PdfDocument2.ims)
 		{

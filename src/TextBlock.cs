@@ -241,7 +241,7 @@ public sealed class TextBlock : PdfElement2
     /// </summary>
     internal override int WriteObject(Stream StreamImg)
     {
-        int k = this.apq;
+        int k = this.ObjectNumber;
         string str = this.BuildFontOperators();
         byte[] buffer3;
         if (PdfDocument2.ims)
