@@ -4,13 +4,13 @@
 /// </summary>
 internal sealed class PdfImage
 {
-    internal int gnd;
+    internal int Width;
 
-    internal int gnc;
+    internal int Height;
 
     internal string Name;
 
-    internal string gnh()
+    internal string GetName()
     {
         return Name;
     }

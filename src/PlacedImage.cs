@@ -42,7 +42,7 @@ public sealed class PlacedImage : FontNode
     {
         get
         {
-            double num = image.gnd * 72;
+            double num = image.Width * 72;
             return num / dpi;
         }
     }
@@ -55,7 +55,7 @@ public sealed class PlacedImage : FontNode
     {
         get
         {
-            double num = image.gnc * 72;
+            double num = image.Height * 72;
             return num / dpi;
         }
     }
@@ -124,7 +124,7 @@ public sealed class PlacedImage : FontNode
         array[4] = posY.ToString("0.##", CultureInfo.InvariantCulture);
         array[5] = " cm";
         streamWriter.WriteLine(string.Concat(array));
-        streamWriter.WriteLine("/" + image.gnh() + " Do");
+        streamWriter.WriteLine("/" + image.GetName() + " Do");
         streamWriter.WriteLine("Q");
         streamWriter.Flush();
     }
