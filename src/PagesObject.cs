@@ -17,10 +17,10 @@ internal sealed class PagesObject : PdfElement
     {
         var length = 0;
         length += ColorFormatter.aop(stream, ObjectHeader(), true);
-        length += ColorFormatter.aop(stream, "<<\n/Type /Pages\n/Count " + Document.imy, true);
+        length += ColorFormatter.aop(stream, "<<\n/Type /Pages\n/Count " + Document.PageCount, true);
         length += ColorFormatter.aop(stream, StringTable.CachedText793(), false);
         // Only elements of type cd are listed as children; other document elements are skipped.
-        foreach (PdfElement item in Document.imw)
+        foreach (PdfElement item in Document.Objects)
         {
             if (item is PdfPage)
             {

@@ -11,12 +11,12 @@ public sealed class PdfDocument2
 	/// <summary>
 	/// Whether content streams are written compressed (/FlateDecode).
 	/// </summary>
-	internal static bool ims;
+	internal static bool CompressStreams;
 
 	/// <summary>
 	/// The document's objects, pages among them.
 	/// </summary>
-	internal ArrayList imw = new ArrayList();
+	internal ArrayList Objects = new ArrayList();
 
 	private double pageHeight;
 
@@ -70,7 +70,7 @@ public sealed class PdfDocument2
 	/// <summary>
 	/// Registers a font the pages draw text in.
 	/// </summary>
-	internal void kcr(Font font)
+	internal void RegisterFont(Font font)
 	{
 		fonts[FontKey.ihl(font)] = font;
 	}
@@ -78,7 +78,7 @@ public sealed class PdfDocument2
 	/// <summary>
 	/// The resource names of the registered fonts.
 	/// </summary>
-	internal ArrayList kdb()
+	internal ArrayList FontNames()
 	{
 		return new ArrayList(fonts.Keys);
 	}
@@ -86,7 +86,7 @@ public sealed class PdfDocument2
 	/// <summary>
 	/// The next free object number.
 	/// </summary>
-	internal int kcv()
+	internal int NextObjectNumber()
 	{
 		return ++lastObject;
 	}
@@ -100,11 +100,11 @@ public sealed class PdfDocument2
 		FontObjects.Clear();
 		foreach (string name in fonts.Keys)
 		{
-			FontObjects[name] = kcv();
+			FontObjects[name] = NextObjectNumber();
 		}
 		long[] offsets = new long[lastObject + 1];
 		string kids = "";
-		foreach (PdfElement item in imw)
+		foreach (PdfElement item in Objects)
 		{
 			if (item is PdfPage)
 			{
@@ -117,7 +117,7 @@ public sealed class PdfDocument2
 			offsets[1] = length;
 			length += ColorFormatter.aop(stream, "1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj", true);
 			offsets[2] = length;
-			length += ColorFormatter.aop(stream, "2 0 obj\n<< /Type /Pages /Count " + imy + " /Kids [" + kids + "] /MediaBox [0 0 "
+			length += ColorFormatter.aop(stream, "2 0 obj\n<< /Type /Pages /Count " + PageCount + " /Kids [" + kids + "] /MediaBox [0 0 "
 				+ pageWidth.ToString("0.##", CultureInfo.InvariantCulture) + " " + pageHeight.ToString("0.##", CultureInfo.InvariantCulture) + "] >>\nendobj", true);
 			foreach (DictionaryEntry font in FontObjects)
 			{
@@ -126,7 +126,7 @@ public sealed class PdfDocument2
 				offsets[(int)font.Value] = length;
 				length += ColorFormatter.aop(stream, font.Value + " 0 obj\n<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica" + style + " /Encoding /WinAnsiEncoding >>\nendobj", true);
 			}
-			foreach (PdfElement item in imw)
+			foreach (PdfElement item in Objects)
 			{
 				PdfPage page = item as PdfPage;
 				if (page != null)
@@ -152,7 +152,7 @@ public sealed class PdfDocument2
 	/// <summary>
 	/// Page height in points, against which the top-down Y of the elements is flipped.
 	/// </summary>
-	internal double ina()
+	internal double PageHeight()
 	{
 		return pageHeight;
 	}
@@ -160,12 +160,12 @@ public sealed class PdfDocument2
 	/// <summary>
 	/// Number of pages among the document's objects.
 	/// </summary>
-	internal int imy
+	internal int PageCount
 	{
 		get
 		{
 			int count = 0;
-			foreach (object item in imw)
+			foreach (object item in Objects)
 			{
 				if (item is PdfPage)
 				{

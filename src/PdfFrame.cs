@@ -67,7 +67,7 @@ public sealed class PdfFrame
 	/// </summary>
 	private string Rectangle()
 	{
-		double[] values = { Bounds.X, Document.ina() - Bounds.Y - Bounds.Height, Bounds.Width, Bounds.Height };
+		double[] values = { Bounds.X, Document.PageHeight() - Bounds.Y - Bounds.Height, Bounds.Width, Bounds.Height };
 		string text = "";
 		foreach (double value in values)
 		{

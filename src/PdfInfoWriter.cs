@@ -12,7 +12,7 @@ internal sealed class PdfInfoWriter : PdfElement2
 		internal PdfInfoWriter(PdfDocument3 PdfDocument, string subject, string title, string author)
 		{
 			this.Document = PdfDocument;
-			this.ObjectNumber = Document.kcv();
+			this.ObjectNumber = Document.NextObjectNumber();
 			this.subject = subject;
 			this.title = title;
 			this.author = author;

@@ -75,7 +75,7 @@ public sealed class PdfLine : PdfElement
 
     /// <summary>
     /// PDF user space has its origin at the bottom left, so each Y is flipped against the value
-    /// from document.ina(); with 800 there, a start Y of 100 is written as 700.
+    /// from document.PageHeight(); with 800 there, a start Y of 100 is written as 700.
     /// </summary>
     internal string BuildPathData()
     {
@@ -83,10 +83,10 @@ public sealed class PdfLine : PdfElement
         // Comma replacement keeps the decimal separator a dot under cultures that format 1.5 as
         // "1,5", which a PDF reader would not parse as one number.
         stringBuilder.Append(start.X.ToString("0.##").Replace(",", ".") + " ");
-        stringBuilder.Append((document.ina() - start.Y).ToString("0.##").Replace(",", ".") + " ");
+        stringBuilder.Append((document.PageHeight() - start.Y).ToString("0.##").Replace(",", ".") + " ");
         stringBuilder.Append("m ");
         stringBuilder.Append(end.X.ToString("0.##").Replace(",", ".") + " ");
-        stringBuilder.Append((document.ina() - end.Y).ToString(StringTable.GetString202()).Replace(",", ".") + " ");
+        stringBuilder.Append((document.PageHeight() - end.Y).ToString(StringTable.GetString202()).Replace(",", ".") + " ");
         stringBuilder.Append("l ");
         stringBuilder.Append("S\n");
         return stringBuilder.ToString();

@@ -12,8 +12,8 @@ internal sealed class PdfPage : PdfElement
 
 	internal PdfPage(PdfDocument2 PdfDocument) : base(PdfDocument)
 	{
-		ObjectNumber = PdfDocument.kcv();
-		PdfDocument.kcv();
+		ObjectNumber = PdfDocument.NextObjectNumber();
+		PdfDocument.NextObjectNumber();
 	}
 
 	/// <summary>
@@ -31,7 +31,7 @@ internal sealed class PdfPage : PdfElement
 	/// </summary>
 	internal void Add(TextBlock text)
 	{
-		Document.kcr(text.Font);
+		Document.RegisterFont(text.Font);
 		content.Append(text.BuildFontOperators());
 	}
 
@@ -42,7 +42,7 @@ internal sealed class PdfPage : PdfElement
 	/// </summary>
 	internal void SaveToDocument()
 	{
-		Document.imw.Add(this);
+		Document.Objects.Add(this);
 	}
 
 	internal void evh() { SaveToDocument(); }

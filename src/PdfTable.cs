@@ -406,9 +406,9 @@ public sealed class PdfTable : GridSelection
 					{
 						string fontCommand = ColorFormatter.aop(cell.font);
 						// Each font is registered with the document only once.
-						if (!this.Document.kdb().Contains(FontKey.ihl(cell.font)))
+						if (!this.Document.FontNames().Contains(FontKey.ihl(cell.font)))
 						{
-							this.Document.kcr(cell.font);
+							this.Document.RegisterFont(cell.font);
 						}
 						stringBuilder.Append(fontCommand);
 						font = cell.font;

@@ -209,7 +209,7 @@ public sealed class PdfTextBlock : PdfElement
 			stringBuilder.Append(" ");
 			StringBuilder stringBuilder3 = stringBuilder;
 			// PDF y grows upward, so the top-down offset is subtracted from the page height.
-			double num9 = this.GetPage().ina() - num3 - this.LineHeight * i - this.TextFont.Height * 0.525;
+			double num9 = this.GetPage().PageHeight() - num3 - this.LineHeight * i - this.TextFont.Height * 0.525;
 			double num10 = num9;
 			stringBuilder3.Append(num10.ToString(StringTable.GetString202()).Replace(",", "."));
 			stringBuilder.Append(" Tm (");
@@ -236,11 +236,11 @@ public sealed class PdfTextBlock : PdfElement
 		string text = this.BuildStreamContent();
 		// The length entry must be the byte count of the written stream data, compressed or not,
 		// so it is taken after encoding.
-		byte[] array = (!PdfDocument2.ims) ? Encoding.ASCII.GetBytes(text) : ColorFormatter.aop(text);
+		byte[] array = (!PdfDocument2.CompressStreams) ? Encoding.ASCII.GetBytes(text) : ColorFormatter.aop(text);
 		string text2 = "";
 		text2 = text2 + objectNumber.ToString() + " 0 obj\n";
 		text2 = text2 + StringTable.StringAt2554() + array.Length;
-		if (PdfDocument2.ims)
+		if (PdfDocument2.CompressStreams)
 		{
 			text2 += StringTable.CachedText798();
 		}

@@ -214,9 +214,9 @@ public sealed class TextBlock : PdfElement2
             builder.Append(StringTable.GetCachedString4249());
             builder.Append((leftX + textoffset).ToString(StringTable.GetString202()).Replace(",", "."));
             builder.Append(" ");
-            // PDF y grows upward, so the position is measured from the page top ina(). Commas are
+            // PDF y grows upward, so the position is measured from the page top PageHeight(). Commas are
             // replaced so cultures using a decimal comma still emit valid numbers.
-            builder.Append((((this.Style.ina() - topY) - (this.FontSize * i)) - (this.Font.Height * 0.525)).ToString("0.##").Replace(",", "."));
+            builder.Append((((this.Style.PageHeight() - topY) - (this.FontSize * i)) - (this.Font.Height * 0.525)).ToString("0.##").Replace(",", "."));
             builder.Append(" Tm (");
             builder.Append(ColorFormatter.aoq(str));
             builder.Append(") Tj\n");
@@ -244,7 +244,7 @@ public sealed class TextBlock : PdfElement2
         int k = this.ObjectNumber;
         string str = this.BuildFontOperators();
         byte[] buffer3;
-        if (PdfDocument2.ims)
+        if (PdfDocument2.CompressStreams)
         {
             buffer3 = ColorFormatter.aop(str);
         }
@@ -257,7 +257,7 @@ public sealed class TextBlock : PdfElement2
         // The length is the byte count of the stream after optional compression, not the character
         // count.
         text1 = text1 + StringTable.StringAt2554() + buffer3.Length;
-        if (PdfDocument2.ims)
+        if (PdfDocument2.CompressStreams)
         {
             text1 += StringTable.CachedText798();
         }
