@@ -21,7 +21,7 @@ public sealed class ImageElement : PdfResource
     /// </summary>
     public override void Apply(ResourceSink sink)
     {
-        sink.gbv(PdfReader.Open(File.OpenRead(FilePath)));
+        sink.AddPages(PdfReader.Open(File.OpenRead(FilePath)));
     }
 
     public override void Refresh()

@@ -131,7 +131,7 @@ public sealed class PdfPageSelector : PdfResource
         using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
         {
             PdfReader reader = PdfReader.Open(stream);
-            sink.gbv(reader, GetPageIndices(true));
+            sink.AddPages(reader, GetPageIndices(true));
         }
     }
 

@@ -10,7 +10,7 @@ public sealed class ResourceSink
     /// <summary>
     /// Takes every page of the reader.
     /// </summary>
-    internal void gbv(PdfReader reader)
+    internal void AddPages(PdfReader reader)
     {
         Pages.AddRange(reader.GetAllObjects());
     }
@@ -18,7 +18,7 @@ public sealed class ResourceSink
     /// <summary>
     /// Takes the pages at the given zero-based indices, in that order.
     /// </summary>
-    internal void gbv(PdfReader reader, int[] pages)
+    internal void AddPages(PdfReader reader, int[] pages)
     {
         PdfStreamEntry[] all = reader.GetAllObjects();
         foreach (int index in pages)
