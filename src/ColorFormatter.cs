@@ -63,7 +63,7 @@ internal static class ColorFormatter
 	/// </summary>
 	internal static string aop(Font font)
 	{
-		return "/" + FontKey.ihl(font) + " " + font.SizeInPoints.ToString("0.##", CultureInfo.InvariantCulture) + " Tf\n";
+		return "/" + FontKey.Of(font) + " " + font.SizeInPoints.ToString("0.##", CultureInfo.InvariantCulture) + " Tf\n";
 	}
 
 	/// <summary>

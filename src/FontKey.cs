@@ -6,7 +6,7 @@ using System.Drawing;
 /// </summary>
 internal static class FontKey
 {
-	internal static string ihl(Font font)
+	internal static string Of(Font font)
 	{
 		return font.Name.Replace(" ", "") + "-" + (int)font.Style;
 	}

@@ -72,7 +72,7 @@ public sealed class PdfDocument2
 	/// </summary>
 	internal void RegisterFont(Font font)
 	{
-		fonts[FontKey.ihl(font)] = font;
+		fonts[FontKey.Of(font)] = font;
 	}
 
 	/// <summary>

@@ -406,7 +406,7 @@ public sealed class PdfTable : GridSelection
 					{
 						string fontCommand = ColorFormatter.aop(cell.font);
 						// Each font is registered with the document only once.
-						if (!this.Document.FontNames().Contains(FontKey.ihl(cell.font)))
+						if (!this.Document.FontNames().Contains(FontKey.Of(cell.font)))
 						{
 							this.Document.RegisterFont(cell.font);
 						}
