@@ -14,7 +14,7 @@ internal static class ColorFormatter
 	/// <summary>
 	/// Stroke colour operator, e.g. "1 0 0 RG\n" for red.
 	/// </summary>
-	internal static string aos(Color color)
+	internal static string StrokeColorOperator(Color color)
 	{
 		return Components(color) + " RG\n";
 	}
@@ -22,7 +22,7 @@ internal static class ColorFormatter
 	/// <summary>
 	/// Fill colour operator, which text is drawn with, e.g. "0 0 1 rg\n" for blue.
 	/// </summary>
-	internal static string aot(Color color)
+	internal static string FillColorOperator(Color color)
 	{
 		return Components(color) + " rg\n";
 	}
@@ -37,7 +37,7 @@ internal static class ColorFormatter
 	/// <summary>
 	/// Width of the text in points when drawn in the font.
 	/// </summary>
-	internal static double aop(Font font, string text)
+	internal static double TextWidth(Font font, string text)
 	{
 		using (Bitmap bitmap = new Bitmap(1, 1))
 		using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -53,7 +53,7 @@ internal static class ColorFormatter
 	/// <summary>
 	/// Escapes the characters that end or escape a PDF string literal.
 	/// </summary>
-	internal static string aoq(string text)
+	internal static string EscapeString(string text)
 	{
 		return text.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
 	}
@@ -61,7 +61,7 @@ internal static class ColorFormatter
 	/// <summary>
 	/// Font operator selecting the font by name, style and size, e.g. "/Arial-1 10 Tf\n".
 	/// </summary>
-	internal static string aop(Font font)
+	internal static string FontOperator(Font font)
 	{
 		return "/" + FontKey.Of(font) + " " + font.SizeInPoints.ToString("0.##", CultureInfo.InvariantCulture) + " Tf\n";
 	}
@@ -69,7 +69,7 @@ internal static class ColorFormatter
 	/// <summary>
 	/// The content compressed with a zlib header, as a /FlateDecode stream holds it.
 	/// </summary>
-	internal static byte[] aop(string content)
+	internal static byte[] Deflate(string content)
 	{
 		MemoryStream memory = new MemoryStream();
 		using (DeflaterOutputStream deflater = new DeflaterOutputStream(memory))
@@ -83,7 +83,7 @@ internal static class ColorFormatter
 	/// <summary>
 	/// Writes the text, with a line feed when asked, and returns the number of bytes written.
 	/// </summary>
-	internal static int aop(Stream stream, string text, bool newline)
+	internal static int WriteText(Stream stream, string text, bool newline)
 	{
 		byte[] bytes = Encoding.ASCII.GetBytes(newline ? text + "\n" : text);
 		stream.Write(bytes, 0, bytes.Length);

@@ -203,7 +203,7 @@ public sealed class GridCell
 		}
 		// The fixed 1000 extent leaves room for any number of wrapped lines.
 		PdfRectangle rect = new PdfRectangle(Sheet, 0.0, 0.0, f, 1000.0);
-		string text = ColorFormatter.aoq(Text);
+		string text = ColorFormatter.EscapeString(Text);
 		textLayout = new PdfTextBlock(font, foreColor, rect.Inset(cellPadding * 2.0), alignment, text);
 		return textLayout.WrapLines().Count;
 	}

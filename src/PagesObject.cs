@@ -16,21 +16,21 @@ internal sealed class PagesObject : PdfElement
     internal override int WriteObject(Stream stream)
     {
         var length = 0;
-        length += ColorFormatter.aop(stream, ObjectHeader(), true);
-        length += ColorFormatter.aop(stream, "<<\n/Type /Pages\n/Count " + Document.PageCount, true);
-        length += ColorFormatter.aop(stream, StringTable.CachedText793(), false);
+        length += ColorFormatter.WriteText(stream, ObjectHeader(), true);
+        length += ColorFormatter.WriteText(stream, "<<\n/Type /Pages\n/Count " + Document.PageCount, true);
+        length += ColorFormatter.WriteText(stream, StringTable.CachedText793(), false);
         // Only elements of type cd are listed as children; other document elements are skipped.
         foreach (PdfElement item in Document.Objects)
         {
             if (item is PdfPage)
             {
-                length += ColorFormatter.aop(stream, item.Reference(), false);
+                length += ColorFormatter.WriteText(stream, item.Reference(), false);
             }
         }
         // Closes the child list opened by the cached text written above.
-        length += ColorFormatter.aop(stream, "]", true);
-        length += ColorFormatter.aop(stream, ">>", true);
+        length += ColorFormatter.WriteText(stream, "]", true);
+        length += ColorFormatter.WriteText(stream, ">>", true);
 
-        return length + ColorFormatter.aop(stream, "endobj", true);
+        return length + ColorFormatter.WriteText(stream, "endobj", true);
     }
 }

@@ -113,18 +113,18 @@ public sealed class PdfDocument2
 		}
 		using (FileStream stream = new FileStream(fileName, FileMode.Create))
 		{
-			long length = ColorFormatter.aop(stream, "%PDF-1.4", true);
+			long length = ColorFormatter.WriteText(stream, "%PDF-1.4", true);
 			offsets[1] = length;
-			length += ColorFormatter.aop(stream, "1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj", true);
+			length += ColorFormatter.WriteText(stream, "1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj", true);
 			offsets[2] = length;
-			length += ColorFormatter.aop(stream, "2 0 obj\n<< /Type /Pages /Count " + PageCount + " /Kids [" + kids + "] /MediaBox [0 0 "
+			length += ColorFormatter.WriteText(stream, "2 0 obj\n<< /Type /Pages /Count " + PageCount + " /Kids [" + kids + "] /MediaBox [0 0 "
 				+ pageWidth.ToString("0.##", CultureInfo.InvariantCulture) + " " + pageHeight.ToString("0.##", CultureInfo.InvariantCulture) + "] >>\nendobj", true);
 			foreach (DictionaryEntry font in FontObjects)
 			{
 				Font value = (Font)fonts[font.Key];
 				string style = value.Bold ? (value.Italic ? "-BoldOblique" : "-Bold") : (value.Italic ? "-Oblique" : "");
 				offsets[(int)font.Value] = length;
-				length += ColorFormatter.aop(stream, font.Value + " 0 obj\n<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica" + style + " /Encoding /WinAnsiEncoding >>\nendobj", true);
+				length += ColorFormatter.WriteText(stream, font.Value + " 0 obj\n<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica" + style + " /Encoding /WinAnsiEncoding >>\nendobj", true);
 			}
 			foreach (PdfElement item in Objects)
 			{
@@ -137,13 +137,13 @@ public sealed class PdfDocument2
 					length += page.WriteContents(stream);
 				}
 			}
-			ColorFormatter.aop(stream, "xref\n0 " + offsets.Length, true);
+			ColorFormatter.WriteText(stream, "xref\n0 " + offsets.Length, true);
 			// Numbers given out but never written (a page not saved to the document) are free.
 			for (int i = 0; i < offsets.Length; i++)
 			{
-				ColorFormatter.aop(stream, offsets[i] > 0 ? offsets[i].ToString("D10") + " 00000 n " : "0000000000 65535 f ", true);
+				ColorFormatter.WriteText(stream, offsets[i] > 0 ? offsets[i].ToString("D10") + " 00000 n " : "0000000000 65535 f ", true);
 			}
-			ColorFormatter.aop(stream, "trailer\n<< /Size " + offsets.Length + " /Root 1 0 R >>\nstartxref\n" + length + "\n%%EOF", true);
+			ColorFormatter.WriteText(stream, "trailer\n<< /Size " + offsets.Length + " /Root 1 0 R >>\nstartxref\n" + length + "\n%%EOF", true);
 		}
 	}
 

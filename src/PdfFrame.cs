@@ -43,7 +43,7 @@ public sealed class PdfFrame
 	/// </summary>
 	internal string StrokeStyle()
 	{
-		return ColorFormatter.aos(StrokeColor) + LineWidth.ToString("0.##", CultureInfo.InvariantCulture) + " w\n";
+		return ColorFormatter.StrokeColorOperator(StrokeColor) + LineWidth.ToString("0.##", CultureInfo.InvariantCulture) + " w\n";
 	}
 
 	/// <summary>
@@ -59,7 +59,7 @@ public sealed class PdfFrame
 	/// </summary>
 	internal string FillAndOutline()
 	{
-		return StrokeStyle() + ColorFormatter.aot(FillColor) + Rectangle() + " re B\n";
+		return StrokeStyle() + ColorFormatter.FillColorOperator(FillColor) + Rectangle() + " re B\n";
 	}
 
 	/// <summary>

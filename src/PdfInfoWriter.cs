@@ -23,9 +23,9 @@ internal sealed class PdfInfoWriter : PdfElement2
 
 		internal override int WriteObject(Stream outs)
 		{
-			// Only subject and title go through aoq. Author and date are inserted as they are.
-			subject = ColorFormatter.aoq(subject);
-			title = ColorFormatter.aoq(title);
+			// Only subject and title go through EscapeString. Author and date are inserted as they are.
+			subject = ColorFormatter.EscapeString(subject);
+			title = ColorFormatter.EscapeString(title);
 			string value = "";
 		    value = value + this.ObjectHeader() + "<<\n";
 			value = value + "/Subject (";

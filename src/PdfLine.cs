@@ -98,7 +98,7 @@ public sealed class PdfLine : PdfElement
     internal string BuildContent()
     {
         StringBuilder stringBuilder = new StringBuilder();
-        stringBuilder.Append(ColorFormatter.aos(color));
+        stringBuilder.Append(ColorFormatter.StrokeColorOperator(color));
         string format = StringTable.GetString202();
         stringBuilder.Append(strokeWidth.ToString(format).Replace(",", ".") + " ");
         stringBuilder.Append("w\n");

@@ -53,14 +53,14 @@ internal sealed class PdfPage : PdfElement
 	/// </summary>
 	internal override int WriteObject(Stream stream)
 	{
-		int length = ColorFormatter.aop(stream, ObjectHeader(), true);
-		length += ColorFormatter.aop(stream, "<<\n/Type /Page\n/Parent 2 0 R\n/Contents " + (ObjectNumber + 1) + " 0 R\n/Resources << /Font <<", true);
+		int length = ColorFormatter.WriteText(stream, ObjectHeader(), true);
+		length += ColorFormatter.WriteText(stream, "<<\n/Type /Page\n/Parent 2 0 R\n/Contents " + (ObjectNumber + 1) + " 0 R\n/Resources << /Font <<", true);
 		foreach (DictionaryEntry font in Document.FontObjects)
 		{
-			length += ColorFormatter.aop(stream, "/" + font.Key + " " + font.Value + " 0 R", true);
+			length += ColorFormatter.WriteText(stream, "/" + font.Key + " " + font.Value + " 0 R", true);
 		}
-		length += ColorFormatter.aop(stream, ">> >>\n>>", true);
-		return length + ColorFormatter.aop(stream, "endobj", true);
+		length += ColorFormatter.WriteText(stream, ">> >>\n>>", true);
+		return length + ColorFormatter.WriteText(stream, "endobj", true);
 	}
 
 	/// <summary>
@@ -69,8 +69,8 @@ internal sealed class PdfPage : PdfElement
 	internal int WriteContents(Stream stream)
 	{
 		byte[] bytes = Encoding.ASCII.GetBytes(content.ToString());
-		int length = ColorFormatter.aop(stream, (ObjectNumber + 1) + " 0 obj\n<< /Length " + bytes.Length + " >>\nstream", true);
+		int length = ColorFormatter.WriteText(stream, (ObjectNumber + 1) + " 0 obj\n<< /Length " + bytes.Length + " >>\nstream", true);
 		stream.Write(bytes, 0, bytes.Length);
-		return length + bytes.Length + ColorFormatter.aop(stream, "\nendstream\nendobj", true);
+		return length + bytes.Length + ColorFormatter.WriteText(stream, "\nendstream\nendobj", true);
 	}
 }

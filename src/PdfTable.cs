@@ -393,7 +393,7 @@ public sealed class PdfTable : GridSelection
 		// instances still emit a command.
 		Font font = null;
 		Color color = Color.Black;
-		stringBuilder.Append(ColorFormatter.aot(Color.Black));
+		stringBuilder.Append(ColorFormatter.FillColorOperator(Color.Black));
 		for (int i = this.StartRow; i < this.StartRow + this.RowsOnPage; i++)
 		{
 			for (int j = 0; j < this.ColumnCount; j++)
@@ -404,7 +404,7 @@ public sealed class PdfTable : GridSelection
 					TextBlock textBlock = new TextBlock(cell.font, cell.foreColor, cell.GetBounds().InsetHorizontally(cell.cellPadding * 2.0), cell.alignment, cell.Text);
 					if (cell.font != font)
 					{
-						string fontCommand = ColorFormatter.aop(cell.font);
+						string fontCommand = ColorFormatter.FontOperator(cell.font);
 						// Each font is registered with the document only once.
 						if (!this.Document.FontNames().Contains(FontKey.Of(cell.font)))
 						{
@@ -415,7 +415,7 @@ public sealed class PdfTable : GridSelection
 					}
 					if (cell.foreColor != color)
 					{
-						stringBuilder.Append(ColorFormatter.aot(cell.foreColor));
+						stringBuilder.Append(ColorFormatter.FillColorOperator(cell.foreColor));
 						color = cell.foreColor;
 					}
 					stringBuilder.Append(textBlock.BuildContent());

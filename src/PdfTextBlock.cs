@@ -133,7 +133,7 @@ public sealed class PdfTextBlock : PdfElement
 				string text4 = (string)arrayList[j];
 				text2 = text;
 				text = text + text4;
-				double num2 = ColorFormatter.aop(this.TextFont, text4);
+				double num2 = ColorFormatter.TextWidth(this.TextFont, text4);
 				num += num2;
 				if (text4 == "\n")
 				{
@@ -183,7 +183,7 @@ public sealed class PdfTextBlock : PdfElement
 			// Right alignment shifts by the full leftover width, centre alignment by half of it.
 			if (this.Alignment != ContentAlignment.MiddleLeft && this.Alignment != ContentAlignment.TopLeft && this.Alignment != ContentAlignment.BottomLeft)
 			{
-				num4 = this.TextArea.Width - ColorFormatter.aop(this.TextFont, text);
+				num4 = this.TextArea.Width - ColorFormatter.TextWidth(this.TextFont, text);
 				if (this.Alignment == ContentAlignment.TopCenter || this.Alignment == ContentAlignment.MiddleCenter || this.Alignment == ContentAlignment.BottomCenter)
 				{
 					num4 /= 2.0;
@@ -213,7 +213,7 @@ public sealed class PdfTextBlock : PdfElement
 			double num10 = num9;
 			stringBuilder3.Append(num10.ToString(StringTable.GetString202()).Replace(",", "."));
 			stringBuilder.Append(" Tm (");
-			stringBuilder.Append(ColorFormatter.aoq(text));
+			stringBuilder.Append(ColorFormatter.EscapeString(text));
 			stringBuilder.Append(") Tj\n");
 		}
 		return stringBuilder.ToString();
@@ -223,8 +223,8 @@ public sealed class PdfTextBlock : PdfElement
 	{
 		StringBuilder stringBuilder = new StringBuilder();
 		stringBuilder.Append(StringTable.GetString2665());
-		stringBuilder.Append(ColorFormatter.aop(this.TextFont));
-		stringBuilder.Append(ColorFormatter.aot(this.TextColor));
+		stringBuilder.Append(ColorFormatter.FontOperator(this.TextFont));
+		stringBuilder.Append(ColorFormatter.FillColorOperator(this.TextColor));
 		stringBuilder.Append(this.BuildLineCommands());
 		stringBuilder.Append(StringTable.GetString2664());
 		return stringBuilder.ToString();
@@ -236,7 +236,7 @@ public sealed class PdfTextBlock : PdfElement
 		string text = this.BuildStreamContent();
 		// The length entry must be the byte count of the written stream data, compressed or not,
 		// so it is taken after encoding.
-		byte[] array = (!PdfDocument2.CompressStreams) ? Encoding.ASCII.GetBytes(text) : ColorFormatter.aop(text);
+		byte[] array = (!PdfDocument2.CompressStreams) ? Encoding.ASCII.GetBytes(text) : ColorFormatter.Deflate(text);
 		string text2 = "";
 		text2 = text2 + objectNumber.ToString() + " 0 obj\n";
 		text2 = text2 + StringTable.StringAt2554() + array.Length;

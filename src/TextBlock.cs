@@ -142,7 +142,7 @@ public sealed class TextBlock : PdfElement2
                 string str4 = (string)list[j];
                 str2 = str;
                 str = str + str4;
-                double width = ColorFormatter.aop(this.Font, str4);
+                double width = ColorFormatter.TextWidth(this.Font, str4);
                 num += width;
                 if (str4 == "\n")
                 {
@@ -194,7 +194,7 @@ public sealed class TextBlock : PdfElement2
             // then halve it.
             if (((this.Alignment != ContentAlignment.MiddleLeft) && (this.Alignment != ContentAlignment.TopLeft)) && (this.Alignment != ContentAlignment.BottomLeft))
             {
-                textoffset = this.Area.width - ColorFormatter.aop(this.Font, str);
+                textoffset = this.Area.width - ColorFormatter.TextWidth(this.Font, str);
                 if ((this.Alignment == ContentAlignment.TopCenter) || (this.Alignment == ContentAlignment.MiddleCenter) || (this.Alignment == ContentAlignment.BottomCenter))
                 {
                     textoffset /= 2.0;
@@ -218,7 +218,7 @@ public sealed class TextBlock : PdfElement2
             // replaced so cultures using a decimal comma still emit valid numbers.
             builder.Append((((this.Style.PageHeight() - topY) - (this.FontSize * i)) - (this.Font.Height * 0.525)).ToString("0.##").Replace(",", "."));
             builder.Append(" Tm (");
-            builder.Append(ColorFormatter.aoq(str));
+            builder.Append(ColorFormatter.EscapeString(str));
             builder.Append(") Tj\n");
         }
         return builder.ToString();
@@ -228,8 +228,8 @@ public sealed class TextBlock : PdfElement2
     {
         StringBuilder builder = new StringBuilder();
         builder.Append(StringTable.GetString2665());
-        builder.Append(ColorFormatter.aop(this.Font));
-        builder.Append(ColorFormatter.aot(this.Color));
+        builder.Append(ColorFormatter.FontOperator(this.Font));
+        builder.Append(ColorFormatter.FillColorOperator(this.Color));
         builder.Append(this.BuildContent());
         builder.Append(StringTable.GetString2664());
         return builder.ToString();
@@ -246,7 +246,7 @@ public sealed class TextBlock : PdfElement2
         byte[] buffer3;
         if (PdfDocument2.CompressStreams)
         {
-            buffer3 = ColorFormatter.aop(str);
+            buffer3 = ColorFormatter.Deflate(str);
         }
         else
         {
