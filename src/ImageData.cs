@@ -24,22 +24,22 @@ public sealed class ImageData
 		this.time = time;
 	}
 
-	public byte[] kgg()
+	public byte[] GetPixels()
 	{
 		return pixels;
 	}
 
-	public Size kgf()
+	public Size GetSize()
 	{
 		return size;
 	}
 
-	public int kgh()
+	public int GetStride()
 	{
 		return stride;
 	}
 
-	public float kge()
+	public float GetTime()
 	{
 		return time;
 	}

@@ -11,43 +11,43 @@ public static class PixelEffects
 
 	public static void ApplyCenteredScale(RenderContext a, BoxStyle b)
 	{
-		var c = a.kfr();
+		var c = a.GetBounds();
 		var d = new PointF(c.Width / 2, c.Height / 2);
 
 		// Moving to the centre, scaling, then moving back makes the scale happen about the
 		// picture's centre. Keep these three steps in this order.
-		a.kfp().Translate(d.X, d.Y);
+		a.GetMatrix().Translate(d.X, d.Y);
 
-		var e = 1f - b.jpm().X * a.kfq();
-		var f = 1f - b.jpm().Y * a.kfq();
+		var e = 1f - b.jpm().X * a.GetTime();
+		var f = 1f - b.jpm().Y * a.GetTime();
 		// Any magnitude at or below 0.001, negative ones included, becomes +0.001, so the scale
 		// never reaches zero and the drawing never collapses to nothing.
 		if (Math.Abs(e) <= 0.001f) e = 0.001f;
 		if (Math.Abs(f) <= 0.001f) f = 0.001f;
-		a.kfp().Scale(e, f);
+		a.GetMatrix().Scale(e, f);
 
-		a.kfp().Translate(-d.X, -d.Y);
+		a.GetMatrix().Translate(-d.X, -d.Y);
 	}
 
 	public static void ApplyShiftTransform(RenderContext a, BoxStyle b)
 	{
-		var c = a.kfq();
-		a.kfp().Translate((float)(-a.kfr().Width * c * b.jpj().X), (float)(-a.kfr().Height * c * b.jpj().Y));
+		var c = a.GetTime();
+		a.GetMatrix().Translate((float)(-a.GetBounds().Width * c * b.jpj().X), (float)(-a.GetBounds().Height * c * b.jpj().Y));
 	}
 
 	public static void ComputeFalloff(ImageData a, BoxStyle b)
 	{
 		if (b.Extent() == PointF.Empty) return;
-		var a_bytes = a.kgg();
-		int width = a.kgf().Width;
-		int height = a.kgf().Height;
-		int pitch = a.kgh();
+		var a_bytes = a.GetPixels();
+		int width = a.GetSize().Width;
+		int height = a.GetSize().Height;
+		int pitch = a.GetStride();
 		float ot = b.Extent().X;
 		float nt = b.Extent().Y;
 		float l1 = width * ot + height * nt;
-		// For example, width 100, height 50 and Extent (1,1) give l1 = 150. With kge() = 0.4 that
+		// For example, width 100, height 50 and Extent (1,1) give l1 = 150. With GetTime() = 0.4 that
 		// gives th = 90, so every pixel where n + t >= 90 becomes transparent.
-		int th = (int)(l1 * (1f - a.kge())); // Line threshold position
+		int th = (int)(l1 * (1f - a.GetTime())); // Line threshold position
 		for (int n = 0; n < width; ++n)
 			for (int t = 0; t < height; ++t)
 			{
@@ -63,13 +63,13 @@ public static class PixelEffects
 		if (b.Anchor() == PointF.Empty) return;
 		if (b.Layer() == 0) return;
 
-		var a_bytes = a.kgg();
-		int width = a.kgf().Width;
-		int height = a.kgf().Height;
-		int pitch = a.kgh();
-		float aStrength = a.kge();
+		var a_bytes = a.GetPixels();
+		int width = a.GetSize().Width;
+		int height = a.GetSize().Height;
+		int pitch = a.GetStride();
+		float aStrength = a.GetTime();
 
-		float ac = 1f - a.kge();
+		float ac = 1f - a.GetTime();
 		if (ac < 0) ac = 0;
 		if (ac > 1) ac = 1;
 
@@ -125,12 +125,12 @@ public static class PixelEffects
 	public static void ApplyShadow(ImageData a, BoxStyle b)
 	{
 		if (b.Rotation() == 0f) return;
-		var a_bytes = a.kgg();
-		int width = a.kgf().Width;
-		int height = a.kgf().Height;
-		int pitch = a.kgh();
-		// For example, width + height = 200 and kge() = 0.5 give th = 200 * 0.75 = 150.
-		int th = (int)((width + height) * (1f - a.kge() * a.kge()));
+		var a_bytes = a.GetPixels();
+		int width = a.GetSize().Width;
+		int height = a.GetSize().Height;
+		int pitch = a.GetStride();
+		// For example, width + height = 200 and GetTime() = 0.5 give th = 200 * 0.75 = 150.
+		int th = (int)((width + height) * (1f - a.GetTime() * a.GetTime()));
 		int no = a_bytes.Length;
 		for (int n = 0; n < width; ++n)
 			for (int t = 0; t < height; ++t)
@@ -158,10 +158,10 @@ public static class PixelEffects
 	public static void ScaleAlpha(ImageData a, BoxStyle b)
 	{
 		if (b.jpn() == 0f) return;
-		float aStrength = 1f - b.jpn() * a.kge(); // Value between 0 and 1, NOT a PERCENTAGE!
+		float aStrength = 1f - b.jpn() * a.GetTime(); // Value between 0 and 1, NOT a PERCENTAGE!
 		if (aStrength < 0) aStrength = 0f;
 		if (aStrength > 1) aStrength = 1f;
-		var a_bytes = a.kgg();
+		var a_bytes = a.GetPixels();
 		for (int n = 0; n < a_bytes.Length; n += 4) a_bytes[n + 3] = (byte)(a_bytes[n + 3] * aStrength);
 	}
 
@@ -200,14 +200,14 @@ public static class PixelEffects
 
 	public static void ApplyRotation(RenderContext a, BoxStyle b)
 	{
-		var c = a.kfr();
+		var c = a.GetBounds();
 		var d = new PointF(c.Width / 2, c.Height / 2);
-		a.kfp().Translate(d.X, d.Y);
-		// For example, kfq() = 0.75, jpl() = 0.5 and jpk() = 2 give 360 * 0.25 * 2 = 180 degrees.
-		if (a.kfq() > b.jpl())
+		a.GetMatrix().Translate(d.X, d.Y);
+		// For example, GetTime() = 0.75, jpl() = 0.5 and jpk() = 2 give 360 * 0.25 * 2 = 180 degrees.
+		if (a.GetTime() > b.jpl())
 		{
-			a.kfp().Rotate(360f * (a.kfq() - b.jpl()) * b.jpk());
+			a.GetMatrix().Rotate(360f * (a.GetTime() - b.jpl()) * b.jpk());
 		}
-		a.kfp().Translate(-d.X, -d.Y);
+		a.GetMatrix().Translate(-d.X, -d.Y);
 	}
 }

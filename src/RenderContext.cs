@@ -22,17 +22,17 @@ public sealed class RenderContext
 		this.time = time;
 	}
 
-	public Matrix kfp()
+	public Matrix GetMatrix()
 	{
 		return matrix;
 	}
 
-	public Rectangle kfr()
+	public Rectangle GetBounds()
 	{
 		return bounds;
 	}
 
-	public float kfq()
+	public float GetTime()
 	{
 		return time;
 	}
