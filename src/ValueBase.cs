@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 abstract class ValueBase
 {
-    protected string drp = "";
+    protected string rawData = "";
 
     private List<string> errors = new List<string>();
 
@@ -13,7 +13,7 @@ abstract class ValueBase
     {
         get
         {
-            return drp;
+            return rawData;
         }
     }
 
@@ -28,18 +28,18 @@ abstract class ValueBase
     /// <summary>
     /// Records an error found in the input.
     /// </summary>
-    protected void drr(string error)
+    protected void AddError(string error)
     {
         errors.Add(error);
     }
 }
 
-static class oo
+static class DigitText
 {
     /// <summary>
     /// True when the text is not empty and holds only the digits 0 to 9.
     /// </summary>
-    internal static bool kbc(string text)
+    internal static bool IsAllDigits(string text)
     {
         if (string.IsNullOrEmpty(text))
         {

@@ -13,47 +13,47 @@ sealed class CodeValue : ValueBase, IEncodedValue
     public CodeValue(string input)
     {
 
-        drp = input;
+        rawData = input;
     }
 
     private new string GetEncodedValue()
     {
         
         string format = null;
-        if(oo.kbc(drp) == false)
-                drr(StringTable.CachedText3369());
+        if(DigitText.IsAllDigits(rawData) == false)
+                AddError(StringTable.CachedText3369());
         format = StringTable.CachedText3370();
         // Ten-digit input loses its last character before the prefix is added, so 9- and 10-digit
         // input end up the same length.
-        if(drp.Length == 10 || drp.Length == 9)
+        if(rawData.Length == 10 || rawData.Length == 9)
         {
-            if (drp.Length == 10)
-                drp = drp.Remove(9, 1);
-            drp = StringTable.CachedText3371() + drp;
+            if (rawData.Length == 10)
+                rawData = rawData.Remove(9, 1);
+            rawData = StringTable.CachedText3371() + rawData;
             format = StringTable.GetString2827();
         }
-        else if (drp.Length == 12 && drp.StartsWith(StringTable.CachedText3371()))
+        else if (rawData.Length == 12 && rawData.StartsWith(StringTable.CachedText3371()))
             format = StringTable.CachedText3372();
-        else if (drp.Length == 13)
+        else if (rawData.Length == 13)
         {
-            if (drp.StartsWith(StringTable.CachedText3371()))
+            if (rawData.StartsWith(StringTable.CachedText3371()))
             {
                 format = StringTable.CachedText3373();
                 // Drops the 13th character, leaving a 12-character prefixed value, the same shape
                 // as the branch above.
-                drp = drp.Remove(12, 1);
+                rawData = rawData.Remove(12, 1);
             }
         }
         
         // The format still holds its starting value only when no length rule matched. That covers
         // other lengths and 12- or 13-character input without the prefix.
         if (format == StringTable.CachedText3370())
-            drr(StringTable.CachedText3374());
-        return drp;
+            AddError(StringTable.CachedText3374());
+        return rawData;
     }
 
     /// <summary>
-    /// Declared with new, so this runs only when the object is typed as CodeValue. drp is rewritten
+    /// Declared with new, so this runs only when the object is typed as CodeValue. rawData is rewritten
     /// in place, so each read starts from the previous result.
     /// </summary>
     new public string Encoded_Value
