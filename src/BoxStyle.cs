@@ -98,12 +98,12 @@ public sealed class BoxStyle
 		return new BoxStyle { slide = new PointF(0f, -1f), rotateLimit = 0.5f, rotate = -0.2f };
 	}
 
-	public PointF jpm()
+	public PointF Scale()
 	{
 		return scale;
 	}
 
-	public PointF jpj()
+	public PointF Slide()
 	{
 		return slide;
 	}
@@ -133,17 +133,17 @@ public sealed class BoxStyle
 		return leaf;
 	}
 
-	public float jpn()
+	public float Transparency()
 	{
 		return transparency;
 	}
 
-	public float jpl()
+	public float RotateLimit()
 	{
 		return rotateLimit;
 	}
 
-	public float jpk()
+	public float Rotate()
 	{
 		return rotate;
 	}

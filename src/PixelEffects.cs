@@ -18,8 +18,8 @@ public static class PixelEffects
 		// picture's centre. Keep these three steps in this order.
 		a.GetMatrix().Translate(d.X, d.Y);
 
-		var e = 1f - b.jpm().X * a.GetTime();
-		var f = 1f - b.jpm().Y * a.GetTime();
+		var e = 1f - b.Scale().X * a.GetTime();
+		var f = 1f - b.Scale().Y * a.GetTime();
 		// Any magnitude at or below 0.001, negative ones included, becomes +0.001, so the scale
 		// never reaches zero and the drawing never collapses to nothing.
 		if (Math.Abs(e) <= 0.001f) e = 0.001f;
@@ -32,7 +32,7 @@ public static class PixelEffects
 	public static void ApplyShiftTransform(RenderContext a, BoxStyle b)
 	{
 		var c = a.GetTime();
-		a.GetMatrix().Translate((float)(-a.GetBounds().Width * c * b.jpj().X), (float)(-a.GetBounds().Height * c * b.jpj().Y));
+		a.GetMatrix().Translate((float)(-a.GetBounds().Width * c * b.Slide().X), (float)(-a.GetBounds().Height * c * b.Slide().Y));
 	}
 
 	public static void ComputeFalloff(ImageData a, BoxStyle b)
@@ -157,8 +157,8 @@ public static class PixelEffects
 
 	public static void ScaleAlpha(ImageData a, BoxStyle b)
 	{
-		if (b.jpn() == 0f) return;
-		float aStrength = 1f - b.jpn() * a.GetTime(); // Value between 0 and 1, NOT a PERCENTAGE!
+		if (b.Transparency() == 0f) return;
+		float aStrength = 1f - b.Transparency() * a.GetTime(); // Value between 0 and 1, NOT a PERCENTAGE!
 		if (aStrength < 0) aStrength = 0f;
 		if (aStrength > 1) aStrength = 1f;
 		var a_bytes = a.GetPixels();
@@ -203,10 +203,10 @@ public static class PixelEffects
 		var c = a.GetBounds();
 		var d = new PointF(c.Width / 2, c.Height / 2);
 		a.GetMatrix().Translate(d.X, d.Y);
-		// For example, GetTime() = 0.75, jpl() = 0.5 and jpk() = 2 give 360 * 0.25 * 2 = 180 degrees.
-		if (a.GetTime() > b.jpl())
+		// For example, GetTime() = 0.75, RotateLimit() = 0.5 and Rotate() = 2 give 360 * 0.25 * 2 = 180 degrees.
+		if (a.GetTime() > b.RotateLimit())
 		{
-			a.GetMatrix().Rotate(360f * (a.GetTime() - b.jpl()) * b.jpk());
+			a.GetMatrix().Rotate(360f * (a.GetTime() - b.RotateLimit()) * b.Rotate());
 		}
 		a.GetMatrix().Translate(-d.X, -d.Y);
 	}
