@@ -182,7 +182,7 @@ public sealed partial class DemoUpdater : Form
 			SetProgress(55);
 			SetPercentText("55 %  ");
 			SetStatusText("Extracting Files ... ");
-			extractor.jts(archivePath, extractFolder, password);
+			extractor.ExtractAll(archivePath, extractFolder, password);
 			SetProgress(60);
 			SetPercentText("60 %  ");
 			SetStatusText("Extracting Files Done!");

@@ -10,7 +10,7 @@ public sealed class ZipExtractor
 	/// and overwriting files already there. The password opens encrypted entries; null when there
 	/// is none.
 	/// </summary>
-	public void jts(string zipPath, string targetDir, string password)
+	public void ExtractAll(string zipPath, string targetDir, string password)
 	{
 		FastZip fastZip = new FastZip();
 		fastZip.Password = password;

@@ -26,8 +26,8 @@ public class ZipExtractorTests
             }
             string target = Path.Combine(root, "_Temp");
 
-            Assert.ThrowsAny<Exception>(() => new ZipExtractor().jts(archive, Path.Combine(root, "wrong"), "guess"));
-            new ZipExtractor().jts(archive, target, "s3cret");
+            Assert.ThrowsAny<Exception>(() => new ZipExtractor().ExtractAll(archive, Path.Combine(root, "wrong"), "guess"));
+            new ZipExtractor().ExtractAll(archive, target, "s3cret");
 
             Assert.Equal("content of Release/SDK/readme.txt", File.ReadAllText(Path.Combine(target, "Release", "SDK", "readme.txt")));
             Assert.Equal("content of Release/TalneVo.exe", File.ReadAllText(Path.Combine(target, "Release", "TalneVo.exe")));
