@@ -19,7 +19,7 @@ internal static class Crc32
         }
     }
 
-    internal static uint fdy(uint crc, byte value)
+    internal static uint Update(uint crc, byte value)
     {
         return table[(crc ^ value) & 255u] ^ (crc >> 8);
     }

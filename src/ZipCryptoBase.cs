@@ -21,10 +21,10 @@ public abstract class ZipCryptoBase : SymmetricAlgorithm
         };
         for (int i = 0; i < password.Length; i++)
         {
-            array[0] = Crc32.fdy(array[0], password[i]);
+            array[0] = Crc32.Update(array[0], password[i]);
             array[1] += (byte)array[0];
             array[1] = array[1] * 134775813u + 1u;
-            array[2] = Crc32.fdy(array[2], (byte)(array[1] >> 24));
+            array[2] = Crc32.Update(array[2], (byte)(array[1] >> 24));
         }
         byte[] array2 = new byte[12];
         array2[0] = (byte)(array[0] & 255u);

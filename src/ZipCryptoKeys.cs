@@ -28,10 +28,10 @@ internal class ZipCryptoKeys
 
     protected void UpdateKeys(byte value)
     {
-        keys[0] = Crc32.fdy(keys[0], value);
+        keys[0] = Crc32.Update(keys[0], value);
         keys[1] += (byte)keys[0];
         keys[1] = keys[1] * 134775813u + 1u;
-        keys[2] = Crc32.fdy(keys[2], (byte)(keys[1] >> 24));
+        keys[2] = Crc32.Update(keys[2], (byte)(keys[1] >> 24));
     }
 
     protected void ResetKeys()
