@@ -20,7 +20,7 @@ internal static class NativeMethods
 	/// <summary>
 	/// Turns a Win32 error code into the HRESULT that carries it, e.g. 5 into 0x80070005.
 	/// </summary>
-	internal static int kqh(int errorCode)
+	internal static int HResultFromWin32(int errorCode)
 	{
 		if (errorCode <= 0)
 		{
@@ -35,7 +35,7 @@ internal static class FileAttributeHelper
 	/// <summary>
 	/// Whether the attributes name a directory.
 	/// </summary>
-	internal static bool kor(FileAttributes attributes)
+	internal static bool IsDirectory(FileAttributes attributes)
 	{
 		return (attributes & FileAttributes.Directory) == FileAttributes.Directory;
 	}

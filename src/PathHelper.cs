@@ -111,7 +111,7 @@ internal static class PathHelper
 			// be resolved.
 			if (result == 0)
 			{
-				b = FileAttributeHelper.kor(b2);
+				b = FileAttributeHelper.IsDirectory(b2);
 				return true;
 			}
 		}
@@ -124,7 +124,7 @@ internal static class PathHelper
 	{
 		string fileName = a;
 		int result = FetchAttributes(fileName, out b);
-		bool flag = FileAttributeHelper.kor(b);
+		bool flag = FileAttributeHelper.IsDirectory(b);
 		if (!flag)
 		{
 			// Also replaces a success code when the attribute check fails, so callers get a
@@ -185,7 +185,7 @@ internal static class PathHelper
 		case 995:
 			return new OperationCanceledException(text);
 		default:
-			return new IOException(text, NativeMethods.kqh(a));
+			return new IOException(text, NativeMethods.HResultFromWin32(a));
 		}
 	}
 
