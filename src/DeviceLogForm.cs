@@ -926,7 +926,7 @@ public sealed partial class DeviceLogForm : Form
         /// </summary>
         private void OutputMessage(string strMsg)
         {
-            if (MessageDialog.imb)
+            if (MessageDialog.LogToFile)
             {
                 LogFOpen(strMsg);
                 return;
@@ -946,10 +946,10 @@ public sealed partial class DeviceLogForm : Form
         /// </summary>
         private void chkKeepMsg_CheckedChanged(object sender, EventArgs e)
         {
-            MessageDialog.imb = false;
+            MessageDialog.LogToFile = false;
             if (!chkKeepMsg.Checked)
                 return;
-            MessageDialog.imb = true;
+            MessageDialog.LogToFile = true;
             LstMessages.Items.Add(StringTable.StringAt2552());
             LstMessages.Items.Add(StringTable.StringAt2553());
         }

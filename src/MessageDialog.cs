@@ -16,7 +16,7 @@ public sealed partial class MessageDialog : Form
     /// <summary>
     /// When set, DeviceLogForm writes its real-time messages to a file instead of its list.
     /// </summary>
-    public static bool imb;
+    public static bool LogToFile;
 
     // Nothing turns the entry animations on, so the screens show their controls without them.
     private static bool animations;
