@@ -30,10 +30,10 @@ public sealed partial class MainForm4 : Form {
 				ValueEditDialog cpt3 = new ValueEditDialog("TimeZone", time);
 					cpt3.ShowDialog();
 
-					// The edited value is written back only when the dialog sets fng.
-					if (cpt3.fng)
+					// The edited value is written back only when the dialog sets Accepted.
+					if (cpt3.Accepted)
 					{
-						((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text = cpt3.fnh;
+						((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text = cpt3.Value;
 					}
 				}
 				else if (commandMode == "transaction")
@@ -49,9 +49,9 @@ public sealed partial class MainForm4 : Form {
 					string event_ = ((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text.Trim();
 					ValueEditDialog cpt3 = new ValueEditDialog("TransAction", event_);
 						cpt3.ShowDialog();
-						if (cpt3.fng)
+						if (cpt3.Accepted)
 						{
-							((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text = cpt3.fnh;
+							((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text = cpt3.Value;
 						}
 					}
 				}
@@ -60,9 +60,9 @@ public sealed partial class MainForm4 : Form {
 				string str = ((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text.Trim();
 				ValueEditDialog cpt3 = new ValueEditDialog("User", str);
 					cpt3.ShowDialog();
-					if (cpt3.fng)
+					if (cpt3.Accepted)
 					{
-						((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text = cpt3.fnh;
+						((TextBox)this.Controls["gbTableParams"].Controls["t" + ((Button)sender).Name]).Text = cpt3.Value;
 					}
 				}
 			}

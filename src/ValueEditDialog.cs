@@ -4,15 +4,15 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Edits one field value of a table row in MainForm4 ("TimeZone", "TransAction" or "User"
-/// fields). OK sets fng and leaves the edited text in fnh; Cancel or closing leaves fng false.
+/// fields). OK sets Accepted and leaves the edited text in Value; Cancel or closing leaves Accepted false.
 /// </summary>
 public sealed class ValueEditDialog : Form
 {
     /// <summary>Whether the value was accepted with OK.</summary>
-    public bool fng;
+    public bool Accepted;
 
     /// <summary>The edited value, set on OK.</summary>
-    public string fnh;
+    public string Value;
 
     private Label kindLabel;
 
@@ -72,8 +72,8 @@ public sealed class ValueEditDialog : Form
 
     private void OkButton_Click(object sender, EventArgs e)
     {
-        fng = true;
-        fnh = valueTextBox.Text;
+        Accepted = true;
+        Value = valueTextBox.Text;
         Close();
     }
 }

@@ -64,14 +64,14 @@ public class ScreenHelperTests
             accepted.Show();
             Sdk.Get<TextBox>(accepted, "valueTextBox").Text = "09001300";
             Sdk.Get<Button>(accepted, "okButton").PerformClick();
-            Assert.True(accepted.fng);
-            Assert.Equal("09001300", accepted.fnh);
+            Assert.True(accepted.Accepted);
+            Assert.Equal("09001300", accepted.Value);
 
             var cancelled = new ValueEditDialog("User", "7");
             cancelled.Show();
             Sdk.Get<TextBox>(cancelled, "valueTextBox").Text = "8";
             Sdk.Get<Button>(cancelled, "cancelButton").PerformClick();
-            Assert.False(cancelled.fng);
+            Assert.False(cancelled.Accepted);
             cancelled.Close();
         });
     }
