@@ -87,8 +87,8 @@ internal static partial class DeviceConnection
     public static int GetBioType() { return GetDeviceType(); }
     public static int GetDeviceVersion() { return GetDeviceType(); }
 
-    public static int cnk() { return childFormX; }
-    public static int cnl() { return childFormY; }
+    public static int GetChildFormX() { return childFormX; }
+    public static int GetChildFormY() { return childFormY; }
 
     /// <summary>
     /// The text for a negative result of plcommpro; the screens put it after "Error Code = n.".

@@ -143,7 +143,7 @@ public sealed class SplashForm : System.Windows.Forms.Form
 		// Position is re-applied every tick so the splash follows its owner window while visible.
 		if (source == StringTable.GetString4())
 		{
-			DesktopLocation = new System.Drawing.Point(DeviceConnection.cnk(), DeviceConnection.cnl());
+			DesktopLocation = new System.Drawing.Point(DeviceConnection.GetChildFormX(), DeviceConnection.GetChildFormY());
 			return;
 		}
 		DesktopLocation = new Point(ConnectionForm.GetChildFormX(), ConnectionForm.GetChildFormY());
