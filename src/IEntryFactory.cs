@@ -2,17 +2,17 @@ using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Encryption;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
-using ew = ICSharpCode.SharpZipLib.Zip.ZipEntry;
+using ICSharpCode.SharpZipLib.Zip;
 
 public interface IEntryFactory
 {
-	ew MakeFileEntry(string fileName);
+	ZipEntry MakeFileEntry(string fileName);
 
-	ew MakeFileEntry(string fileName, bool useFileSystem);
+	ZipEntry MakeFileEntry(string fileName, bool useFileSystem);
 
-	ew MakeDirectoryEntry(string directoryName);
+	ZipEntry MakeDirectoryEntry(string directoryName);
 
-	ew MakeDirectoryEntry(string directoryName, bool useFileSystem);
+	ZipEntry MakeDirectoryEntry(string directoryName, bool useFileSystem);
 
 	/// <summary>
 	/// NameTransform has a setter, so entry naming can change after the factory exists.

@@ -3,12 +3,12 @@ using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Encryption;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
-using ew = ICSharpCode.SharpZipLib.Zip.ZipEntry;
+using ICSharpCode.SharpZipLib.Zip;
 
 public interface ISourceProvider
 {
 	/// <summary>
 	/// Supplies the stream to read for an entry, also given its name.
 	/// </summary>
-	Stream GetSource(ew entry, string name);
+	Stream GetSource(ZipEntry entry, string name);
 }

@@ -2,10 +2,10 @@ using System.Drawing.Design;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using np = ICSharpCode.SharpZipLib.Core.ProgressEventArgs;
+using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 
 /// <summary>
 /// Handlers get an object sender and a single event argument.
 /// </summary>
-public delegate void MessageEventHandler(object sender, np e);
+public delegate void MessageEventHandler(object sender, ProgressEventArgs e);

@@ -2,10 +2,10 @@ using System.Drawing.Design;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using no = ICSharpCode.SharpZipLib.Core.ScanFailureEventArgs;
+using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 
 /// <summary>
 /// Same signature as ErrorEventHandler, so one method can handle both.
 /// </summary>
-public delegate void StatusEventHandler(object sender, no e);
+public delegate void StatusEventHandler(object sender, ScanFailureEventArgs e);
