@@ -1687,11 +1687,11 @@ public sealed class DeviceToolForm : Form
         RecordCodec2 commu = new RecordCodec2();
         Byte[] m_Byte = null;
         string strPIN = "";
-        string strWorkCode = "";
+        string strVerify = "";
         string strDateTime = "";
         string strMachineNumber = "";
         string strStatus = "";
-        string strVerify = "";
+        string strWorkCode = "";
 
         openFileDialog1.Filter = "Attendance Logs|attlog.dat|All Dat Files|*.dat";
         openFileDialog1.FileName = "attlog.dat";
@@ -1724,15 +1724,15 @@ public sealed class DeviceToolForm : Form
                 int lineLength = i + 1 + 1 - start;
                 byte[] line = new byte[lineLength];
                 Array.Copy(m_Byte, start, line, 0, lineLength);
-                commu.ParseTabLine(line, lineLength, out strPIN, out strDateTime, out strMachineNumber, out strStatus, out strWorkCode, out strVerify);
+                commu.ParseTabLine(line, lineLength, out strPIN, out strDateTime, out strMachineNumber, out strStatus, out strVerify, out strWorkCode);
 
                 System.Windows.Forms.ListViewItem lvItems = new System.Windows.Forms.ListViewItem();
                 lvItems.Text = strPIN;
                 lvItems.SubItems.Add(strDateTime);
                 lvItems.SubItems.Add(strMachineNumber);
                 lvItems.SubItems.Add(strStatus);
-                lvItems.SubItems.Add(strWorkCode);
                 lvItems.SubItems.Add(strVerify);
+                lvItems.SubItems.Add(strWorkCode);
                 listViewAttLog.Items.Add(lvItems);
                 line = null;
                 // A final line with no terminator was given a CR LF after reading, so it is kept.
@@ -1803,7 +1803,7 @@ public sealed class DeviceToolForm : Form
         {
             labelVerifyValue.Text = "";
             // Column 4 holds the verify mode, the fifth field of the line (the loader names it
-            // strWorkCode); column 5 holds the work code.
+            // strVerify); column 5 holds the work code.
             string strVerify = listViewAttLog.SelectedItems[0].SubItems[4].Text;
             if (strVerify == "0") strVerify += ": FP";
             else if (strVerify == "1") strVerify += ": PIN";
