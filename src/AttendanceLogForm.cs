@@ -1163,7 +1163,7 @@ public sealed partial class AttendanceLogForm : Form
 		try
 		{
 			// Paper size is given in centimetres, 17.6 wide by 29.7 high.
-			PdfDocument3 document = new PdfDocument3(PaperSize.FromCentimeters(17.6, 29.7));
+			PdfDocument document = new PdfDocument(PaperSize.FromCentimeters(17.6, 29.7));
 			PdfTable pdfTable = document.CreateTable(new Font(StringTable.GetString282(), 12f), this.ListView_AttLogs.Items.Count, 4, 4.0);
 			DataTable table = new DataTable();
 			table.Columns.Add(StringTable.LookupString1044(), typeof(string));

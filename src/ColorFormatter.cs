@@ -6,7 +6,7 @@ using System.Text;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 
 /// <summary>
-/// Turns colours, fonts and text into PDF content operators for the PdfDocument2 classes, and
+/// Turns colours, fonts and text into PDF content operators for the PdfDocument classes, and
 /// writes and compresses what they produce.
 /// </summary>
 internal static class ColorFormatter

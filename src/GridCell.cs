@@ -39,7 +39,7 @@ public sealed class GridCell
 
 	internal PdfTextBlock textLayout;
 
-	internal PdfDocument2 Sheet
+	internal PdfDocument Sheet
 	{ 
 		 get
 		{

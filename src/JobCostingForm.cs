@@ -714,7 +714,7 @@ public sealed class JobCostingForm : Form
     {
         try
         {
-            PdfDocument3 document = new PdfDocument3(PaperSize.FromCentimeters(36d, 29.7));
+            PdfDocument document = new PdfDocument(PaperSize.FromCentimeters(36d, 29.7));
             // The row and column counts given to the grid come from the list view and the nine
             // exported columns.
             PdfTable grid = document.kcr(new System.Drawing.Font(StringTable.GetString282(), 12f), lvJCLogs.Items.Count, 9, 4d);

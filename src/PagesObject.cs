@@ -5,7 +5,7 @@ using System.IO;
 /// </summary>
 internal sealed class PagesObject : PdfElement
 {
-    internal PagesObject(PdfDocument2 PdfDocument) : base(PdfDocument)
+    internal PagesObject(PdfDocument PdfDocument) : base(PdfDocument)
     {
     }
 

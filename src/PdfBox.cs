@@ -3,7 +3,7 @@ using System.Drawing;
 
 public sealed class PdfBox
 {
-	internal PdfDocument3 document;
+	internal PdfDocument document;
 	internal double originX;
 	internal double originY;
 	internal double width;
@@ -105,7 +105,7 @@ public sealed class PdfBox
 		return string.Concat(obj);
 	}
 
-	public PdfBox(PdfDocument3 PdfDocument, double posx, double posy, double width, double height)
+	public PdfBox(PdfDocument PdfDocument, double posx, double posy, double width, double height)
 	{
 		if (width <= 0.0)
 		{
@@ -126,7 +126,7 @@ public sealed class PdfBox
 	/// Width and height stay zero here, skipping the positive-size rule enforced by the public
 	/// constructor.
 	/// </summary>
-	internal PdfBox(PdfDocument3 PdfDocument)
+	internal PdfBox(PdfDocument PdfDocument)
 	{
 		document = PdfDocument;
 	}
@@ -265,17 +265,17 @@ public sealed class PdfBox
 		}
 	}
 
-	public BorderStyle2 CreateBorder(Color color)
+	public PdfPen CreateBorder(Color color)
 	{
-		BorderStyle2 border = new BorderStyle2();
+		PdfPen border = new PdfPen();
 		border.Rectangle(this);
 		border.Color = color;
 		return border;
 	}
 
-	public BorderStyle2 CreateFill(Color color)
+	public PdfPen CreateFill(Color color)
 	{
-		BorderStyle2 border = new BorderStyle2();
+		PdfPen border = new PdfPen();
 		// The fill area is the box grown by 40% of each side about its centre; a 100x50 box
 		// becomes 140x70 at origin -20,-15.
 		double num = width * 0.4;
@@ -285,26 +285,26 @@ public sealed class PdfBox
 		return border;
 	}
 
-	public BorderStyle2 CreateBorder(Color color, double lineWidth)
+	public PdfPen CreateBorder(Color color, double lineWidth)
 	{
 		if (lineWidth <= 0.0)
 		{
 			throw new Exception(StringTable.CachedText794());
 		}
-		BorderStyle2 border = new BorderStyle2();
+		PdfPen border = new PdfPen();
 		border.Rectangle(this);
 		border.Color = color;
 		border.LineWidth = lineWidth;
 		return border;
 	}
 
-	public BorderStyle2 CreateFill(Color color, double lineWidth)
+	public PdfPen CreateFill(Color color, double lineWidth)
 	{
 		if (lineWidth <= 0.0)
 		{
 			throw new Exception(StringTable.CachedText794());
 		}
-		BorderStyle2 border = new BorderStyle2();
+		PdfPen border = new PdfPen();
 		double num = width * 0.4;
 		double num2 = height * 0.4;
 		border.Rectangle(Translate(num, num2));
@@ -351,7 +351,7 @@ public sealed class PdfBox
 		{
 			throw new Exception(StringTable.CachedText794());
 		}
-		PdfDocument3 pdfDocument = document;
+		PdfDocument pdfDocument = document;
 		PointF pointF = TopLeft();
 		// Runs along the top edge.
 		PointF pointF2 = TopRight();
@@ -364,7 +364,7 @@ public sealed class PdfBox
 		{
 			throw new Exception(StringTable.CachedText794());
 		}
-		PdfDocument3 pdfDocument = document;
+		PdfDocument pdfDocument = document;
 		PointF pointF = BottomLeft();
 		// Runs along the bottom edge.
 		PointF pointF2 = BottomRight();
@@ -439,7 +439,7 @@ public sealed class PdfBox
 
 	public PdfBoxElement CreateElement(Color color, Color fillColor)
 	{
-		PdfDocument3 pdfDocument = document;
+		PdfDocument pdfDocument = document;
 		return new PdfBoxElement(pdfDocument, this, color, fillColor);
 	}
 
@@ -454,7 +454,7 @@ public sealed class PdfBox
 	}
 
 	/// <summary>
-	/// The same rectangle as its twin of the PdfDocument2 family, which pens, frames and lines
+	/// The same rectangle as its twin of the PdfDocument family, which pens, frames and lines
 	/// take.
 	/// </summary>
 	public static implicit operator PdfRectangle(PdfBox box)

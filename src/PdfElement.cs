@@ -1,11 +1,11 @@
 using System.IO;
 
 /// <summary>
-/// One numbered object of a PdfDocument2, which writes itself to the file.
+/// One numbered object of a PdfDocument, which writes itself to the file.
 /// </summary>
 public abstract class PdfElement
 {
-	internal PdfDocument2 Document;
+	internal PdfDocument Document;
 
 	/// <summary>
 	/// The object number.
@@ -16,7 +16,7 @@ public abstract class PdfElement
 	{
 	}
 
-	internal PdfElement(PdfDocument2 PdfDocument)
+	internal PdfElement(PdfDocument PdfDocument)
 	{
 		Document = PdfDocument;
 	}

@@ -6,7 +6,7 @@ using System.Globalization;
 /// </summary>
 public sealed class PdfFrame
 {
-	internal PdfDocument2 Document;
+	internal PdfDocument Document;
 
 	internal PdfRectangle Bounds;
 
@@ -16,24 +16,24 @@ public sealed class PdfFrame
 
 	internal Color FillColor = Color.Empty;
 
-	public PdfFrame(PdfDocument2 PdfDocument, PdfRectangle bounds, Color color)
+	public PdfFrame(PdfDocument PdfDocument, PdfRectangle bounds, Color color)
 	{
 		Document = PdfDocument;
 		Bounds = bounds;
 		StrokeColor = color;
 	}
 
-	public PdfFrame(PdfDocument2 PdfDocument, PdfRectangle bounds, Color color, double lineWidth) : this(PdfDocument, bounds, color)
+	public PdfFrame(PdfDocument PdfDocument, PdfRectangle bounds, Color color, double lineWidth) : this(PdfDocument, bounds, color)
 	{
 		LineWidth = lineWidth;
 	}
 
-	public PdfFrame(PdfDocument2 PdfDocument, PdfRectangle bounds, Color color, Color fillColor) : this(PdfDocument, bounds, color)
+	public PdfFrame(PdfDocument PdfDocument, PdfRectangle bounds, Color color, Color fillColor) : this(PdfDocument, bounds, color)
 	{
 		FillColor = fillColor;
 	}
 
-	public PdfFrame(PdfDocument2 PdfDocument, PdfRectangle bounds, Color color, double lineWidth, Color fillColor) : this(PdfDocument, bounds, color, lineWidth)
+	public PdfFrame(PdfDocument PdfDocument, PdfRectangle bounds, Color color, double lineWidth, Color fillColor) : this(PdfDocument, bounds, color, lineWidth)
 	{
 		FillColor = fillColor;
 	}

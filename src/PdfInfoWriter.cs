@@ -2,14 +2,14 @@ using System.Text;
 using System.IO;
 using System;
 
-internal sealed class PdfInfoWriter : PdfElement2
+internal sealed class PdfInfoWriter : PdfElement
 {
     string subject = null;
 		string title = null;
 		string author = null;
 		string creationDate = null;
 
-		internal PdfInfoWriter(PdfDocument3 PdfDocument, string subject, string title, string author)
+		internal PdfInfoWriter(PdfDocument PdfDocument, string subject, string title, string author)
 		{
 			this.Document = PdfDocument;
 			this.ObjectNumber = Document.NextObjectNumber();

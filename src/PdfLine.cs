@@ -5,7 +5,7 @@ using System.Text;
 
 public sealed class PdfLine : PdfElement
 {
-    private PdfDocument2 document;
+    private PdfDocument document;
     private PointF start;
     private PointF end;
     private Color color;
@@ -59,7 +59,7 @@ public sealed class PdfLine : PdfElement
     /// Stroke width must be greater than zero, checked in the constructor and SetStrokeWidth alike;
     /// zero or negative throws.
     /// </summary>
-    public PdfLine(PdfDocument2 PdfDocument, PointF Start, PointF End, Color Color, double StrokeWidth)
+    public PdfLine(PdfDocument PdfDocument, PointF Start, PointF End, Color Color, double StrokeWidth)
     {
         document = PdfDocument;
         if (StrokeWidth <= 0.0)

@@ -3,14 +3,14 @@ using System.IO;
 using System.Text;
 
 /// <summary>
-/// One page of a PdfDocument2, under the document's page tree: what is added to it is drawn in
+/// One page of a PdfDocument, under the document's page tree: what is added to it is drawn in
 /// its one content stream, the object numbered after the page.
 /// </summary>
 internal sealed class PdfPage : PdfElement
 {
 	private StringBuilder content = new StringBuilder();
 
-	internal PdfPage(PdfDocument2 PdfDocument) : base(PdfDocument)
+	internal PdfPage(PdfDocument PdfDocument) : base(PdfDocument)
 	{
 		ObjectNumber = PdfDocument.NextObjectNumber();
 		PdfDocument.NextObjectNumber();

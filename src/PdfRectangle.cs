@@ -9,7 +9,7 @@ public sealed class PdfRectangle  {
     /// Clones made with MemberwiseClone share this same document reference with the source
     /// rectangle.
     /// </summary>
-    internal PdfDocument2 Document=null;
+    internal PdfDocument Document=null;
     /// <summary>
     /// Y grows downward in this type: Y is the top edge and Bottom is Y + Height.
     /// </summary>
@@ -131,7 +131,7 @@ public sealed class PdfRectangle  {
     /// <param name="posy"></param>
     /// <param name="width"></param>
     /// <param name="height"></param>
-    public PdfRectangle(PdfDocument2 PdfDocument, double posx, double posy, double width, double height) {
+    public PdfRectangle(PdfDocument PdfDocument, double posx, double posy, double width, double height) {
         // The document is stored before validation, but an exception still leaves no usable
         // object.
         this.Document = PdfDocument;
@@ -156,7 +156,7 @@ public sealed class PdfRectangle  {
     /// Nieuw PdfRectangle.
     /// </summary>
     /// <param name="PdfDocument"></param>
-    internal PdfRectangle(PdfDocument2 PdfDocument) {
+    internal PdfRectangle(PdfDocument PdfDocument) {
         // Leaves the position and size at 0, so this rectangle bypasses the positive-size rule
         // until the caller sets them.
         this.Document = PdfDocument;

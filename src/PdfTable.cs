@@ -19,7 +19,7 @@ public sealed class PdfTable : GridSelection
 
 	internal PdfTable Parent;
 
-	internal PdfDocument3 Document;
+	internal PdfDocument Document;
 
 	internal int StartRow;
 
@@ -166,7 +166,7 @@ public sealed class PdfTable : GridSelection
 		return new GridSelection(this, a, b, c, d);
 	}
 
-	internal PdfTable(PdfDocument3 PdfDocument, ContentAlignment DefaultContentAlignment, Font Font, Color DefaultForegroundColor, int Rows, int Columns, double CellPadding)
+	internal PdfTable(PdfDocument PdfDocument, ContentAlignment DefaultContentAlignment, Font Font, Color DefaultForegroundColor, int Rows, int Columns, double CellPadding)
 	{
 		this.isRootGrid = true;
 		this.Cells2 = new Hashtable();

@@ -20,7 +20,7 @@ public sealed class PdfTextBlock : PdfElement
 
 	internal ContentAlignment Alignment;
 
-	internal PdfDocument2 GetPage()
+	internal PdfDocument GetPage()
 	{
 		return this.GetTextArea().Document;
 	}
@@ -236,11 +236,11 @@ public sealed class PdfTextBlock : PdfElement
 		string text = this.BuildStreamContent();
 		// The length entry must be the byte count of the written stream data, compressed or not,
 		// so it is taken after encoding.
-		byte[] array = (!PdfDocument2.CompressStreams) ? Encoding.ASCII.GetBytes(text) : ColorFormatter.Deflate(text);
+		byte[] array = (!PdfDocument.CompressStreams) ? Encoding.ASCII.GetBytes(text) : ColorFormatter.Deflate(text);
 		string text2 = "";
 		text2 = text2 + objectNumber.ToString() + " 0 obj\n";
 		text2 = text2 + StringTable.StringAt2554() + array.Length;
-		if (PdfDocument2.CompressStreams)
+		if (PdfDocument.CompressStreams)
 		{
 			text2 += StringTable.CachedText798();
 		}

@@ -602,7 +602,7 @@ public sealed class RecordLogForm : Form
         try
         {
             // The page is 30 cm by 29.7 cm.
-            PdfDocument3 _document = new PdfDocument3(PaperSize.FromCentimeters(30d, 29.7));
+            PdfDocument _document = new PdfDocument(PaperSize.FromCentimeters(30d, 29.7));
             // The table is sized from the list: one row per item and one column per list column.
             PdfTable dataview = _document.kcr(new Font(StringTable.GetString282(), 12f), recordsListView.Items.Count, recordsListView.Columns.Count, 4d);
             DataTable dta = new DataTable();

@@ -7,7 +7,7 @@ using System.Text;
 /// <summary>
 /// A text block clipped to a box, wrapped by measured width, and written as a PDF content stream.
 /// </summary>
-public sealed class TextBlock : PdfElement2
+public sealed class TextBlock : PdfElement
 {
     internal ArrayList Lines;
     internal string Text;
@@ -17,7 +17,7 @@ public sealed class TextBlock : PdfElement2
     internal double FontSize;
     internal ContentAlignment Alignment;
 
-    internal PdfDocument3 Style
+    internal PdfDocument Style
     {
         get
         {
@@ -244,7 +244,7 @@ public sealed class TextBlock : PdfElement2
         int k = this.ObjectNumber;
         string str = this.BuildFontOperators();
         byte[] buffer3;
-        if (PdfDocument2.CompressStreams)
+        if (PdfDocument.CompressStreams)
         {
             buffer3 = ColorFormatter.Deflate(str);
         }
@@ -257,7 +257,7 @@ public sealed class TextBlock : PdfElement2
         // The length is the byte count of the stream after optional compression, not the character
         // count.
         text1 = text1 + StringTable.StringAt2554() + buffer3.Length;
-        if (PdfDocument2.CompressStreams)
+        if (PdfDocument.CompressStreams)
         {
             text1 += StringTable.CachedText798();
         }

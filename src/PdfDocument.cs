@@ -6,7 +6,7 @@ using System.IO;
 /// <summary>
 /// A PDF document of pages of one size, holding the objects it is written from.
 /// </summary>
-public sealed class PdfDocument2
+public sealed class PdfDocument
 {
 	/// <summary>
 	/// Whether content streams are written compressed (/FlateDecode).
@@ -37,7 +37,7 @@ public sealed class PdfDocument2
 	/// </summary>
 	private int lastObject = 2;
 
-	public PdfDocument2(PaperSize size)
+	public PdfDocument(PaperSize size)
 	{
 		pageHeight = size.Height;
 		pageWidth = size.Width;
