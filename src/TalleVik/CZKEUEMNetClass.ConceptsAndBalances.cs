@@ -56,7 +56,7 @@ namespace TalleVik
 
 			switch(cmd)
 			{
-				case 2000:
+				case CMD_ACK_OK:
 				  return 1;
 				default:
 				  return -2;
@@ -134,7 +134,7 @@ namespace TalleVik
 
 			switch(cmd)
 			{
-				case 2000:
+				case CMD_ACK_OK:
 				  return 1;
 				default:
 					//当接收权特领佑则返回-2。
@@ -239,7 +239,7 @@ namespace TalleVik
 			
 			// The terminating NUL is sent along with the text.
 			myInterface.SendCmd(ref cmd,sendBuffer,strBytes.Length + 1,strBytes.Length + 1,WaitTimeForACommand);
-			if(cmd != 2000)
+			if(cmd != CMD_ACK_OK)
 				return -2;
 			else
 				return 1;
@@ -339,7 +339,7 @@ namespace TalleVik
 			// The PIN is sent as 10 bytes, zero-padded. The reply overwrites the same 1024-byte
 			// buffer.
 			recvLen = myInterface.SendCmd(ref cmd,recvBuffer ,1024,10, WaitTimeForACommand);
-			if(cmd == 2000)
+			if(cmd == CMD_ACK_OK)
 			{
 				// Date comes from the USERBALANCE header at offset 0.
 				userBalance = (USERBALANCE)RawDeserialize(recvBuffer, 0,typeof(USERBALANCE));
@@ -431,7 +431,7 @@ namespace TalleVik
 			}
 			
 			myInterface.SendCmd(ref cmd,sendBuffer,1024, 240, WaitTimeForACommand);
-			if(cmd == 2000)
+			if(cmd == CMD_ACK_OK)
 			{
 				return 1;
 			}
@@ -483,7 +483,7 @@ namespace TalleVik
 			{
 				cmd = 3035;
 				myInterface.SendCmd(ref cmd, PIN2, 1024, PIN2.Length, WaitTimeForACommand) ;
-				if(cmd == 2000)
+				if(cmd == CMD_ACK_OK)
 					return 1;
 				else
 					return -2;
@@ -513,7 +513,7 @@ namespace TalleVik
 				Buffer = new byte[BufferLen];
 			}
 			len = myInterface.READDATA_PICE_BY_PICE(ref cmd, Buffer, 0, Buffer, BufferLen,true, 50000000, ref totalsize);
-			if (cmd == 2000)
+			if (cmd == CMD_ACK_OK)
 			{
 				OLogSize = 0;
 				OLogBuffer = 0;
@@ -637,7 +637,7 @@ namespace TalleVik
             myInterface.SendCmd(ref cmd, cmdBuffer, readBufferLen, (buffer.Length + 1), WaitTimeForACommand);
             switch (cmd)
             {
-                case 2000:
+                case CMD_ACK_OK:
                     break;
                 default:
                     return -2;
@@ -678,7 +678,7 @@ namespace TalleVik
             cmd = 2998;
             readBufferLen = 256;
             myInterface.SendCmd(ref cmd, recvBuffer, readBufferLen, 0, 3000);
-            if (cmd != 2000)
+            if (cmd != CMD_ACK_OK)
                 return 0;
             // Forcing the last byte to zero keeps the decoded text ending inside the buffer.
             recvBuffer[255] = 0;

@@ -308,7 +308,7 @@ namespace TalleVik
             // Carries command 3000 into SendCmd, which overwrites it with the device's reply code.
             ushort pdwResultCode = 3000;
             int ret = myInterface.SendCmd(ref pdwResultCode, sendBuffer, 100, contentLen, this.WaitTimeForACommand);
-            if (pdwResultCode != 2000)
+            if (pdwResultCode != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -339,7 +339,7 @@ namespace TalleVik
             ushort outCmd = 3038;
             byte[] sendBuffer = new byte[FILE_ATTRIBUTE_NORMAL];
             int ret = myInterface.SendCmd(ref outCmd, sendBuffer, FILE_ATTRIBUTE_NORMAL, 0, 3000 + this.WaitTimeForACommand);
-            if (outCmd != 2000)
+            if (outCmd != CMD_ACK_OK)
             {
                 this.m_LastError = -2;
                 return false;

@@ -73,7 +73,7 @@ namespace TalleVik
             }
             myInterface.SendCmd(ref Ack, null, 0, 0, WaitTimeForACommand); //Clear Rx And Tx counters
 
-            if (Ack != 2000)
+            if (Ack != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -446,7 +446,7 @@ namespace TalleVik
             }
             int Result = myInterface.SendCmd(ref Ack, null, 0, 0, 2000 + WaitTimeForACommand);
 
-            if (Ack == 2000)
+            if (Ack == CMD_ACK_OK)
             {
                 m_LastError = 1;
                 return true;

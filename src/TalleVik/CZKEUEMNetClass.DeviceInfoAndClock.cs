@@ -88,7 +88,7 @@ namespace TalleVik
                 case I_Option://I_Option
                     {
                         int ret = myInterface.SendCmd(ref cmdCode, rangeInfo, 0, rangeInfo.Length, WaitTimeForACommand);
-                        if (cmdCode != 2000)
+                        if (cmdCode != CMD_ACK_OK)
                         {
                             m_LastError = -2;
                             return false;
@@ -187,7 +187,7 @@ namespace TalleVik
                     length = OptionStrs[InfoItem - 2].Length + 1 + syncText.Length;
                 }
                 myInterface.SendCmd(ref cmdCode, data, 0, length, WaitTimeForACommand);
-                if (cmdCode != 2000)
+                if (cmdCode != CMD_ACK_OK)
                 {
                     m_LastError = -2;
                     return false;
@@ -230,7 +230,7 @@ namespace TalleVik
             string syncText = ((char)12) + IPAddress;
             Array.Copy(System.Text.Encoding.Default.GetBytes(syncText), data, syncText.Length);
             myInterface.SendCmd(ref cmdCode, data, 100, syncText.Length + 1, WaitTimeForACommand);
-            if (cmdCode != 2000)
+            if (cmdCode != CMD_ACK_OK)
             {
                 m_LastError = -2;
             }
@@ -307,7 +307,7 @@ namespace TalleVik
             byte[] buffer = new byte[4];
             Array.Copy(System.BitConverter.GetBytes(t), buffer, 4);
             myInterface.SendCmd(ref cmdCode, buffer, 4, 4, WaitTimeForACommand);
-            if (cmdCode != 2000)
+            if (cmdCode != CMD_ACK_OK)
                 m_LastError = -2;
             else
                 m_LastError = 1;
@@ -350,7 +350,7 @@ namespace TalleVik
                 // The four-byte result buffer receives the device's packed time, which DecodeTime
                 // then unpacks with the same 31-day, 12-month layout.
                 myInterface.SendCmd(ref cmdCode, result, 4, 4, WaitTimeForACommand);
-                if (cmdCode != 2000)
+                if (cmdCode != CMD_ACK_OK)
                 {
                     m_LastError = -2;
                     return false;
@@ -523,11 +523,11 @@ namespace TalleVik
             // The wait is 4000 longer than usual for this command. A reply of 2001 with a two-byte
             // response gives m_LastError 0, which is kept apart from the general -2 failure.
             int n = myInterface.SendCmd(ref cmdCode, data, 0, 2, 4000 + WaitTimeForACommand);
-            if ((cmdCode == 2001) && (n == 2))
+            if ((cmdCode == CMD_ACK_ERROR) && (n == 2))
             {
                 m_LastError = 0;
             }
-            else if (cmdCode != 2000)
+            else if (cmdCode != CMD_ACK_OK)
                 m_LastError = -2;
             else
                 m_LastError = 1;
@@ -573,7 +573,7 @@ namespace TalleVik
             }
             // Sends no payload and allows 1000 more than the usual wait.
             myInterface.SendCmd(ref cmdCode, null, 0, 0, 1000 + WaitTimeForACommand);
-            if (cmdCode != 2000)
+            if (cmdCode != CMD_ACK_OK)
             {
                 m_LastError = -2;
             }

@@ -94,7 +94,7 @@ namespace TalleVik
 			}while( false );
 			// A reply code of 2000 is the only one treated as success by the command helpers in
 			// this class.
-			if( cmdOut != 2000 )
+			if( cmdOut != CMD_ACK_OK )
 			{
 				return -2;
 			}
@@ -299,7 +299,7 @@ namespace TalleVik
 			ushort cmdOut = 10030; 
 			if(  Connected == false ) return -1; 
 			myInterface.SendCmd( ref cmdOut, null, 0, 0, WaitTimeForACommand ); 
-			if( cmdOut != 2000 ) 
+			if( cmdOut != CMD_ACK_OK ) 
 			{ 
 				return -2; 
 			} 
@@ -331,7 +331,7 @@ namespace TalleVik
 
 			if(  Connected == false ) return -1; 
 			myInterface.SendCmd( ref cmdOut, null, 0, 0, WaitTimeForACommand ); 
-			if( cmdOut != 2000 ) 
+			if( cmdOut != CMD_ACK_OK ) 
 			{ 
 				return -2; 
 			} 
@@ -613,7 +613,7 @@ namespace TalleVik
 			byte[] data = RawSerialize(beu);
 			myInterface.SendCmd( ref cmdOut, data,
 				Marshal.SizeOf(beu), Marshal.SizeOf(beu), WaitTimeForACommand);
-			if( cmdOut != 2000 )
+			if( cmdOut != CMD_ACK_OK )
 			{
 				return -2;
 			}	

@@ -120,7 +120,7 @@ namespace TalleVik
             iRet = myInterface.SendCmd(ref dwValue, null, 0, 0, 4000 + WaitTimeForACommand);
             // When the reply code is 2001 and SendCmd returns 2, the helper returns 0 at once and
             // skips the ACK comparison below.
-            if (dwValue == 2001 && iRet == 2)
+            if (dwValue == CMD_ACK_ERROR && iRet == 2)
                 return 0;
 
             if (dwValue != (ushort)CMD_ACK_RESPONSE.CMD_ACK_OK)

@@ -192,7 +192,7 @@ namespace TalleVik
             // The clear command gets 2000 ms on top of the shared per-command wait.
             var timeout = 2000 + WaitTimeForACommand;
             @interface.SendCmd(ref funRS, array, num5, num6, timeout);
-            if (funRS == 2000)
+            if (funRS == CMD_ACK_OK)
             {
                 this.m_LastError = 1;
             }
@@ -512,7 +512,7 @@ namespace TalleVik
             var ptTimeOut = 2000;
             var timeout = ptTimeOut + WaitTimeForACommand;
             @interface.SendCmd(ref cmdCode, data, param, commOffset, timeout);
-            if (cmdCode != 2000)
+            if (cmdCode != CMD_ACK_OK)
             {
                 this.m_LastError = -2;
                 return false;
@@ -548,7 +548,7 @@ namespace TalleVik
             ushort cmdCode = 14;
             var @interface = this.myInterface;
             @interface.SendCmd(ref cmdCode, null, 0, 0, 3000 + this.WaitTimeForACommand);
-            if (cmdCode != 2000)
+            if (cmdCode != CMD_ACK_OK)
             {
                 this.m_LastError = -2;
                 return false;
@@ -608,7 +608,7 @@ namespace TalleVik
                 Array.Copy(BitConverter.GetBytes(Value), array, 4);
                 this.myInterface.SendCmd(ref num2, array, 100,
                     5, this.WaitTimeForACommand);
-                if (num2 != 2000)
+                if (num2 != CMD_ACK_OK)
                 {
                     this.m_LastError = -2;
                 }
@@ -636,7 +636,7 @@ namespace TalleVik
             var option = this.OptionStrs[InfoItem - 2];
             Array.Copy(Encoding.Default.GetBytes(option), array, option.Length);
             this.myInterface.SendCmd(ref num2, array, 100, option.Length, this.WaitTimeForACommand);
-            if (num2 != 2000)
+            if (num2 != CMD_ACK_OK)
             {
                 this.m_LastError = -2;
                 return false;

@@ -132,8 +132,8 @@ namespace TalleVik
             Array.Copy(Encoding.Default.GetBytes(JobNumb.ToString()), 0, key, 1, JobNumb.ToString().Length);
             Array.Copy(Encoding.Default.GetBytes(Task.ToString()), 0, key, 14, Task.ToString().Length);
             int lRet = this.myInterface.SendCmd(ref CmdID, key, 0, 19, this.WaitTimeForACommand);
-            if (CmdID == 2001 && lRet == 2) return 0;
-            if (CmdID != 2000) return -2;
+            if (CmdID == CMD_ACK_ERROR && lRet == 2) return 0;
+            if (CmdID != CMD_ACK_OK) return -2;
             return 1;
         }
     }

@@ -45,7 +45,7 @@ namespace TalleVik
             }
             myInterface.SendCmd(ref Command, null, 0, 0, 3000 + WaitTimeForACommand);
 
-            if (Command != 2000)
+            if (Command != CMD_ACK_OK)
             {
                 m_LastError = -2;       //不知道具体是什么原因，但应该是命令不支持引起
                 return false;
@@ -82,7 +82,7 @@ namespace TalleVik
             if (Connected == false) return -1;
             Array.Copy(BitConverter.GetBytes(HTZID), buffer, 4);
             myInterface.SendCmd(ref Command, buffer, buffer.Length, 4, WaitTimeForACommand);
-            if (Command != 2000)
+            if (Command != CMD_ACK_OK)
                 return -2;
             Holi = 0;
             holi = new THoliday();
@@ -160,10 +160,10 @@ namespace TalleVik
             Array.Copy(bLID, buffer, bLID.Length);
             myInterface.SendCmd(ref Command, buffer, Marshal.SizeOf(holi), Marshal.SizeOf(holi), WaitTimeForACommand);
 
-            if (Command != 2000)
+            if (Command != CMD_ACK_OK)
             {
 
-                if (Command == 2001)
+                if (Command == CMD_ACK_ERROR)
                 {
                     return -100;    //获取假日时区 不支持该命令
                 }
@@ -267,7 +267,7 @@ namespace TalleVik
 
             Command = 150;
             iTmpLength = myInterface.ZEMBPRO_READDATA(ref Command, pTmpData, iTmpLength, 28, BlockSize, WaitTimeFor1KData);
-            if (Command == 2001)
+            if (Command == CMD_ACK_ERROR)
             {
                 return 0;
             }
@@ -275,7 +275,7 @@ namespace TalleVik
             {
                 return Z_ERROR_FACE_VER_DEV;
             }
-            if (Command != 2000)
+            if (Command != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -370,7 +370,7 @@ namespace TalleVik
             byte[] bfacedatalength = BitConverter.GetBytes(t_data);
             Array.Copy(bfacedatalength, 0, tmpdata, 26, 2);
             int iAckCmd = myInterface.ZEMBPRO_SENDCMDDATA(ref Command, pMem, t_data, tmpdata, 28, 1 * 16 * 1000/* 16 seconds */); //timeout 16 sec
-            if (Command != 2000)
+            if (Command != CMD_ACK_OK)
             {
                 if (Command == 4994 || Command == 4995)
                 {
@@ -431,7 +431,7 @@ namespace TalleVik
             pData[I_VThreshold] = (byte)iFaceIdx;
 
             int iAckCmd = myInterface.SendCmd(ref Command, pData, 0, 28, 4000 + WaitTimeForACommand);
-            if (Command == 2001 && iAckCmd == 2)
+            if (Command == CMD_ACK_ERROR && iAckCmd == 2)
             {
                 return 0;
             }
@@ -443,7 +443,7 @@ namespace TalleVik
             {
                 return 0;
             }
-            if (Command != 2000)
+            if (Command != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -518,7 +518,7 @@ namespace TalleVik
 
             Command = 90;
             myInterface.SendCmd(ref Command, ReadRTLogBuf, 1024, 4, WaitTimeForACommand);
-            if (Command != 2000)
+            if (Command != CMD_ACK_OK)
             {
                 return -2;
             }

@@ -33,7 +33,7 @@ namespace TalleVik
            }
            Array.Copy(BitConverter.GetBytes(cmdNo), buff, 4);
            myInterface.SendCmd(ref cmdCmd, buff, BufSize, bufNum, WaitTimeForACommand);
-           if (cmdCmd != 2000)
+           if (cmdCmd != CMD_ACK_OK)
            {
                return -2;
            }
@@ -207,7 +207,7 @@ namespace TalleVik
 
            //操作
            myInterface.SendCmd(ref cmdCmd, SendData, 8, 5, WaitTimeForACommand);
-           if (cmdCmd != 2000)//没有成功
+           if (cmdCmd != CMD_ACK_OK)//没有成功
            {
                m_LastError = -2;
                return false;
@@ -268,7 +268,7 @@ namespace TalleVik
            // cmdNo is overwritten from the reply buffer before the reply code is checked, so it
            // changes even on failure.
            cmdNo = BitConverter.ToInt32(TempBuff, 0);
-           if (cmdCmd != 2000)
+           if (cmdCmd != CMD_ACK_OK)
            {
                m_LastError = -2;
                return false;
@@ -477,9 +477,9 @@ namespace TalleVik
 
            myInterface.SendCmd(ref cmdCmd, SendData, Marshal.SizeOf(Group), Marshal.SizeOf(Group), WaitTimeForACommand);
 
-           if (cmdCmd != 2000)
+           if (cmdCmd != CMD_ACK_OK)
            {
-               if (cmdCmd == 2001)
+               if (cmdCmd == CMD_ACK_ERROR)
                {
                    return -100;
                }
@@ -591,7 +591,7 @@ namespace TalleVik
 
                myInterface.SendCmd(ref cmdCmd, SendData, Marshal.SizeOf(Group), Marshal.SizeOf(Group), WaitTimeForACommand);
                ushort TempCmd = cmdCmd;
-               if (TempCmd != 2000)
+               if (TempCmd != CMD_ACK_OK)
                {
 
                    return -2;
@@ -626,7 +626,7 @@ namespace TalleVik
                    myInterface.SendCmd(ref cmdCmd, grpsBytes, BufSize, BufSize, WaitTimeForACommand);
                    // Only the reply code decides the result: 2000 sets m_LastError to 1, anything
                    // else sets it to -2.
-                   if (cmdCmd == 2000)
+                   if (cmdCmd == CMD_ACK_OK)
                    {
                        m_LastError = 1;
                        return true;
@@ -689,7 +689,7 @@ namespace TalleVik
 
 
            myInterface.SendCmd(ref cmdCmd, Grps, 200, 0, WaitTimeForACommand);
-           if (cmdCmd != 2000)
+           if (cmdCmd != CMD_ACK_OK)
            {
                m_LastError = -2;
                return false;

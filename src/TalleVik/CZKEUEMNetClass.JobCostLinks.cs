@@ -82,7 +82,7 @@ namespace TalleVik
             // The whole serialized record is both the payload and the expected length.
             this.myInterface.SendCmd(ref CmdID, lpTerminalFileData, MyDataLength, Marshal.SizeOf(myData), this.WaitTimeForACommand);
             // Every reply code other than 2000 counts as a communication failure.
-            if (CmdID != 2000) return -2;
+            if (CmdID != CMD_ACK_OK) return -2;
             return 1;
         }
 
@@ -110,7 +110,7 @@ namespace TalleVik
 
             CmdID = 104;
             this.myInterface.SendCmd(ref CmdID, lpReturnTerminalFileData, Marshal.SizeOf(typeof(TRELPROJECTJOBNUMBERS)) + 1 + 20, 22, this.WaitTimeForACommand);
-            if (CmdID != 2000) return -2;
+            if (CmdID != CMD_ACK_OK) return -2;
             TRELPROJECTJOBNUMBERS lstTRELPROJECTJOBNUMBERS = (TRELPROJECTJOBNUMBERS)RawDeserialize(lpReturnTerminalFileData, 0, typeof(TRELPROJECTJOBNUMBERS));
 
             return 1;
@@ -167,8 +167,8 @@ namespace TalleVik
             lRet = this.myInterface.SendCmd(ref CmdID, sJobNumbCode, 22, 22, this.WaitTimeForACommand);
             // Reply 2001 with return value 2 gives 0, so the wrapper reports false with
             // m_LastError 0 rather than the -2 used for other non-2000 replies.
-            if (CmdID == 2001 && lRet == 2) return 0;
-            if (CmdID != 2000) return -2;
+            if (CmdID == CMD_ACK_ERROR && lRet == 2) return 0;
+            if (CmdID != CMD_ACK_OK) return -2;
             return 1;
         }
 
@@ -198,7 +198,7 @@ namespace TalleVik
             lpReturnTerminalFileData = System.BitConverter.GetBytes(CmdID);
             // The timeout is 3000 ms longer than for other commands.
             this.myInterface.SendCmd(ref lnCommand, lpReturnTerminalFileData, 1, 1, 3000 + this.WaitTimeForACommand);
-            if (lnCommand == 2000)
+            if (lnCommand == CMD_ACK_OK)
             {
                 m_LastError = 1;
                 return true;
@@ -223,8 +223,8 @@ namespace TalleVik
             }
             ushort lnCommand = 14;
             this.myInterface.SendCmd(ref lnCommand, new byte[] { FCT_RELJOBNUMBTASKS }, 1, 1, 3000 + this.WaitTimeForACommand);
-            this.m_LastError = lnCommand == 2000 ? 1 : -2;
-            return lnCommand == 2000;
+            this.m_LastError = lnCommand == CMD_ACK_OK ? 1 : -2;
+            return lnCommand == CMD_ACK_OK;
         }
 
         public bool ReadAllRelJobNumberTaskID_JC()
@@ -260,7 +260,7 @@ namespace TalleVik
             lRet = myInterface.ZEMBPRO_READDATA2(ref pCmndID, RelJobNumbTaskBuffer, RelJobNumbTaskBufferLen, 1, this.BlockSize, this.WaitTimeFor1KData);
             // On success, the first 4 bytes hold RelJobNumbTaskSize, and the cursor starts at 4 so
             // the first record is read after them.
-            if (pCmndID == 2000 && lRet > 0)
+            if (pCmndID == CMD_ACK_OK && lRet > 0)
             {
                 //成功接收数据;
                 this.RelJobNumbTaskSize = BitConverter.ToInt32(RelJobNumbTaskBuffer, 0);
@@ -268,7 +268,7 @@ namespace TalleVik
                 m_LastError = 1;
                 return true;
             }
-            else if (pCmndID == 2001 && lRet == 0)
+            else if (pCmndID == CMD_ACK_ERROR && lRet == 0)
             {
                 // Reply 2001 with no data means the table is empty. This is reported as 0, not as
                 // an error.
@@ -492,7 +492,7 @@ namespace TalleVik
 
             IMyInterface myi = this.myInterface;
             myi.SendCmd(ref CmdID, lpReturnTerminalFileData, Marshal.SizeOf(myData) + 2, 19, this.WaitTimeForACommand);
-            if (CmdID != 2000) return -2;
+            if (CmdID != CMD_ACK_OK) return -2;
 
             // The reply overwrites the request buffer and is decoded from offset 0.
             myData = (TRELJOBNUMBTASKS)RawDeserialize(lpReturnTerminalFileData, 0, typeof(TRELJOBNUMBTASKS));
@@ -649,7 +649,7 @@ namespace TalleVik
             CmdID = 102;
             myi.SendCmd(ref CmdID, lpSendTerminalFileData, Marshal.SizeOf(myData), Marshal.SizeOf(myData), this.WaitTimeForACommand);
 
-            if (CmdID != 2000) return -2;
+            if (CmdID != CMD_ACK_OK) return -2;
 
             return 1;
         }

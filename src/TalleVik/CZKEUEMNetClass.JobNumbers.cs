@@ -39,7 +39,7 @@ namespace TalleVik
                     dataRecv = BitConverter.GetBytes(dataType);
                     IMyInterface m_OEMInter = myInterface;
                     m_OEMInter.SendCmd(ref ordType, dataRecv, 1, 1, 3000 + WaitTimeForACommand);
-                    if (ordType == 2000)
+                    if (ordType == CMD_ACK_OK)
                     {
                         m_LastError = 1;
                         return true;
@@ -93,7 +93,7 @@ namespace TalleVik
             // On success the reply starts with a four-byte size, so records begin at offset 4 and
             // the cursor starts there; the cursor is compared against JobNumberSize while
             // iterating.
-            if (m_i == 2000 && ret > 0)
+            if (m_i == CMD_ACK_OK && ret > 0)
             {
                 this.JobNumberSize = BitConverter.ToInt32(this.JobNumberBuffer, 0);
                 this.cJobNumberBuffer = 4; // Skip the size
@@ -104,7 +104,7 @@ namespace TalleVik
 
             // Reply 2001 with no bytes means the device holds no job records; this is reported as
             // 0 rather than as an error.
-            if (m_i == 2001 && ret == 0)
+            if (m_i == CMD_ACK_ERROR && ret == 0)
             {
                 m_LastError = 0;
                 return false;
@@ -310,7 +310,7 @@ namespace TalleVik
 
                 Array.Copy(System.Text.Encoding.Default.GetBytes(JobNumberCode.ToString()), 0, dataList, 1, JobNumberCode.ToString().Length);
                 ret = myInterface.SendCmd(ref pwd_Nr, dataList, Marshal.SizeOf(tj) + 100, 112, this.WaitTimeForACommand);
-                if (pwd_Nr != 2000)
+                if (pwd_Nr != CMD_ACK_OK)
                 {
                     m_LastError = -2;
                     return m_LastError;
@@ -675,7 +675,7 @@ namespace TalleVik
                     dataRecv = BitConverter.GetBytes(dataType);
                     IMyInterface m_OEMInter = myInterface;
                     m_OEMInter.SendCmd(ref ordType, dataRecv, 1, 1, 3000 + WaitTimeForACommand);
-                    if (ordType == 2000)
+                    if (ordType == CMD_ACK_OK)
                     {
                         m_LastError = 1;
                         return true;

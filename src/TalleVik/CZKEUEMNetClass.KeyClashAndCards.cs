@@ -222,7 +222,7 @@ public partial class CZKEUEMNetClass
 
             Array.Copy(StdCmdLow_b, tb, 4);
             myInterface.SendCmd(ref cmd, tb, Marshal.SizeOf(StdCmdLow), Marshal.SizeOf(StdCmdLow), WaitTimeForACommand);
-            if (cmd != 2000)
+            if (cmd != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -276,7 +276,7 @@ public partial class CZKEUEMNetClass
             myInterface.SendCmd(
                 ref cmd, tb, Marshal.SizeOf(up) + 2, 10, WaitTimeForACommand);
 
-            if (cmd != 2000)
+            if (cmd != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -395,7 +395,7 @@ public partial class CZKEUEMNetClass
             {
                 return -2;
             }
-            if (cmd != 2000)
+            if (cmd != CMD_ACK_OK)
             {
                 if (bcmd == 2)
                 {
@@ -447,7 +447,7 @@ public partial class CZKEUEMNetClass
             }
 
             ret = myInterface.SendCmd(ref cmd, null, 0, 0, this.WaitTimeForACommand);
-            if (cmd == 2000)
+            if (cmd == CMD_ACK_OK)
             {
                 return 1;
             }

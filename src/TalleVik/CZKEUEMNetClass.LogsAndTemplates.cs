@@ -28,7 +28,7 @@ namespace TalleVik
                 {
                     buffer[0] = (byte)olds[s - 1];
                     myInterface.SendCmd(ref edwErrorCode, buffer, buffer.Length, 4, WaitTimeForACommand);
-                    if (edwErrorCode != 2000)
+                    if (edwErrorCode != CMD_ACK_OK)
                     {
                         m_LastError = -2;
                         return false;
@@ -38,7 +38,7 @@ namespace TalleVik
                 else
                 {
                     myInterface.SendCmd(ref edwErrorCode, buffer, buffer.Length, 0, WaitTimeForACommand);
-                    if (edwErrorCode != 2000)
+                    if (edwErrorCode != CMD_ACK_OK)
                     {
                         m_LastError = -2;
                         return false;
@@ -91,7 +91,7 @@ namespace TalleVik
 
             Ret = myInterface.SendCmd(ref edwErrorCode, buffs, 0, retx + 13, WaitTimeForACommand);
 
-            if (edwErrorCode != 2000)
+            if (edwErrorCode != CMD_ACK_OK)
             {
                 if (Ret == 2)
                 {
@@ -382,7 +382,7 @@ namespace TalleVik
 
             myInterface.SendCmd(ref edwErrorCode, null, 0, 0, 2000 + WaitTimeForACommand);
 
-            if (edwErrorCode != 2000)
+            if (edwErrorCode != CMD_ACK_OK)
             {
                 m_LastError = -2;
             }
@@ -409,7 +409,7 @@ namespace TalleVik
 
             myInterface.SendCmd(ref edwErrorCode, null, 0, 0, WaitTimeForACommand);
 
-            if (edwErrorCode != 2000)
+            if (edwErrorCode != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -437,7 +437,7 @@ namespace TalleVik
 
             myInterface.SendCmd(ref edwErrorCode, buffs, 4, 4, WaitTimeForACommand);
 
-            if (edwErrorCode != 2000)
+            if (edwErrorCode != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -516,7 +516,7 @@ namespace TalleVik
 
                 Ret = myInterface.SendCmd(ref edwErrorCode, buffs, 0, retx + 5, 1000 + WaitTimeForACommand);
 
-                if (edwErrorCode != 2000)
+                if (edwErrorCode != CMD_ACK_OK)
                 {
                     if (Ret == 2)
                     {
@@ -562,13 +562,13 @@ namespace TalleVik
             TmpData[2] = (byte)FingerIndex;
 
             Size = myInterface.SendCmd(ref edwErrorCode, TmpData, Size, 3, WaitTimeFor1KData);
-            if (edwErrorCode == 2001)
+            if (edwErrorCode == CMD_ACK_ERROR)
             {
                 m_LastError = 0;
                 return false;
             }
 
-            if (edwErrorCode != 2000)
+            if (edwErrorCode != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -658,19 +658,19 @@ namespace TalleVik
                     Size = myInterface.SendCmd(ref edwErrorCode, TmpData, Size, 3, WaitTimeFor1KData);
                 }
 
-                if (edwErrorCode == 2000 && Is_TFTMachine != 0)
+                if (edwErrorCode == CMD_ACK_OK && Is_TFTMachine != 0)
                 {
                     Flag = TmpData[Size - 1];
                 }
                 Size--;
 
-                if (edwErrorCode == 2001)
+                if (edwErrorCode == CMD_ACK_ERROR)
                 {
                     m_LastError = 0;
                     return false;
                 }
 
-                if (edwErrorCode != 2000)
+                if (edwErrorCode != CMD_ACK_OK)
                 {
                     m_LastError = -2;
                     return false;

@@ -362,7 +362,7 @@ public partial class CZKEUEMNetClass
             Buffer, cmdMsg.Length);
         this.myInterface.SendCmd(ref cmdNum, Buffer, 100,
             cmdMsg.Length, this.WaitTimeForACommand);
-        if (cmdNum != 2000)
+        if (cmdNum != CMD_ACK_OK)
         {
             this.m_LastError = -2;
             return false;
@@ -403,7 +403,7 @@ public partial class CZKEUEMNetClass
 		num2 = this.myInterface.ZEMBPRO_READDATA(ref cmdNum, array, num2,
 			FileName.Length + 1, this.BlockSize,
 			2000 + this.WaitTimeFor1KData);
-		if (cmdNum != 2000)
+		if (cmdNum != CMD_ACK_OK)
 		{
 			this.m_LastError = -2;
 			return false;
@@ -488,7 +488,7 @@ public partial class CZKEUEMNetClass
             this.m_LastError = -2;
             return false;
         }
-        if (num == 2000)
+        if (num == CMD_ACK_OK)
         {
             this.m_LastError = 1;
             return true;
@@ -559,7 +559,7 @@ public partial class CZKEUEMNetClass
 			this.m_LastError = -2;
 			return false;
 		}
-		if (num == 2000)
+		if (num == CMD_ACK_OK)
 		{
 			this.m_LastError = 1;
 			return true;
@@ -588,7 +588,7 @@ public partial class CZKEUEMNetClass
 		byte[] bytes = BitConverter.GetBytes((short)dwParam);
 		System.Array.Copy(bytes, 0, array, 4, nLen);
 		this.myInterface.SendCmd(ref cmdNum, array, 100, 4 + nLen, this.WaitTimeForACommand);
-		if (cmdNum == 2000)
+		if (cmdNum == CMD_ACK_OK)
 		{
 			this.m_LastError = 1;
 			return true;
@@ -626,7 +626,7 @@ public partial class CZKEUEMNetClass
 		int num2 = BitConverter.ToInt32(Buffer, 0);
 		bytesRx = num2;
 		bytesTx = BitConverter.ToInt32(Buffer, 4);
-		if (num != 2000)
+		if (num != CMD_ACK_OK)
 		{
 			this.m_LastError = -2;
 			return false;

@@ -56,7 +56,7 @@ namespace TalleVik
 
             fileStream.Close();
             fileData = null;
-            if (iStatus != 2000)
+            if (iStatus != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -128,7 +128,7 @@ namespace TalleVik
 
             fileStream.Close();
             fileData = null;
-            if (iStatus != 2000)
+            if (iStatus != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -197,7 +197,7 @@ namespace TalleVik
             myInterface.ZEMBPRO_SENDCMDDATA(ref iStatus, fileData, fileLength, cmdData, InDevFilename.Length + 4 + 1, 4 * WaitTimeForACommand);
             Z_EnableDevice();
             fileStream.Close();
-            if (iStatus == 2000)
+            if (iStatus == CMD_ACK_OK)
             {
                 return 1;
             }
@@ -239,7 +239,7 @@ namespace TalleVik
             }
             Array.Copy(Encoding.Default.GetBytes(lpszFileNameAndPath), bytes, lpszFileNameAndPath.Length);
             num2 = myInterface.ZEMBPRO_READDATA(ref iStatus, bytes, CUSTFILESIZE, lpszFileNameAndPath.Length + 1, BlockSize, 200000 + WaitTimeFor1KData);
-            if (iStatus != 2000)
+            if (iStatus != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -326,7 +326,7 @@ namespace TalleVik
             {
                 fileStream.Close();
             }
-            if (iStatus != 2000)
+            if (iStatus != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -366,7 +366,7 @@ namespace TalleVik
             var bytes = Encoding.Default.GetBytes(lpszFileNameAndPath);
             Array.Copy(bytes, 0, array, 0, lpszFileNameAndPath.Length);
             myInterface.ZEMBPRO_SENDCMDDATA(ref iStatus, array, Encoding.Default.GetBytes(lpszFileNameAndPath).Length, array, lpszFileNameAndPath.Length + 1, 3000 + WaitTimeForACommand);
-            if (iStatus == 2000)
+            if (iStatus == CMD_ACK_OK)
             {
                 return 1;
             }
@@ -420,7 +420,7 @@ namespace TalleVik
             var name = Encoding.Default.GetBytes(PhotoName + "\0");
             Array.Copy(name, 0, PhotoData, 0, name.Length);
             PhotoLength = myInterface.ZEMBPRO_READDATA(ref iStatus, PhotoData, PhotoData.Length, name.Length, BlockSize, 2000 + WaitTimeFor1KData);
-            m_LastError = iStatus == 2000 ? 1 : -2;
+            m_LastError = iStatus == CMD_ACK_OK ? 1 : -2;
             return m_LastError == 1;
         }
 
@@ -443,7 +443,7 @@ namespace TalleVik
             text = str + lpBegin + lpEnd;
             Array.Copy(Encoding.Default.GetBytes(text), 0, array, 0, text.Length);
             myInterface.ZEMBPRO_READDATA(ref iStatus, array, size, text.Length + 1, BlockSize, 2000 + WaitTimeFor1KData);
-            if (iStatus != 2000)
+            if (iStatus != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -488,7 +488,7 @@ namespace TalleVik
                 Array.Copy(nameBuffer, 0, data, 0, nameLength);
                 nameLength = 0;
                 dataLength = myInterface.ZEMBPRO_READDATA(ref iStatus, data, 51200, nameBuffer.Length + 1, BlockSize, 2000 + WaitTimeFor1KData);
-                if (iStatus != 2000)
+                if (iStatus != CMD_ACK_OK)
                 {
                     data = null;
                     continue;
@@ -559,7 +559,7 @@ namespace TalleVik
             var bytes = Encoding.Default.GetBytes(s);
             Array.Copy(bytes, 0, array, 0, s.Length);
             result = myInterface.SendCmd(ref iStatus, array, s.Length + 1, 100, WaitTimeForACommand);
-            if (iStatus != 2000)
+            if (iStatus != CMD_ACK_OK)
             {
                 return result;
             }

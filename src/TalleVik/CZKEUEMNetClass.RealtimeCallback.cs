@@ -597,7 +597,7 @@ namespace TalleVik
             {
                 ushort reply = command;
                 this.myInterface.SendCmd(ref reply, buffer, 200, Option.Length + 1, this.WaitTimeForACommand);
-                if (reply == 2000)
+                if (reply == CMD_ACK_OK)
                 {
                     string result = Encoding.Default.GetString(buffer, Option.Length + 1, 32);
                     if (result.IndexOf("\0") != -1)
@@ -626,7 +626,7 @@ namespace TalleVik
             {
                 ushort reply = command;
                 this.myInterface.SendCmd(ref reply, buffer, 200, Option.Length + 1, 8000);
-                if (reply == 2000)
+                if (reply == CMD_ACK_OK)
                 {
                     string result = Encoding.Default.GetString(buffer, Option.Length + 1, 32);
                     if (result.IndexOf("\0") != -1)

@@ -46,7 +46,7 @@ namespace TalleVik
             Array.Copy(RawSerialize(Data), ParameterBlock, Marshal.SizeOf(Data));
             this.myInterface.SendCmd(ref CmdQuery, ParameterBlock, Marshal.SizeOf(Data), Marshal.SizeOf(Data), this.WaitTimeForACommand);
             // 2000 is the same success code written as 0x7d0 elsewhere; any other reply gives -2.
-            if (2000 != CmdQuery)
+            if (CMD_ACK_OK != CmdQuery)
             {
                 return -2;
             }

@@ -34,7 +34,7 @@ namespace TalleVik
 			// Allows 3000 more than WaitTimeForACommand. The other clear commands below use only
 			// the plain wait time.
 			int returnValue = this.myInterface.SendCmd(ref cmd_return, buffer, 1, 1, 3000 + this.WaitTimeForACommand);
-			if (cmd_return != 2000)
+			if (cmd_return != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				return false;
@@ -145,7 +145,7 @@ namespace TalleVik
 				// is read back from offset 0 as the whole structure.
 				Array.Copy(BitConverter.GetBytes(smsId), 0, buffer, 0, 2);
 				this.myInterface.SendCmd(ref cmd_return, buffer, Marshal.SizeOf(tSmsNew) + 2, 2, this.WaitTimeForACommand);
-				if (cmd_return != 2000)
+				if (cmd_return != CMD_ACK_OK)
 				{
 					this.m_LastError = -2;
 					bool result = false;
@@ -179,7 +179,7 @@ namespace TalleVik
 				}
 				Array.Copy(BitConverter.GetBytes(smsId), 0, buffer, 0, 2);
 				this.myInterface.SendCmd(ref cmd_return, buffer, Marshal.SizeOf(tSms) + 2, 2, this.WaitTimeForACommand);
-				if (cmd_return != 2000)
+				if (cmd_return != CMD_ACK_OK)
 				{
 					this.m_LastError = -2;
 					bool result = false;
@@ -304,7 +304,7 @@ namespace TalleVik
 			}
 			// Success here rests on the count that SendCmd returns being positive and on a reply
 			// code of 2000 in cmd_return.
-			if (sent <= 0 || cmd_return != 2000)
+			if (sent <= 0 || cmd_return != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				bool result = false;
@@ -343,12 +343,12 @@ namespace TalleVik
 			int received = this.myInterface.SendCmd(ref cmd_return, buffer, 0, 2, this.WaitTimeForACommand);
 			// A reply of 2001, or a result of exactly 2, counts as a refusal and gives 0. Any
 			// other code except 2000 gives -2.
-			if (cmd_return == 2001 || received == 2)
+			if (cmd_return == CMD_ACK_ERROR || received == 2)
 			{
 				this.m_LastError = 0;
 				return false;
 			}
-			if (cmd_return != 2000)
+			if (cmd_return != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				return false;
@@ -415,7 +415,7 @@ namespace TalleVik
 			byte[] buffer = new byte[Marshal.SizeOf(tUData)];
 			buffer = RawSerialize(tUData);
 			this.myInterface.SendCmd(ref cmd_return, buffer, Marshal.SizeOf(tUData), Marshal.SizeOf(tUData), this.WaitTimeForACommand);
-			if (cmd_return != 2000)
+			if (cmd_return != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				bool result = false;
@@ -485,12 +485,12 @@ namespace TalleVik
 			received = this.myInterface.SendCmd(ref cmd_return, buffer, 0, Marshal.SizeOf(tUData), this.WaitTimeForACommand);
 			// These rules are the same as in Z_DeleteSMS: 2001 or a result of 2 gives 0, and any
 			// other code except 2000 gives -2.
-			if (cmd_return == 2001 || received == 2)
+			if (cmd_return == CMD_ACK_ERROR || received == 2)
 			{
 				this.m_LastError = 0;
 				return false;
 			}
-			if (cmd_return != 2000)
+			if (cmd_return != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				return false;
@@ -525,7 +525,7 @@ namespace TalleVik
 			// Command 14 with selector byte 6. Only the first byte of the integer is sent.
 			buffer = BitConverter.GetBytes(6);
 			this.myInterface.SendCmd(ref cmd_return, buffer, 1, 1, this.WaitTimeForACommand);
-			if (cmd_return != 2000)
+			if (cmd_return != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				return false;
@@ -561,7 +561,7 @@ namespace TalleVik
 			// work-code clears and differs only in the selector.
 			buffer = BitConverter.GetBytes(7);
 			this.myInterface.SendCmd(ref cmd_return, buffer, 1, 1, this.WaitTimeForACommand);
-			if (cmd_return != 2000)
+			if (cmd_return != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				bool result = false;

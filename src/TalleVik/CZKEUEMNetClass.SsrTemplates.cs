@@ -46,7 +46,7 @@ namespace TalleVik
             // tested below.
             recieveInt = myInterface.SendCmd(ref cmdId, bus,
                 Marshal.SizeOf(busArray) + 2, 10, WaitTimeForACommand);
-            if (cmdId == 2000)
+            if (cmdId == CMD_ACK_OK)
             {
                 busArray = (TWORKCODE_TFT)RawDeserialize(bus, 0, typeof(TWORKCODE_TFT));
                 Array.Copy(busArray.Name, buf, 24);
@@ -594,7 +594,7 @@ namespace TalleVik
             }
             // Only reply code 2000 means success; otherwise the transport result 2 maps to 0, 1 to
             // -4, 4 to -5, and anything else to -2.
-            if (com != 2000)
+            if (com != CMD_ACK_OK)
             {
                 if (num == 2)
                 {
@@ -672,7 +672,7 @@ namespace TalleVik
             // Sends num2 + 28 bytes, and the reply is mapped to return codes the same way as in
             // SSR_Z_SetUserTmp.
             num = this.myInterface.SendCmd(ref com, buffer2, 0, num2 + 0x1c, (this.WaitTimeForACommand + 1000));
-            if (com == 2000)
+            if (com == CMD_ACK_OK)
             {
                 return 1;
             }

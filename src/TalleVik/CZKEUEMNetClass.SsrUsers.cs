@@ -257,7 +257,7 @@ namespace TalleVik
                 Marshal.SizeOf(SSR_user),
                 Marshal.SizeOf(SSR_user),
                 2000 + WaitTimeForACommand);
-            if (cmd == 2000)
+            if (cmd == CMD_ACK_OK)
             {
                 UserSize = 0;
                 UserBuffer = null;
@@ -552,9 +552,9 @@ namespace TalleVik
                 0,
                 24,
                 2000 + WaitTimeForACommand);
-            if (cmd == 2001 && ret == 2)
+            if (cmd == CMD_ACK_ERROR && ret == 2)
                 return 0;
-            if (2000 != cmd)
+            if (CMD_ACK_OK != cmd)
             {
                 return -2;
             }
@@ -599,11 +599,11 @@ namespace TalleVik
             IMyInterface myInterface = this.myInterface;
 
             int ret = myInterface.SendCmd(ref Cmd, PassData, 0, I_VThreshold, 2000 + 2000 + WaitTimeForACommand);
-            if (2001 == Cmd && 2 == ret)
+            if (CMD_ACK_ERROR == Cmd && 2 == ret)
             {
                 return 0;
             }
-            else if (2000 != Cmd)
+            else if (CMD_ACK_OK != Cmd)
             {
                 return -2;
             }
@@ -661,11 +661,11 @@ namespace TalleVik
                     3,
                     WaitTimeFor1KData);
             }
-            if (2001 == Cmd)
+            if (CMD_ACK_ERROR == Cmd)
             {
                 return 0;
             }
-            if (2000 != Cmd)
+            if (CMD_ACK_OK != Cmd)
             {
                 return -2;
             }
@@ -692,11 +692,11 @@ namespace TalleVik
             byte[] PIN0 = BitConverter.GetBytes((ushort)PIN);
 
             int ret = myInterface.SendCmd(ref Cmd, PIN0, 0, 2, 2000 + WaitTimeForACommand);
-            if (2001 == Cmd)
+            if (CMD_ACK_ERROR == Cmd)
             {
                 return 0;
             }
-            if (2000 != Cmd)
+            if (CMD_ACK_OK != Cmd)
             {
                 return -2;
             }
@@ -728,11 +728,11 @@ namespace TalleVik
             int ret = myInterface.SendCmd(ref Cmd, PIN2, 0, 3, 4000 + WaitTimeForACommand);
             // A 2001 reply maps to 0 only when SendCmd also returns 2. A 2001 reply with any other
             // return falls through and gives -2.
-            if (2001 == Cmd && 2 == ret)
+            if (CMD_ACK_ERROR == Cmd && 2 == ret)
             {
                 return 0;
             }
-            if (Cmd != 2000)
+            if (Cmd != CMD_ACK_OK)
             {
                 return -2;
             }

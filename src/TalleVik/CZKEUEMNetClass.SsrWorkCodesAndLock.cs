@@ -146,7 +146,7 @@ namespace TalleVik
             // The byte count returned by SendCmd is ignored; success is judged only by the reply
             // command written back into outCmd.
             int ret = myInterface.SendCmd(ref outCmd, bData, Marshal.SizeOf(tTemp), Marshal.SizeOf(tTemp), WaitTimeForACommand);
-            if (outCmd != 2000) //没有返回确认值说明格式不对
+            if (outCmd != CMD_ACK_OK) //没有返回确认值说明格式不对
             {
                 return -2;
             }
@@ -293,7 +293,7 @@ namespace TalleVik
             bData[1] = (byte)(WorkCodeID >> 8);
 
             myInterface.SendCmd(ref outCmd, bData, Marshal.SizeOf(b) + sizeof(short) * 2, sizeof(short), WaitTimeForACommand);
-            if (outCmd != 2000) //没有返回确认值说明格式不对
+            if (outCmd != CMD_ACK_OK) //没有返回确认值说明格式不对
             {
                 WorkDetail = "";
                 return -2;
@@ -378,7 +378,7 @@ namespace TalleVik
             bData = RawSerialize(b);
 
             myInterface.SendCmd(ref outCmd, bData, Marshal.SizeOf(b), Marshal.SizeOf(b), WaitTimeForACommand);
-            if (outCmd != 2000) //没有返回确认值说明格式不对
+            if (outCmd != CMD_ACK_OK) //没有返回确认值说明格式不对
             {
                 return -2;
             }
@@ -464,14 +464,14 @@ namespace TalleVik
             iRetByte = myInterface.SendCmd(ref outCmd, pOutPutData, Marshal.SizeOf(WorkCode) + sizeof(ushort), 10, WaitTimeForACommand);
             // A 2001 reply with exactly 2 bytes returned gives 0 instead of -2. Any other 2001
             // reply still falls through to -2.
-            if (outCmd == 2001)
+            if (outCmd == CMD_ACK_ERROR)
             {
                 if (iRetByte == 2)
                 {
                     return 0;
                 }
             }
-            if (outCmd != 2000) //没有返回确认值说明格式不对
+            if (outCmd != CMD_ACK_OK) //没有返回确认值说明格式不对
             {
                 return -2;
             }
@@ -526,7 +526,7 @@ namespace TalleVik
             pOutPutData[0] = (byte)I_MatchSpeed;
             // Clearing waits 3000 longer than an ordinary command before timing out.
             myInterface.SendCmd(ref outCmd, pOutPutData, 0x01, 0x01, 3000 + WaitTimeForACommand);
-            if (outCmd != 2000) //没有返回确认值说明格式不对
+            if (outCmd != CMD_ACK_OK) //没有返回确认值说明格式不对
             {
                 return -2;
             }
@@ -585,7 +585,7 @@ namespace TalleVik
             // This mirrors Z_CloseLock with the next command number, and has the same empty
             // payload and timeout.
             myInterface.SendCmd(ref outCmd, null, 0x00, 0x00, 1000 + WaitTimeForACommand);
-            if (outCmd != 2000) //没有返回确认值说明格式不对
+            if (outCmd != CMD_ACK_OK) //没有返回确认值说明格式不对
             {
                 return -2;
             }

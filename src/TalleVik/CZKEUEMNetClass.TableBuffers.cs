@@ -106,7 +106,7 @@ namespace TalleVik
                 // is then tested against 2000.
                 len = myInterface.ZEMBPRO_READDATA(ref ec, Buffer, this.BufferLen, num, this.BlockSize, this.WaitTimeFor1KData);
             }
-            if (ec == 2000 && len > 0)
+            if (ec == CMD_ACK_OK && len > 0)
             {
                 // Zeroing the template, user and operation-log fields leaves attendance as the
                 // only data kind marked as loaded.

@@ -381,7 +381,7 @@ namespace TalleVik
                         // The timeout adds 20000 to WaitTimeForACommand. On return, ret holds the
                         // terminal's reply code.
                         myInterface.SendCmd(ref ret, buf, buf.Length, 8, WaitTimeForACommand + 20000);
-                        if (ret == 2000)
+                        if (ret == CMD_ACK_OK)
                             return 1;
                         else
                             return -2;
@@ -511,7 +511,7 @@ namespace TalleVik
                         Array.Copy(BitConverter.GetBytes(t1), buf, BitConverter.GetBytes(t1).Length);
                         
                         myInterface.SendCmd(ref ret, buf, buf.Length, 4, WaitTimeForACommand + 20000);
-                        if (ret != 2000)
+                        if (ret != CMD_ACK_OK)
                             return -2;
                         return 1;
                     }
@@ -715,7 +715,7 @@ namespace TalleVik
                     vv = myInterface.ZEMBPRO_READDATA(ref ret, Buffer, BufferLen, readFlag, BlockSize, WaitTimeFor1KData);
                 }
                 // This loop body runs at most once, because it always returns.
-                while (ret == 2000 && vv > 0)
+                while (ret == CMD_ACK_OK && vv > 0)
                 {
                     // The temporary, user-data and operation-log region markers are set to zero,
                     // so after this download only the attendance log region is active.
@@ -737,7 +737,7 @@ namespace TalleVik
                     return 1;
                 }
 
-                if (ret == 2001 && vv == 0)
+                if (ret == CMD_ACK_ERROR && vv == 0)
                     return 0;
                 return ret;
             } while (false);
@@ -755,7 +755,7 @@ namespace TalleVik
                 if (Connected == false)
                     return -1;
                 myInterface.SendCmd(ref ret, null, 0, 0, WaitTimeForACommand);
-                if (ret != 2000)
+                if (ret != CMD_ACK_OK)
                     return -2;
                 return 1;
             } while (false);
@@ -814,7 +814,7 @@ namespace TalleVik
                 // The buffer size passed is MAX_WORKCODE_LEN_NEW plus one, but only the name's own
                 // length is sent. The same buffer receives the reply.
                 myInterface.SendCmd(ref get_work_id, buf, MAX_WORKCODE_LEN_NEW + 1, workcodeName.Length, 4000 + WaitTimeForACommand);
-                if (get_work_id != 2000)
+                if (get_work_id != CMD_ACK_OK)
                 {
                     return -2;
                 }

@@ -341,7 +341,7 @@ namespace TalleVik
                 proStruct = new byte[TABLE_STRUCTURE_DATA_LEN];
             }
             Array.Clear(proStruct, 0, proStruct.Length);
-            if (command == 2000 && count > 0)
+            if (command == CMD_ACK_OK && count > 0)
             {
                 count = Math.Min(count, capacity);
                 if (count == capacity)

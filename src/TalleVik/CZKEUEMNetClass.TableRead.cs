@@ -879,7 +879,7 @@ namespace TalleVik
             command = 0x2712;
             writebuffer(drb.buffer, bufLen);
             dataLen = myInterface.ZEMBPRO_READDATA(ref command, buffer, drb.bufferSize, curLength, BlockSize, MAX_SMS_CONTENT_SIZE * WaitTimeFor1KData);
-            if (command != 2000)
+            if (command != CMD_ACK_OK)
             {
                 return -2;
             }

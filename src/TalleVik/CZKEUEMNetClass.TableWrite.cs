@@ -359,7 +359,7 @@ namespace TalleVik
             // nCommand is passed by reference and comes back holding the terminal's reply code.
             myInterface.ZEMBPRO_SENDCMDDATA(ref nCommand, settingBuffer.buffer, bufferSize, null, 0, WaitTimeFor1KData * I_FunRS485 * MAX_TASK_NAME_LEN);
             // Only the reply code 2000 counts as success.
-            if (2000 != nCommand)
+            if (CMD_ACK_OK != nCommand)
             {
                 return -2;
             }
@@ -419,7 +419,7 @@ namespace TalleVik
             // the text so its trailing zero is included; the same buffer then receives the reply.
             System.Array.Copy(System.Text.Encoding.Default.GetBytes("IsBatchCommSDK"), szTmp, ("IsBatchCommSDK").Length);
             myInterface.SendCmd(ref nCode, szTmp, 100, ("IsBatchCommSDK").Length + 1, WaitTimeForACommand);
-            if (nCode != 2000)
+            if (nCode != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -812,7 +812,7 @@ namespace TalleVik
             // 2000 beyond WaitTimeForACommand; any reply other than 2000 returns -2 before the
             // data is sent.
             myInterface.SendCmd(ref nCode, tableName, tableName.Length, tableName.Length, 2000 + WaitTimeForACommand);
-            if (nCode != 2000)
+            if (nCode != CMD_ACK_OK)
             {
                 pCommandBuff = null;
                 return -2;
@@ -836,14 +836,14 @@ namespace TalleVik
                 // Command 110 waits with a very long timeout; only a 2000 reply leads on to
                 // commands 1502 and 1013.
                 myInterface.SendCmd(ref nCode, pCommandBuff, MAXSIZE, 8, 360000000);
-                if (nCode == 2000)
+                if (nCode == CMD_ACK_OK)
 
                 {
                     nCode = 1502;
                     myInterface.SendCmd(ref nCode, null, 0, 0, 3000);
                     // Command 1502 is tried a second time if the first reply is not 2000; the
                     // second reply is not checked, and 1013 is sent either way.
-                    if (nCode != 2000)
+                    if (nCode != CMD_ACK_OK)
                     {
                         nCode = 1502;
                         myInterface.SendCmd(ref nCode, null, 0, 0, 3000);

@@ -39,7 +39,7 @@ namespace TalleVik
             ushort wCmd = 42;
             TaskBuffer[0] = 37;
             num = myInterface.ZEMBPRO_READDATA2(ref wCmd, TaskBuffer, TaskBufferLen, 1, BlockSize, WaitTimeFor1KData);
-            if (wCmd == 2000 && num > 0)
+            if (wCmd == CMD_ACK_OK && num > 0)
             {
                 TaskSize = BitConverter.ToInt32(TaskBuffer, 0);
                 cTaskBuffer = 4;
@@ -48,7 +48,7 @@ namespace TalleVik
             }
             // Reply 2001 with no bytes is treated as an empty table, and m_LastError 0 keeps it
             // apart from a failed transfer (-2).
-            if (wCmd == 2001 && num == 0)
+            if (wCmd == CMD_ACK_ERROR && num == 0)
             {
                 m_LastError = 0;
                 return false;
@@ -244,7 +244,7 @@ namespace TalleVik
             byte[] bytes2 = BitConverter.GetBytes(value);
             Array.Copy(bytes2, 0, array, 1, 6);
             myInterface.SendCmd(ref wCmd, array, Marshal.SizeOf(tTASK) + 2, 6, WaitTimeForACommand);
-            if (wCmd == 2000)
+            if (wCmd == CMD_ACK_OK)
             {
                 tTASK = (TTASK)RawDeserialize(array, 0, typeof(TTASK));
                 Array.Copy(tTASK.Name, TaskName, 30);
@@ -354,7 +354,7 @@ namespace TalleVik
             byte[] array3 = RawSerialize(tTASK);
             Array.Copy(array3, array2, Marshal.SizeOf(tTASK));
             myInterface.SendCmd(ref wCmd, array2, Marshal.SizeOf(tTASK), Marshal.SizeOf(tTASK), WaitTimeForACommand);
-            if (wCmd != 2000)
+            if (wCmd != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -401,11 +401,11 @@ namespace TalleVik
             long value2 = value;
             Array.Copy(BitConverter.GetBytes(value2), array, 6);
             num = myInterface.SendCmd(ref wCmd, array, Marshal.SizeOf(value) + 2, 6, WaitTimeForACommand);
-            if (wCmd == 2001 && num == 2)
+            if (wCmd == CMD_ACK_ERROR && num == 2)
             {
                 return 0;
             }
-            if (wCmd != 2000)
+            if (wCmd != CMD_ACK_OK)
             {
                 return -2;
             }
@@ -437,7 +437,7 @@ namespace TalleVik
             ushort wFct = FCT_TASK;
             array = BitConverter.GetBytes(wFct);
             myInterface.SendCmd(ref wCmd, array, 1, 1, 3000 + WaitTimeForACommand);
-            if (wCmd != 2000)
+            if (wCmd != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -476,14 +476,14 @@ namespace TalleVik
             ushort wCmd = 43;
             RelProjJobNumbBuffer[0] = 41;
             num = myInterface.ZEMBPRO_READDATA2(ref wCmd, RelProjJobNumbBuffer, RelProjJobNumbBufferLen, 1, BlockSize, WaitTimeFor1KData);
-            if (wCmd == 2000 && num > 0)
+            if (wCmd == CMD_ACK_OK && num > 0)
             {
                 RelProjJobNumbSize = BitConverter.ToInt32(RelProjJobNumbBuffer, 0);
                 cRelProjJobNumbBuffer = 4;
                 m_LastError = 1;
                 return true;
             }
-            if (wCmd == 2001 && num == 0)
+            if (wCmd == CMD_ACK_ERROR && num == 0)
             {
                 m_LastError = 0;
                 return false;

@@ -39,7 +39,7 @@ namespace TalleVik {
       // reply from that same array.
       System.Array.Copy(ConvertTemp, Timezone, ConvertTemp.Length);
       int retVal = myInterface.SendCmd(ref WCodeValueResult, Timezone, 100, 4, WaitTimeForACommand);
-      if (WCodeValueResult != 2000) {
+      if (WCodeValueResult != CMD_ACK_OK) {
         m_LastError = -2;
         return false;
       }
@@ -101,7 +101,7 @@ namespace TalleVik {
       }
       // Only the first 32 bytes are sent: the index plus 28 time-zone bytes.
       myInterface.SendCmd(ref IVerifyStateResult, SetTime, 0, 32, WaitTimeForACommand);
-      if (IVerifyStateResult != 2000) {
+      if (IVerifyStateResult != CMD_ACK_OK) {
         m_LastError = -2;
         return false;
       }
@@ -165,7 +165,7 @@ namespace TalleVik {
         System.Array.Copy(System.BitConverter.GetBytes(Timezone[2]), 0, Send, I_FunVoice, 4);
         myInterface.SendCmd(ref CommandID, Send, 100, FCT_USERWORKCODE, WaitTimeForACommand);
       }
-      if (CommandID != 2000) {
+      if (CommandID != CMD_ACK_OK) {
         return -2;
       }
       return 1;
@@ -289,7 +289,7 @@ namespace TalleVik {
       else {
         CommandType = 2001;
       }
-      if (CommandType == 2000) {
+      if (CommandType == CMD_ACK_OK) {
         // m_NeedRefresh is set only after the device accepted the template.
         m_NeedRefresh = true;
         return true;
@@ -328,7 +328,7 @@ namespace TalleVik {
       // Bytes 0-3 carry HTZID.
       System.Array.Copy(System.BitConverter.GetBytes(retValue), 0, SendBuffer, 0, 4);
       myInterface.SendCmd(ref MachineNumber, SendBuffer, 210, 210, WaitTimeForACommand);
-      if (MachineNumber == 2000) {
+      if (MachineNumber == CMD_ACK_OK) {
         return true;
       }
       return false;
@@ -375,7 +375,7 @@ namespace TalleVik {
       // The last 4 bytes of the serialized structure are not sent.
       System.Array.Copy(RawSerialize(aHoliday), buffer, Marshal.SizeOf(aHoliday) - 4);
       myInterface.SendCmd(ref UMachinePIN, buffer, 0, Marshal.SizeOf(aHoliday) - 4, WaitTimeForACommand);
-      if (UMachinePIN != 2000) {
+      if (UMachinePIN != CMD_ACK_OK) {
         return -2;
       }
       return 1;

@@ -217,7 +217,7 @@ namespace TalleVik
             // code.
             myInterface.SendCmd(ref commandType, datbuf, System.Runtime.InteropServices.Marshal.SizeOf(holidayInfo), System.Runtime.InteropServices.Marshal.SizeOf(holidayInfo), WaitTimeForACommand);
 
-            if (commandType != 2000)
+            if (commandType != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -367,7 +367,7 @@ namespace TalleVik
             HolidayBuf[0] = (byte)(UserNo);
             myInterface.SendCmd(ref commandType, HolidayBuf, userholidaySize + 190, userholidaySize + 190, WaitTimeForACommand);
 
-            if (commandType != 2000)
+            if (commandType != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -481,7 +481,7 @@ namespace TalleVik
 
             myInterface.SendCmd(ref commandType, HolidayBuf, (Encoding.Default.GetBytes(UserNo.ToString()).Length), Encoding.Default.GetBytes(UserNo.ToString()).Length, WaitTimeForACommand);
 
-            if (commandType != 2000)
+            if (commandType != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -599,12 +599,12 @@ namespace TalleVik
             ret = myInterface.SendCmd(ref commandType, bytBuf2, 0, 8, 4000 + WaitTimeForACommand);
             // A 2001 reply together with SendCmd returning 2 is reported as 0; any other non-2000
             // reply is reported as -2. The public wrappers then overwrite both with 0.
-            if (commandType == 2001 && ret == 2)
+            if (commandType == CMD_ACK_ERROR && ret == 2)
             {
                 m_LastError = 0;
                 return false;
             }
-            if (commandType != 2000)
+            if (commandType != CMD_ACK_OK)
             {
 
                 m_LastError = -2;

@@ -44,7 +44,7 @@ namespace TalleVik
             // 2000 is the only value treated as a successful read.
             iReadState = 13;
             int TransferSize = myInterface.ZEMBPRO_READDATA2(ref iReadState, Buffer, this.BufferLen, 0, this.BlockSize, this.WaitTimeFor1KData);
-            if (iReadState == 2000 && TransferSize > 0)
+            if (iReadState == CMD_ACK_OK && TransferSize > 0)
             {
                 // The cursors and sizes for the other buffer sections (Tmp, UData, OLog) are
                 // zeroed. After this read only the ALog section describes valid data in Buffer.
@@ -79,7 +79,7 @@ namespace TalleVik
             {
                 // An empty log still returns false, but m_LastError 0 lets callers tell "nothing
                 // stored" apart from the -2 failure below.
-                if (iReadState == 2001)//No Data Query Return Success
+                if (iReadState == CMD_ACK_ERROR)//No Data Query Return Success
                 {
                     m_LastError = 0;
                     return false;
@@ -120,7 +120,7 @@ namespace TalleVik
                 Array.Copy(BitConverter.GetBytes(2), bCommanByte, 4);
                 Array.Copy(BitConverter.GetBytes(0xa0000000), 0, bCommanByte, 4, 4);
                 myInterface.ZEMBPRO_SENDCMDDATA(ref iReadState, Firm, DataSize, bCommanByte, bCommanByte.Length, 4 * this.WaitTimeForACommand);
-                if (iReadState != 2000)
+                if (iReadState != CMD_ACK_OK)
                 {
                     m_LastError = -2;
                     return false;
@@ -153,7 +153,7 @@ namespace TalleVik
             // The mask is both the buffer and the four bytes of input, so the device receives
             // exactly the mask bytes.
             myInterface.SendCmd(ref iReadState, BitConverter.GetBytes(EventMask), 4, 4, this.WaitTimeForACommand);
-            if (iReadState != 2000)
+            if (iReadState != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -205,7 +205,7 @@ namespace TalleVik
 			}
 
 			myInterface.SendCmd(ref wState, rBuffer, rBuffer.Length, 0, WaitTimeForACommand);
-			if (wState != 2000)
+			if (wState != CMD_ACK_OK)
 			{
 				this.m_LastError = -2;
 				return false;
@@ -260,7 +260,7 @@ namespace TalleVik
             UserBuffer[0] = 5;
             // This read uses a block size 64 times BlockSize.
             TransferSize = myInterface.ZEMBPRO_READDATA2(ref iReadState, UserBuffer, this.UserBufferLen, 1, this.BlockSize * 8 * 8, WaitTimeFor1KData);
-            if (iReadState == 2000 && TransferSize > 0)
+            if (iReadState == CMD_ACK_OK && TransferSize > 0)
             {
                 // As with the log buffer, the first four bytes are the payload length. Records
                 // start at offset 4, where cUserBuffer is placed.
@@ -279,7 +279,7 @@ namespace TalleVik
             {
                 // Only an explicit 2001 with no bytes transferred counts as "no users" (error 0).
                 // Every other failure goes on to the fallback request.
-                if (iReadState == 2001 && TransferSize == 0)
+                if (iReadState == CMD_ACK_ERROR && TransferSize == 0)
                 {
                     m_LastError = 0;  // no user
                     return false;
@@ -699,7 +699,7 @@ namespace TalleVik
             Array.Copy(BitConverter.GetBytes(PIN), ReadBuffer, Math.Min(4, PIN.ToString().Length));
             // The reply overwrites ReadBuffer, and TExtUser is deserialized from its first byte.
             myInterface.SendCmd(ref ReadState, ReadBuffer, Marshal.SizeOf(tUserInfo) + 2 + 2, 2, this.WaitTimeForACommand);
-            if (ReadState != 2000)
+            if (ReadState != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -737,7 +737,7 @@ namespace TalleVik
             Array.Copy(Encoding.Default.GetBytes(GetIPCommand), Buffer, GetIPCommand.Length);
 
             myInterface.SendCmd(ref iReadState, Buffer, 100, GetIPCommand.Length, this.WaitTimeForACommand);
-            if (iReadState != 2000)
+            if (iReadState != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;
@@ -782,7 +782,7 @@ namespace TalleVik
             Array.Copy(pTmpData, bTempData, TmpLen);
 
             myInterface.SendCmd(ref iReadState, bTempData, 1024, TmpLen, this.WaitTimeForACommand);
-            if (iReadState != 2000)
+            if (iReadState != CMD_ACK_OK)
             {
                 m_LastError = -2;
                 return false;

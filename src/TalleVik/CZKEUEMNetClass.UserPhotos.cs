@@ -26,7 +26,7 @@ namespace TalleVik
                  pbyBuffer, 0, sCmd.Length);
             SendType = 10013; // FILE_CMD_LIST;
             myInterface.ZEMBPRO_READDATA(ref SendType, pbyBuffer, 1024 * 1024 * 2, sCmd.Length + 1, BlockSize, 2000 + WaitTimeFor1KData);
-            if (SendType == 2000)
+            if (SendType == CMD_ACK_OK)
             {
                 pbyStatus = Encoding.Default.GetString(pbyBuffer);
 
@@ -76,7 +76,7 @@ namespace TalleVik
                     iLen = (int)myInterface.ZEMBPRO_READDATA(ref SendType, pbyBuffer, 1024 * 50,
                              pszFile.Length + 1, BlockSize, 2000 + WaitTimeFor1KData);
 
-                    if (SendType == 2000)
+                    if (SendType == CMD_ACK_OK)
                     {
                         String name = Encoding.Default.GetString(pszFile);
 
@@ -149,7 +149,7 @@ namespace TalleVik
                 return -4;
             Array.Copy(Encoding.Default.GetBytes(pbyFile), pbyBuffer, pbyFile.Length);
             dwLen = (int)myInterface.ZEMBPRO_READDATA(ref dwSendType, pbyBuffer, 1024 * 50, pbyFile.Length + 1, BlockSize, 2000 + WaitTimeFor1KData);
-            if (dwSendType != 2000)
+            if (dwSendType != CMD_ACK_OK)
                 return -2;
 
             //writethe file here
@@ -244,7 +244,7 @@ namespace TalleVik
             {
                 rFile.Close();
             }
-            if (SendType != 2000)
+            if (SendType != CMD_ACK_OK)
                 return -2;
             return 1;
         }
@@ -284,7 +284,7 @@ namespace TalleVik
                 return -1;
             Array.Copy(Encoding.Default.GetBytes(pbyCmd), pbyBuffer, pbyCmd.Length);
             myInterface.ZEMBPRO_SENDCMDDATA(ref SendType, pbyBuffer, Encoding.Default.GetBytes(pbyCmd).Length, pbyBuffer, pbyCmd.Length + 1, 3000 + WaitTimeForACommand);
-            if (SendType != 2000)
+            if (SendType != CMD_ACK_OK)
                 return -2;
             return 1;
         }

@@ -98,7 +98,7 @@ namespace TalleVik
 			// The serialized TLawfulDay is sent at its marshaled size. The reply code comes back
 			// through command, and anything other than 2000 is reported as -2.
 			myInterface.SendCmd(ref command, RawSerialize(lawfulDay), Marshal.SizeOf(lawfulDay), Marshal.SizeOf(lawfulDay), WaitTimeForACommand);
-			if (command != 2000)
+			if (command != CMD_ACK_OK)
 			{
 				return -2;
 			}
@@ -220,7 +220,7 @@ namespace TalleVik
 			byte[] pinBytes = BitConverter.GetBytes(pin);
 			Array.Copy(pinBytes, request, pinBytes.Length);
 			myInterface.SendCmd(ref command, request, Marshal.SizeOf(user) + 2, 2, WaitTimeForACommand);
-			if (command != 2000)
+			if (command != CMD_ACK_OK)
 			{
 				return -2;
 			}
@@ -267,7 +267,7 @@ namespace TalleVik
 			// Only PIN and VerifyStyle are set; every other TExtUser field is sent at its default
 			// value.
 			myInterface.SendCmd(ref command, RawSerialize(user), Marshal.SizeOf(user), Marshal.SizeOf(user), WaitTimeForACommand);
-			if (command != 2000)
+			if (command != CMD_ACK_OK)
 			{
 				return -2;
 			}

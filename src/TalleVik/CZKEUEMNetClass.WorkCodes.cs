@@ -31,7 +31,7 @@ namespace TalleVik
                 // .NET Framework hosts, so Delay 5 becomes bytes 05 00 00 00.
                 byte[] data = BitConverter.GetBytes(Delay);
                 this.myInterface.SendCmd(ref cmdcode, data, 0, 4, this.WaitTimeForACommand);
-                if (cmdcode == 2000)
+                if (cmdcode == CMD_ACK_OK)
                 {
                     this.m_LastError = 1;
                     return true;
@@ -105,7 +105,7 @@ namespace TalleVik
                     // The same reply code variable is passed by ref and overwritten, so after this
                     // call cmdcode holds the device's reply rather than the command sent.
                     ReadedOnceSize = this.myInterface.ZEMBPRO_READDATA2(ref cmdcode, this.Buffer, this.BufferLen, 1, this.BlockSize, this.WaitTimeFor1KData);
-                    if (cmdcode == 2000)
+                    if (cmdcode == CMD_ACK_OK)
                     {
                         // The follow-up command 121 is sent only after the read returns 2000, and
                         // its own reply is not checked, so the method's result still rests on the
@@ -123,7 +123,7 @@ namespace TalleVik
 
                 // Success needs reply 2000 and a nonzero byte count. Reply 2001 with no bytes
                 // means no records (m_LastError 0). Any other combination gives m_LastError -2.
-                if (cmdcode == 2000 && ReadedOnceSize > 0) //如果成功
+                if (cmdcode == CMD_ACK_OK && ReadedOnceSize > 0) //如果成功
                 {
                     // Zeroes the size and offset fields of the other data kinds sharing Buffer, so
                     // readers of those kinds do not walk stale offsets into operation-log data.
@@ -144,7 +144,7 @@ namespace TalleVik
                     this.m_LastError = 1;
                     return true;
                 }
-                else if (cmdcode == 2001 && ReadedOnceSize == 0)
+                else if (cmdcode == CMD_ACK_ERROR && ReadedOnceSize == 0)
                 {
                     this.m_LastError = 0;
                     return false;
@@ -200,7 +200,7 @@ namespace TalleVik
                 byte[] idb = BitConverter.GetBytes(index);
                 Array.Copy(idb, 0, buffer, 0, 2);
                 this.myInterface.SendCmd(ref cmdcode, buffer, buffer.Length + 2, 2, this.WaitTimeForACommand);
-                if (cmdcode == 2000)
+                if (cmdcode == CMD_ACK_OK)
                 {
                     st = (TWORKCODE)RawDeserialize(buffer, 0, typeof(TWORKCODE));
                     WorkCode = (int)st.WORKCODE;
@@ -255,7 +255,7 @@ namespace TalleVik
             // Marshal.SizeOf(st) and not the +2 size allocated above.
             buffer = RawSerialize(st);
             this.myInterface.SendCmd(ref pCmdCode, buffer, Marshal.SizeOf(st), Marshal.SizeOf(st), this.WaitTimeForACommand);
-            if (pCmdCode == 2000)
+            if (pCmdCode == CMD_ACK_OK)
             {
                 this.m_LastError = 1;
                 return true;
@@ -315,12 +315,12 @@ namespace TalleVik
             cmdParamCount = this.myInterface.SendCmd(ref pCmdCode, ufbuf, 0, 2, 4000 + this.WaitTimeForACommand);
             // Reply 2001 with a 2-byte parameter count yields m_LastError 0 rather than -2,
             // separating it from other failures.
-            if (pCmdCode == 2001 && cmdParamCount == 2)
+            if (pCmdCode == CMD_ACK_ERROR && cmdParamCount == 2)
             {
                 this.m_LastError = 0;
                 return false;
             }
-            else if (pCmdCode == 2000) //如果成功
+            else if (pCmdCode == CMD_ACK_OK) //如果成功
             {
                 this.m_LastError = 1;
                 return true;
@@ -372,7 +372,7 @@ namespace TalleVik
             // Uses the same command code 14 as Z_ClearData, but this call adds the one-byte
             // payload and allows 3000 ms extra.
             this.myInterface.SendCmd(ref pCmdCode, ufbuf, 1, 1, 3000 + this.WaitTimeForACommand);
-            if (pCmdCode != 2000)
+            if (pCmdCode != CMD_ACK_OK)
             {
                 this.m_LastError = -2;
                 return false;
@@ -457,7 +457,7 @@ namespace TalleVik
             // Sends command 14 with no payload and allows 3000 ms beyond the usual wait. When not
             // connected it sets m_LastError to 0 and sends nothing.
             cmdParamCount = this.myInterface.SendCmd(ref pCmdCode, null, 0, 0, 3000 + this.WaitTimeForACommand);
-            if (pCmdCode == 2000)
+            if (pCmdCode == CMD_ACK_OK)
             {
                 this.m_LastError = 1;
                 return true;
@@ -500,7 +500,7 @@ namespace TalleVik
             }
 
             ReadedOnceSize = this.myInterface.ZEMBPRO_READDATA(ref cmdCode, this.UserWCBuffer, this.UserWCLen, 0, this.BlockSize, this.WaitTimeFor1KData);
-            if (cmdCode == 2000)
+            if (cmdCode == CMD_ACK_OK)
             {
                 this.UserRWCLen = BitConverter.ToInt32(this.UserWCBuffer, 0);
                 // The copy skips the 4-byte length header, and its size comes from the buffer
@@ -522,7 +522,7 @@ namespace TalleVik
             }
             else
             {
-                if (cmdCode == 2001 && ReadedOnceSize == 0)
+                if (cmdCode == CMD_ACK_ERROR && ReadedOnceSize == 0)
                 {
                     this.m_LastError = 0;
                     return false;
@@ -624,7 +624,7 @@ namespace TalleVik
                 byte[] byBuffer = new byte[Marshal.SizeOf(pUserWorkCode)];
                 Array.Copy(RawSerialize(pUserWorkCode), byBuffer, Marshal.SizeOf(pUserWorkCode));
                 this.myInterface.SendCmd(ref cmdCode, byBuffer, Marshal.SizeOf(pUserWorkCode), Marshal.SizeOf(pUserWorkCode), this.WaitTimeForACommand);
-                if (cmdCode == 2000)
+                if (cmdCode == CMD_ACK_OK)
                 {
                     this.m_LastError = 1;
                     return true;
@@ -669,7 +669,7 @@ namespace TalleVik
             byte[] byBuffer = new byte[Marshal.SizeOf(pUserWorkCode)];
             Array.Copy(RawSerialize(pUserWorkCode), byBuffer, Marshal.SizeOf(pUserWorkCode));
             this.myInterface.SendCmd(ref cmdCode, byBuffer, Marshal.SizeOf(pUserWorkCode), Marshal.SizeOf(pUserWorkCode), this.WaitTimeForACommand);
-            if (cmdCode == 2000)
+            if (cmdCode == CMD_ACK_OK)
             {
                 this.m_LastError = 1;
                 return true;

@@ -74,7 +74,7 @@ namespace TalleVik
 				Array.Copy(idBytes, 0, data, 1, Marshal.SizeOf((object)dwWorkcodeID));
 				// SendCmd overwrites data with the reply and replaces command with the reply code.
 				myInterface.SendCmd(ref command, data, data.Length, 30, WaitTimeForACommand);
-				if (command == 2000)
+				if (command == CMD_ACK_OK)
 				{
 					tWorkCodeInfo = ((TWorkCodeInfo)RawDeserialize(data, 0, typeof(TWorkCodeInfo)));
 					// Copies whole field lengths, so the caller's arrays must be at least as long
@@ -143,7 +143,7 @@ namespace TalleVik
 				byte[] bytes = Encoding.ASCII.GetBytes(dwWorkCodeNum);
 				Array.Copy(bytes, 0, data, 1, dwWorkCodeNum.Length);
 				myInterface.SendCmd(ref command, data, data.Length, 30, WaitTimeForACommand);
-				if (command == 2000)
+				if (command == CMD_ACK_OK)
 				{
 					tWorkCodeInfo = ((TWorkCodeInfo)RawDeserialize(data, 0, typeof(TWorkCodeInfo)));
 					Array.Copy(tWorkCodeInfo.workCodeName, 0, szName, 0, tWorkCodeInfo.workCodeName.Length);
@@ -201,7 +201,7 @@ namespace TalleVik
 				Array.Copy(bytes, tWorkCodeInfo.workCodeNum, dwWorkCodeNum.Length);
 				Array.Copy(Encoding.Default.GetBytes(Name), tWorkCodeInfo.workCodeName, Name.Length);
 				myInterface.SendCmd(ref command, RawSerialize(tWorkCodeInfo), Marshal.SizeOf(tWorkCodeInfo), Marshal.SizeOf(tWorkCodeInfo), WaitTimeForACommand);
-				if (command == 2000)
+				if (command == CMD_ACK_OK)
 				{
 					return 1;
 				}
@@ -252,11 +252,11 @@ namespace TalleVik
 				Array.Copy(bytes, data, dwWorkCodeNum.Length);
 				// The timeout is extended by 4000 over the usual command wait.
 				ret = myInterface.SendCmd(ref command, data, 0, MAX_WORKCODE_LEN_NEW + 1, 4000 + WaitTimeForACommand);
-				if (command == 2001 && ret == 2)
+				if (command == CMD_ACK_ERROR && ret == 2)
 				{
 					return 0;
 				}
-				if (command != 2000)
+				if (command != CMD_ACK_OK)
 				{
 					return -2;
 				}
@@ -446,7 +446,7 @@ namespace TalleVik
 						ret = myInterface.SendCmd(ref command, cmdBuf, 0, tmpLen + headerLen, 1000 + WaitTimeForACommand);
 					}
 					tmpBuf = null;
-					if (command == 2000)
+					if (command == CMD_ACK_OK)
 					{
 						return 1;
 					}
@@ -533,7 +533,7 @@ namespace TalleVik
 				Array.Copy(PIN2, tLawfulDay.PIN2, 24);
 				byte[] data = RawSerialize(tLawfulDay);
 				myInterface.SendCmd(ref command, data, Marshal.SizeOf(tLawfulDay), Marshal.SizeOf(tLawfulDay), WaitTimeForACommand);
-				if (command != 2000)
+				if (command != CMD_ACK_OK)
 				{
 					return -2;
 				}
