@@ -330,7 +330,7 @@ namespace TalleVik
 
         private bool ISINVALIDUSER(TUser a)
         {
-            int x = (int)1;
+            int x = 1;
             // True only when the lowest bit of Privillege is set.
             return ((((byte)a.Privillege & x) != 0) ? true : false);
         }

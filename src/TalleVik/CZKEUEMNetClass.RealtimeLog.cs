@@ -437,7 +437,7 @@ namespace TalleVik
             int codeFun = structure.CodeFun;
             for (index = 0; index < I_FunVoice; index++)
             {
-                if ((codeFun & (((int)1) << index)) != 0)
+                if ((codeFun & (1 << index)) != 0)
                 {
                     numArray[partCount] = (((index + 1) * 0x2710) + (structure.FunStart[index] * 100)) + structure.FunLen[index];
                     partCount++;

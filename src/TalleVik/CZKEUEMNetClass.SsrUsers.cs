@@ -234,7 +234,7 @@ namespace TalleVik
             // returned.
             if (IsBatchUpdate)
             {
-                byte[] tmp = BitConverter.GetBytes((int)2);
+                byte[] tmp = BitConverter.GetBytes(2);
                 Array.Copy(tmp, 0, UserInfoOpBuf, UserInfoOpBufLen, 1);
                 Array.Copy(RawSerialize(SSR_user),
                     0, UserInfoOpBuf,

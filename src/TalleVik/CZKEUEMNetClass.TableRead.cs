@@ -665,7 +665,7 @@ namespace TalleVik
                                     case 'S':
                                         strTablePrefix[0] = (byte)(atoi(System.Text.Encoding.ASCII.GetString(typeBuf) + "\x1") + 1);
                                         itemsValSize = itemsVal.Length;
-                                        Array.Copy(BitConverter.GetBytes(itemsValSize), 0, strTablePrefix, 1, (int)2);
+                                        Array.Copy(BitConverter.GetBytes(itemsValSize), 0, strTablePrefix, 1, 2);
                                         Array.Copy(System.Text.Encoding.ASCII.GetBytes(itemsVal.ToString()), 0, strTablePrefix, 3, itemsValSize);
                                         BufSize = itemsVal.Length + 3;
                                         break;
