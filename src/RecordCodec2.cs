@@ -24,14 +24,10 @@ internal sealed class RecordCodec2
         fFirmverTime = Encoding.Default.GetString(tag);
         Array.Copy(data, 8, serial, 0, 8);
         FProductName = Encoding.Default.GetString(serial);
-        FLockCount = 0;
-        // Bytes 16 through 19 are read as a little-endian int, each byte shifted by 8 bits per
-        // position. Example: bytes 01 02 00 00 give 1 + 2*256 = 513. A fourth byte of 128 or more
-        // gives a negative value, as BitConverter wrote it in BuildEntry.
-        for (int i = 16; i <= 19; i++)
-        {
-            FLockCount |= data[i] << (8 * (i - 16));
-        }
+        // Bytes 16 through 19 are read as the little-endian int that BuildEntry wrote. Example:
+        // bytes 01 02 00 00 give 1 + 2*256 = 513. A fourth byte of 128 or more gives a negative
+        // value.
+        FLockCount = BitConverter.ToInt32(data, 16);
         FUserCount = record.Mode;
         FRecordCount = record.Count;
         FAttackCount = Convert.ToInt32(record.Length);

@@ -32,13 +32,9 @@ internal sealed class RecordCodec3
         EnrollNumber = System.Text.Encoding.Default.GetString(byEnroll);
         Array.Copy(buffer, 11, byName, 0, 24);
         Name = System.Text.Encoding.Default.GetString(byName);
-        Password = 0;
-        // Little-endian read, 8 bits a byte: bytes 01 02 00 00 give 1 + 2*256 = 513. Values with
-        // the top bit set come back negative, as BitConverter wrote them in EncodeRecord.
-        for (int i = 35; i <= 38; i++)
-        {
-            Password |= buffer[i] << (8 * (i - 35));
-        }
+        // The little-endian int that EncodeRecord wrote: bytes 01 02 00 00 give 1 + 2*256 = 513.
+        // Values with the top bit set come back negative.
+        Password = BitConverter.ToInt32(buffer, 35);
         Enabled = uInfo.Mode;
         Array.Copy(buffer, 40, byTemp, 0, 8);
         strCardNo = System.Text.Encoding.Default.GetString(byTemp);

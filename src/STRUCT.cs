@@ -97,14 +97,9 @@ internal sealed class RecordCodec
 		byte[] textBytes = new byte[24];
 		Array.Copy(data, 11, textBytes, 0, 24);
 		payload = Encoding.Default.GetString(textBytes);
-		checksum = 0;
-		// This reads bytes 35–38 as a little-endian value, shifting each byte by 8 bits per
-		// position. For example, bytes 01 02 00 00 give 0x0201 = 513. If byte 38 is 128 or more,
-		// the result is negative, as BitConverter wrote it.
-		for (int i = 35; i <= 38; i++)
-		{
-			checksum |= data[i] << (8 * (i - 35));
-		}
+		// This reads bytes 35–38 as the little-endian int that BitConverter wrote. For example,
+		// bytes 01 02 00 00 give 0x0201 = 513. If byte 38 is 128 or more, the result is negative.
+		checksum = BitConverter.ToInt32(data, 35);
 		mode = header.Mode;
 		byte[] indexBytes = new byte[8];
 		Array.Copy(data, 40, indexBytes, 0, 8);
