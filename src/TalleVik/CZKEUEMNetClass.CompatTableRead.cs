@@ -93,16 +93,12 @@ namespace TalleVik
         private int GBKToUTF8(byte[] as_, ref byte[] by)
         {
             StringBuilder builder = null;
-            string s = "";
             int length = MultiByteToWideChar(as_, 0).Length;
             builder = new StringBuilder(length + 1);
             builder.Append(MultiByteToWideChar(as_, 0));
             byte[] buffer = WideCharToMultiByte(builder.ToString(), 0xfde9);
-            length = buffer.Length;
-            s = Encoding.ASCII.GetString(WideCharToMultiByte(builder.ToString(), 0xfde9));
             by = buffer;
             builder = null;
-            s = null;
             return by.Length;
         }
 
@@ -114,12 +110,8 @@ namespace TalleVik
         {
             int length = MultiByteToWideChar(as_, 0xfde9).Length;
             StringBuilder builder = new StringBuilder(length + 1);
-            string s = "";
             builder.Append(MultiByteToWideChar(as_, 0xfde9));
-            length = WideCharToMultiByte(builder.ToString(), 0).Length;
-            s = Encoding.ASCII.GetString(WideCharToMultiByte(builder.ToString(), 0));
             by = WideCharToMultiByte(builder.ToString(), 0);
-            s = null;
             return by.Length;
         }
 
