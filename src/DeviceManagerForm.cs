@@ -256,7 +256,6 @@ public sealed partial class DeviceManagerForm : Form
                 lineStart += lineLen;
             }
         }
-        fs.Close();
     }
 
     /// <summary>

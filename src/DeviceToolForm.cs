@@ -1642,8 +1642,6 @@ public sealed class DeviceToolForm : Form
             listViewUsers.Items.Add(lvItems);
             bt = null;
         }
-
-        f.Close();
     }
 
     private void buttonUsersSave_Click(object sender, EventArgs e)
@@ -1739,8 +1737,6 @@ public sealed class DeviceToolForm : Form
                 start += lineLength;
             }
         }
-
-        f.Close();
     }
 
     private void buttonAttLogSave_Click(object sender, EventArgs e)
@@ -1865,7 +1861,6 @@ public sealed class DeviceToolForm : Form
             listViewTemplate.Items.Add(lvItems);
             fpdatabyte = null;
         }
-        f.Close();
     }
 
     private void buttonTemplateSave_Click(object sender, EventArgs e)
@@ -1944,7 +1939,6 @@ public sealed class DeviceToolForm : Form
             listViewTemplate10.Items.Add(lvItems);
             fpdatabyte = null;
         }
-        f.Close();
     }
 
     private void buttonTemplate10Save_Click(object sender, EventArgs e)
@@ -2029,7 +2023,6 @@ public sealed class DeviceToolForm : Form
             listViewSms.Items.Add(lvItems);
             bt = null;
         }
-        f.Close();
     }
 
     private void buttonSmsSave_Click(object sender, EventArgs e)
@@ -2102,7 +2095,6 @@ public sealed class DeviceToolForm : Form
             listViewUserSms.Items.Add(lvItems);
             bt = null;
         }
-        f.Close();
     }
 
     private void buttonUserSmsSave_Click(object sender, EventArgs e)
@@ -2190,7 +2182,6 @@ public sealed class DeviceToolForm : Form
             bt = null;
             offset += recordSize;
         }
-        f.Close();
     }
 
     private void buttonOpLogSave_Click(object sender, EventArgs e)
@@ -2384,7 +2375,6 @@ public sealed class DeviceToolForm : Form
             listViewWorkCode.Items.Add(lvItems);
             bt = null;
         }
-        f.Close();
     }
 
     private void buttonWorkCodeSave_Click(object sender, EventArgs e)
