@@ -95,7 +95,7 @@ namespace TalneVo.StandIn
                     if (at >= d.Length)
                         return Fail(0);
                     int length = Math.Min(d[at], d.Length - at - 1);
-                    wanted[fields[column].Key] = fields[column].Value == 'i' ? BitConverter.ToUInt32(d.Skip(at + 1).Take(length).Concat(new byte[4]).ToArray(), 0).ToString() : Encoding.ASCII.GetString(d, at + 1, length);
+                    wanted[fields[column].Key] = FieldText(fields[column].Value, d.Skip(at + 1).Take(length).ToArray());
                     at += 1 + length;
                 }
                 Rows(table).RemoveAll(r => wanted.All(w => r.TryGetValue(w.Key, out string v) && v == w.Value));

@@ -96,6 +96,13 @@ namespace TalneVo.StandIn
             return false;
         }
 
+        // A field value as a row holds it: i (up to four bytes, low byte first) as its number's
+        // text, s as its text.
+        private static string FieldText(char type, byte[] value)
+        {
+            return type == 'i' ? BitConverter.ToUInt32(value.Concat(new byte[4]).ToArray(), 0).ToString() : Encoding.ASCII.GetString(value);
+        }
+
         // 10001 (uploaded): [table][n][field index x n], then rows of values: i as a width byte
         // (0 for zero) and that many little-endian bytes, s as a length byte and the text.
         private Reply SetRows(byte[] d)
@@ -111,7 +118,7 @@ namespace TalneVo.StandIn
                     foreach (int column in columns)
                     {
                         byte[] value = r.ReadBytes(r.ReadByte());
-                        row[fields[column].Key] = fields[column].Value == 'i' ? BitConverter.ToUInt32(value.Concat(new byte[4]).ToArray(), 0).ToString() : Encoding.ASCII.GetString(value);
+                        row[fields[column].Key] = FieldText(fields[column].Value, value);
                     }
                     PutRow(table, fields[fields.Keys.Min()].Key, row);
                 }
@@ -136,8 +143,7 @@ namespace TalneVo.StandIn
                 if (!fields.ContainsKey(column) || at >= d.Length)
                     return Fail(0);
                 int length = Math.Min(d[at], d.Length - at - 1);
-                string text = Encoding.ASCII.GetString(d, at + 1, length);
-                wanted[fields[column].Key] = fields[column].Value == 'i' ? BitConverter.ToUInt32(d.Skip(at + 1).Take(length).Concat(new byte[4]).ToArray(), 0).ToString() : text;
+                wanted[fields[column].Key] = FieldText(fields[column].Value, d.Skip(at + 1).Take(length).ToArray());
                 at += 1 + length;
             }
             var reply = new MemoryStream();
