@@ -2,7 +2,6 @@ extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using standin::TalneVo.StandIn;
 using Xunit;
@@ -190,7 +189,7 @@ public class JobCostScreensTests : ScreenTest
             Do(form, "functionTextBox", "Cut", "setButton");
             // A click on the name column's header, then a reload: each row keeps its own slot.
             ListView list = Sdk.Get<ListView>(form, "shortkeyListView");
-            typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new ColumnClickEventArgs(1) });
+            Sdk.Call(list, "OnColumnClick", new ColumnClickEventArgs(1));
             Do(form, "loadButton");
             Assert.Equal(new[] { "10|[2272]|Cut" }, Rows(form, "shortkeyListView").Where(r => r != "" && !r.EndsWith("||")));
             Assert.Equal(Enumerable.Range(0, 15).Select(n => n.ToString()), Rows(form, "shortkeyListView").Select(r => r.Split('|')[0]).OrderBy(int.Parse));

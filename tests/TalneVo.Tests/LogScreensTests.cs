@@ -238,9 +238,8 @@ public class LogScreensTests : IDisposable
         {
             Click(form, "btnReadJCLog");
             // Two clicks on the user column sort it descending; a new read keeps each row whole.
-            MethodInfo columnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            columnClick.Invoke(Field<ListView>(form, "lvJCLogs"), new object[] { new ColumnClickEventArgs(1) });
-            columnClick.Invoke(Field<ListView>(form, "lvJCLogs"), new object[] { new ColumnClickEventArgs(1) });
+            Sdk.Call(Field<ListView>(form, "lvJCLogs"), "OnColumnClick", new ColumnClickEventArgs(1));
+            Sdk.Call(Field<ListView>(form, "lvJCLogs"), "OnColumnClick", new ColumnClickEventArgs(1));
             Click(form, "btnReadJCLog");
             Assert.Equal(new[] { "2003|1: PIN|20: End Job", "2002|0: FP|30: Reception Units", "2001|1: PIN|10: Start Job" }, Rows(form, "lvJCLogs").Select(r => string.Join("|", r.Split('|').Take(3))));
         });
