@@ -825,9 +825,9 @@ public sealed class FingerTemplateForm : System.Windows.Forms.Form
 					}
 				}
 				this.templateTextBox.Text = text2;
-				// A newly enrolled finger is ticked as duress by default, so it uploads with Valid
-				// 3 unless the user clears the box.
-				this.duressCheckBox.Checked = true;
+				// A newly enrolled finger starts as an ordinary finger, so it uploads with Valid 1
+				// unless the user ticks the box.
+				this.duressCheckBox.Checked = false;
 				MessageDialog.ShowMessage("Success", "Register fingerprint successfull! Template Length = " + text2.Length.ToString() + ".", "Success");
 			}
 			else

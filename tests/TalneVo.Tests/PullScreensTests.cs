@@ -150,7 +150,8 @@ public class PullScreensTests : IDisposable
             Get<TextBox>(form, "fingerIdTextBox").Text = "3";
             Do(form, "uploadTemplateButton");
             DataRow stored = Row("templatev10", "Pin=1523");
-            Assert.Equal("3 3 " + template, string.Join(" ", stored["FingerID"], stored["Valid"], stored["Template"]));
+            // The selected row was a duress finger; the newly enrolled one is ordinary.
+            Assert.Equal("3 1 " + template, string.Join(" ", stored["FingerID"], stored["Valid"], stored["Template"]));
             Assert.Equal(new byte[] { 10, 3 }, Convert.FromBase64String(template).Take(2));
 
             Do(form, "uploadAllButton");
