@@ -627,10 +627,10 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label3.Visible = true;
 				label3.Text = "MonTime1";
 				nameBox.Visible = true;
-				// Eight digits cover every packed value. The largest range, 23:59–23:59, is
-				// 2359*65536 + 2359 = 154601783, which is nine digits. The key filter passes
+				// Nine digits cover every packed value. The largest range, 23:59–23:59, is
+				// 2359*65536 + 2359 = 154601783. The key filter passes
 				// digits only and does not check the packed value.
-				nameBox.MaxLength = 8;
+				nameBox.MaxLength = 9;
 				nameBox.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label3, multilineText);
 				toolTip.SetToolTip(nameBox, multilineText);
@@ -641,7 +641,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label2.Visible = true;
 				label2.Text = "MonTime2";
 				passwordBox.Visible = true;
-				passwordBox.MaxLength = 8;
+				passwordBox.MaxLength = 9;
 				passwordBox.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label2, multilineText);
 				toolTip.SetToolTip(passwordBox, multilineText);
@@ -650,7 +650,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				fourthValueLabel.Visible = true;
 				fourthValueLabel.Text = "MonTime3";
 				cardNoBox.Visible = true;
-				cardNoBox.MaxLength = 8;
+				cardNoBox.MaxLength = 9;
 				cardNoBox.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(fourthValueLabel, multilineText);
 				toolTip.SetToolTip(cardNoBox, multilineText);
@@ -659,7 +659,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label15.Visible = true;
 				label15.Text = "TueTime1";
 				priorityBox.Visible = true;
-				priorityBox.MaxLength = 8;
+				priorityBox.MaxLength = 9;
 				priorityBox.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label15, multilineText);
 				toolTip.SetToolTip(priorityBox, multilineText);
@@ -668,7 +668,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label14.Visible = true;
 				label14.Text = "TueTime2";
 				startDateTimeBox.Visible = true;
-				startDateTimeBox.MaxLength = 8;
+				startDateTimeBox.MaxLength = 9;
 				startDateTimeBox.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label14, multilineText);
 				toolTip.SetToolTip(startDateTimeBox, multilineText);
@@ -677,7 +677,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				endTimeLabel.Visible = true;
 				endTimeLabel.Text = "TueTime3";
 				endDateTimeBox.Visible = true;
-				endDateTimeBox.MaxLength = 8;
+				endDateTimeBox.MaxLength = 9;
 				endDateTimeBox.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(endTimeLabel, multilineText);
 				toolTip.SetToolTip(endDateTimeBox, multilineText);
@@ -686,7 +686,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label11.Visible = true;
 				label11.Text = "WedTime1";
 				textBox11.Visible = true;
-				textBox11.MaxLength = 8;
+				textBox11.MaxLength = 9;
 				textBox11.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label11, multilineText);
 				toolTip.SetToolTip(textBox11, multilineText);
@@ -695,7 +695,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label10.Visible = true;
 				label10.Text = "WedTime2";
 				textBox10.Visible = true;
-				textBox10.MaxLength = 8;
+				textBox10.MaxLength = 9;
 				textBox10.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label10, multilineText);
 				toolTip.SetToolTip(textBox10, multilineText);
@@ -704,7 +704,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label9.Visible = true;
 				label9.Text = "WedTime3";
 				textBox9.Visible = true;
-				textBox9.MaxLength = 8;
+				textBox9.MaxLength = 9;
 				textBox9.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label9, multilineText);
 				toolTip.SetToolTip(textBox9, multilineText);
@@ -713,7 +713,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label7.Visible = true;
 				label7.Text = "ThuTime1";
 				textBox7.Visible = true;
-				textBox7.MaxLength = 8;
+				textBox7.MaxLength = 9;
 				textBox7.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label7, multilineText);
 				toolTip.SetToolTip(textBox7, multilineText);
@@ -722,7 +722,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label6.Visible = true;
 				label6.Text = "ThuTime2";
 				textBox6.Visible = true;
-				textBox6.MaxLength = 8;
+				textBox6.MaxLength = 9;
 				textBox6.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label6, multilineText);
 				toolTip.SetToolTip(textBox6, multilineText);
@@ -731,7 +731,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label5.Visible = true;
 				label5.Text = "ThuTime3";
 				textBox5.Visible = true;
-				textBox5.MaxLength = 8;
+				textBox5.MaxLength = 9;
 				textBox5.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label5, multilineText);
 				toolTip.SetToolTip(textBox5, multilineText);
@@ -740,7 +740,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label31.Visible = true;
 				label31.Text = "FriTime1";
 				holiday3Time1Box.Visible = true;
-				holiday3Time1Box.MaxLength = 8;
+				holiday3Time1Box.MaxLength = 9;
 				holiday3Time1Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label31, multilineText);
 				toolTip.SetToolTip(holiday3Time1Box, multilineText);
@@ -749,7 +749,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label30.Visible = true;
 				label30.Text = "FriTime2";
 				fridayTime1Box.Visible = true;
-				fridayTime1Box.MaxLength = 8;
+				fridayTime1Box.MaxLength = 9;
 				fridayTime1Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label30, multilineText);
 				toolTip.SetToolTip(fridayTime1Box, multilineText);
@@ -758,7 +758,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label29.Visible = true;
 				label29.Text = "FriTime3";
 				fridayTime2Box.Visible = true;
-				fridayTime2Box.MaxLength = 8;
+				fridayTime2Box.MaxLength = 9;
 				fridayTime2Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label29, multilineText);
 				toolTip.SetToolTip(fridayTime2Box, multilineText);
@@ -767,7 +767,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label27.Visible = true;
 				label27.Text = "SatTime1";
 				saturdayTime1Box.Visible = true;
-				saturdayTime1Box.MaxLength = 8;
+				saturdayTime1Box.MaxLength = 9;
 				saturdayTime1Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				saturdayTime1Box.Size = new Size(94, 20);
 				button23.Visible = true;
@@ -776,7 +776,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label26.Visible = true;
 				label26.Text = "SatTime2";
 				saturdayTime2Box.Visible = true;
-				saturdayTime2Box.MaxLength = 8;
+				saturdayTime2Box.MaxLength = 9;
 				saturdayTime2Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label26, multilineText);
 				toolTip.SetToolTip(saturdayTime2Box, multilineText);
@@ -785,7 +785,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label25.Visible = true;
 				label25.Text = "SatTime3";
 				saturdayTime3Box.Visible = true;
-				saturdayTime3Box.MaxLength = 8;
+				saturdayTime3Box.MaxLength = 9;
 				saturdayTime3Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label25, multilineText);
 				toolTip.SetToolTip(saturdayTime3Box, multilineText);
@@ -794,7 +794,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label23.Visible = true;
 				label23.Text = "SunTime1";
 				sundayTime1Box2.Visible = true;
-				sundayTime1Box2.MaxLength = 8;
+				sundayTime1Box2.MaxLength = 9;
 				sundayTime1Box2.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label23, multilineText);
 				toolTip.SetToolTip(sundayTime1Box2, multilineText);
@@ -803,7 +803,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label22.Visible = true;
 				label22.Text = "SunTime2";
 				sundayTime2Box2.Visible = true;
-				sundayTime2Box2.MaxLength = 8;
+				sundayTime2Box2.MaxLength = 9;
 				sundayTime2Box2.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label22, multilineText);
 				toolTip.SetToolTip(sundayTime2Box2, multilineText);
@@ -812,7 +812,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label21.Visible = true;
 				label21.Text = "SunTime3";
 				sundayTime2Box.Visible = true;
-				sundayTime2Box.MaxLength = 8;
+				sundayTime2Box.MaxLength = 9;
 				sundayTime2Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label21, multilineText);
 				toolTip.SetToolTip(sundayTime2Box, multilineText);
@@ -821,7 +821,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label19.Visible = true;
 				label19.Text = "Hol1Time1";
 				holiday1Time1Box.Visible = true;
-				holiday1Time1Box.MaxLength = 8;
+				holiday1Time1Box.MaxLength = 9;
 				holiday1Time1Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label19, multilineText);
 				toolTip.SetToolTip(holiday1Time1Box, multilineText);
@@ -830,7 +830,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label18.Visible = true;
 				label18.Text = "Hol1Time2";
 				holiday1Time2Box.Visible = true;
-				holiday1Time2Box.MaxLength = 8;
+				holiday1Time2Box.MaxLength = 9;
 				holiday1Time2Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label18, multilineText);
 				toolTip.SetToolTip(holiday1Time2Box, multilineText);
@@ -839,7 +839,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label17.Visible = true;
 				label17.Text = "Hol1Time3";
 				holiday1Time3Box.Visible = true;
-				holiday1Time3Box.MaxLength = 8;
+				holiday1Time3Box.MaxLength = 9;
 				holiday1Time3Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label17, multilineText);
 				toolTip.SetToolTip(holiday1Time3Box, multilineText);
@@ -848,7 +848,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label39.Visible = true;
 				label39.Text = "Hol2Time1";
 				holiday2Time1Row.Visible = true;
-				holiday2Time1Row.MaxLength = 8;
+				holiday2Time1Row.MaxLength = 9;
 				holiday2Time1Row.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label39, multilineText);
 				toolTip.SetToolTip(holiday2Time1Row, multilineText);
@@ -857,7 +857,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label38.Visible = true;
 				label38.Text = "Hol2Time2";
 				holiday2Time2Row.Visible = true;
-				holiday2Time2Row.MaxLength = 8;
+				holiday2Time2Row.MaxLength = 9;
 				holiday2Time2Row.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label38, multilineText);
 				toolTip.SetToolTip(holiday2Time2Row, multilineText);
@@ -866,7 +866,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label37.Visible = true;
 				label37.Text = "Hol2Time3";
 				holiday2Time3Box.Visible = true;
-				holiday2Time3Box.MaxLength = 8;
+				holiday2Time3Box.MaxLength = 9;
 				holiday2Time3Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label37, multilineText);
 				toolTip.SetToolTip(holiday2Time3Box, multilineText);
@@ -875,7 +875,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label35.Visible = true;
 				label35.Text = "Hol3Time1";
 				holiday2Time1Box.Visible = true;
-				holiday2Time1Box.MaxLength = 8;
+				holiday2Time1Box.MaxLength = 9;
 				holiday2Time1Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label35, multilineText);
 				toolTip.SetToolTip(holiday2Time1Box, multilineText);
@@ -884,7 +884,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label34.Visible = true;
 				label34.Text = "Hol3Time2";
 				holiday3Time2Value.Visible = true;
-				holiday3Time2Value.MaxLength = 8;
+				holiday3Time2Value.MaxLength = 9;
 				holiday3Time2Value.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label34, multilineText);
 				toolTip.SetToolTip(holiday3Time2Value, multilineText);
@@ -893,7 +893,7 @@ public sealed partial class MainForm4 : System.Windows.Forms.Form
 				label33.Visible = true;
 				label33.Text = "Hol3Time3";
 				holiday3Time3Box.Visible = true;
-				holiday3Time3Box.MaxLength = 8;
+				holiday3Time3Box.MaxLength = 9;
 				holiday3Time3Box.KeyPress += new KeyPressEventHandler(FilterDigitKeys);
 				toolTip.SetToolTip(label33, multilineText);
 				toolTip.SetToolTip(holiday3Time3Box, multilineText);
