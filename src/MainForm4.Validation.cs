@@ -123,16 +123,15 @@ if( ((ParseBoxValue(passwordBox.Text.Trim())>=1) && (ParseBoxValue(passwordBox.T
     }
     if (commandMode == "templatev10")
     {
-        // The 0 - 9 check runs first, then the narrower 0 - 1 check. A value from 2 to 9 passes
-        // the first check and then fails the second.
-        if (((ParseBoxValue(startDateTimeBox.Text.Trim()) >= 0) && (ParseBoxValue(startDateTimeBox.Text.Trim()) <= 9)))
+        // FingerID must be 0 - 9, then Valid must be 0 - 1.
+        if (((ParseBoxValue(nameBox.Text.Trim()) >= 0) && (ParseBoxValue(nameBox.Text.Trim()) <= 9)))
         {
 
         }
         else
 
         {
-            MessageDialog.ShowMessageBox("Wrong Value", "The Param '" + label14.Text.Trim() + "' have the Format: Numeric (0 - 9)", "Alert");
+            MessageDialog.ShowMessageBox("Wrong Value", "The Param '" + label3.Text.Trim() + "' have the Format: Numeric (0 - 9)", "Alert");
             return false;
         }
 
