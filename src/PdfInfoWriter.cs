@@ -23,9 +23,10 @@ internal sealed class PdfInfoWriter : PdfElement
 
 		internal override int WriteObject(Stream outs)
 		{
-			// Only subject and title go through EscapeString. Author and date are inserted as they are.
+			// Subject, title and author go through EscapeString. The date is inserted as it is.
 			subject = ColorFormatter.EscapeString(subject);
 			title = ColorFormatter.EscapeString(title);
+			author = ColorFormatter.EscapeString(author);
 			string value = "";
 		    value = value + this.ObjectHeader() + "<<\n";
 			value = value + "/Subject (";
