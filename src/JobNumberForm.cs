@@ -712,8 +712,8 @@ public sealed class JobNumberForm : Form
                         // list.
                         errorCode = 0;
                     }
-                    listJobNumbers.EndUpdate();
                 }
+                listJobNumbers.EndUpdate();
             }
             else
             {
@@ -750,8 +750,8 @@ public sealed class JobNumberForm : Form
                     {
                         errorCode = 0;
                     }
-                    listJobNumbers.EndUpdate();
                 }
+                listJobNumbers.EndUpdate();
             }
             else
             {
@@ -1072,8 +1072,8 @@ public sealed class JobNumberForm : Form
                     {
                         errorCode = 0;
                     }
-                    listRelations.EndUpdate();
                 }
+                listRelations.EndUpdate();
             }
             else
             {
@@ -1103,8 +1103,8 @@ public sealed class JobNumberForm : Form
                     {
                         errorCode = 0;
                     }
-                    listRelations.EndUpdate();
                 }
+                listRelations.EndUpdate();
             }
             else
             {

@@ -350,10 +350,8 @@ public sealed class ProjectForm : Form
                         // error code cannot spin this loop forever.
                         errorCode = 0;
                     }
-                    // EndUpdate runs inside the loop, so only the first pass is batched; later
-                    // rows repaint as they are added.
-                    this.projectListView.EndUpdate();
                 }
+                this.projectListView.EndUpdate();
             }
             else
             {
@@ -391,9 +389,8 @@ public sealed class ProjectForm : Form
                         // non-zero.
                         errorCode = 0;
                     }
-                    // EndUpdate runs inside the loop, so only the first pass is batched.
-                    this.projectListView.EndUpdate();
                 }
+                this.projectListView.EndUpdate();
             }
             else
             {
