@@ -497,8 +497,9 @@ public sealed class AccessLogForm: Form
 			}
 			else
 			{
-				// The handle check runs every tick, so while the timer stays on without a handle,
-				// this dialog appears again on each interval.
+				// Without a handle polling stops before the message, as in the catch below, so the
+				// dialog appears once rather than on each interval.
+				this.timer.Enabled=false;
 				MessageDialog.ShowErrorMessage("Error","Connection to Controller failed!","Error");  
 			}
 		}

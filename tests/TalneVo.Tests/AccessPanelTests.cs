@@ -78,8 +78,12 @@ public class AccessPanelTests
             Assert.Contains(rows, r => r.StartsWith("0|0|") && r.EndsWith("|255: Get Door Status and Alarm Status|2: None|200: Others"));
             Click(log, "buttonStop");
             Assert.Empty(list.Items);
+            // Losing the panel while viewing stops the polling with one message, not one a tick.
+            Click(log, "buttonView");
+            Click(hub, "connectButton");
+            Pump(() => false, 500);
         });
-        Assert.Equal(new[] { "[7]: [183]" }, messages);
+        Assert.Equal(new[] { "[7]: [183]", "Error: Connection to Controller failed!" }, messages);
     }
 
     [Fact]
