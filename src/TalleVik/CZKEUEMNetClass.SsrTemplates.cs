@@ -377,8 +377,10 @@ namespace TalleVik
             {
                 return this.SSR_Z_GetUserTmp(PIN, FingerID, Value, ref Length);
             }
-            byte[] buffer = BitConverter.GetBytes(this.TmpBuffer);
-            template = (TTemplate)RawDeserialize(buffer, 0, typeof(TTemplate));
+            // The cached records sit in Buffer from offset TmpBuffer; num3 is the offset of the
+            // current one.
+            num3 = this.TmpBuffer;
+            template = (TTemplate)RawDeserialize(this.Buffer, num3, typeof(TTemplate));
             // The cached records are keyed by the numeric PIN from SSR_GetPIN1; a result of 0
             // means no match and returns 0.
             accessLevelValuen = (ushort)this.SSR_GetPIN1(PIN);
@@ -388,11 +390,8 @@ namespace TalleVik
             }
             while (template != null)
             {
-                byte[] tempByte = RawSerialize(template);
-                int startIndex = 0;
-                num3 = BitConverter.ToInt32(tempByte, startIndex);
-                // Stops once the first int of the serialized record reaches TmpBuffer + TmpSize,
-                // compared as unsigned values.
+                // Stops once the record's offset reaches TmpBuffer + TmpSize, compared as
+                // unsigned values.
                 if ((uint)num3 >= (uint)(this.TmpBuffer + this.TmpSize))
                 {
                     break;
@@ -404,15 +403,12 @@ namespace TalleVik
                     Length = template.Size - 6;
                     if (Length != 0)
                     {
-                        Array.Copy(RawSerialize(template), Value, Length);
-                        Array.Copy(BitConverter.GetBytes(6), Value, Length);
+                        Array.Copy(this.Buffer, num3 + 6, Value, 0, Length);
                     }
                     return 1;
                 }
-                byte[] buffer2 = new byte[MAX_TASK_NAME_LEN];
-                Array.Copy(RawSerialize(template), buffer2, Marshal.SizeOf(template));
-                Array.Copy(BitConverter.GetBytes(template.Size), buffer2, Marshal.SizeOf(template.Size));
-                template = (TTemplate)RawDeserialize(buffer2, 0, typeof(TTemplate));
+                num3 += template.Size;
+                template = (TTemplate)RawDeserialize(this.Buffer, num3, typeof(TTemplate));
             }
             return 0;
         }

@@ -221,9 +221,10 @@ namespace TalleVik
                 this.UDataSize = 0;
                 this.UDataBuffer = 0;
                 this.cUDataBuffer = 0;
-                // On this path the template count is the first four bytes of Buffer.
+                // On this path the first four bytes of Buffer hold the size of the template
+                // records, which follow from byte 4.
                 this.TmpSize = BitConverter.ToInt32(Buffer, 0);
-                this.TmpBuffer = Buffer[4];
+                this.TmpBuffer = 4;
                 cTmpBuffer = Marshal.SizeOf(this.TmpBuffer);
                 return 1; //ok results
             }

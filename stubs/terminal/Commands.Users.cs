@@ -140,7 +140,7 @@ namespace TalneVo.StandIn
             });
             On(19, (s, d) => t.DeleteFinger(U16(d, 0), Byte(d, 2)) ? Done() : Fail(2));
             On(134, (s, d) => t.DeleteFinger(PinOf(d), Byte(d, 24)) ? Done() : Fail(2));
-            On(2221, (s, d) => Done());
+            On(2221, (s, d) => t.QuickTemplates ? Done() : Fail(0));
             On(2017, (s, d) => t.Fingers.Count == 0 ? Fail(0) : Done(Terminal.Join(FingerRecords())));
             // Faces: [24-byte ID][0][index@25][u16 length@26]; the face data is uploaded first.
             On(150, (s, d) => t.Faces.TryGetValue(Terminal.Key(PinOf(d), Byte(d, 25)), out byte[] face) ? Done(face) : Fail(0));

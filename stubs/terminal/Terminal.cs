@@ -167,6 +167,9 @@ namespace TalneVo.StandIn
         // none.
         public int[] Enrolling;
         public bool PoweredOff;
+        // False for firmware without the quick template read (command 2221): the SDK then reads
+        // the template table (command 7) instead.
+        public bool QuickTemplates = true;
         private TimeSpan clockOffset;
         private DateTime disabledUntil = DateTime.MinValue;
         private bool disabled;

@@ -206,7 +206,8 @@ public class TerminalJobsTests : IDisposable
     [Fact]
     public void SetsAndReadsFingerprintTemplates()
     {
-        var sdk = Connect(Start());
+        var server = Start();
+        var sdk = Connect(server);
         Assert.True(sdk.SSR_SetUserInfo(1, "5", "Eve", "", 0, true));
         byte[][] templates = { Template(300, 1), Template(520, 2) };
         Assert.True(sdk.SSR_SetUserTmp(1, "5", 0, templates[0]));
@@ -224,6 +225,18 @@ public class TerminalJobsTests : IDisposable
         length = read.Length;
         Assert.False(sdk.SSR_GetUserTmp(1, "5", 1, ref read, ref length));
         Assert.Equal(0, Error(sdk));
+
+        // Without the quick read, ReadAllTemplate caches the template table, and the reads walk it.
+        server.Terminal.QuickTemplates = false;
+        Assert.True(sdk.ReadAllTemplate(1));
+        for (int i = 1; i >= 0; i--)
+        {
+            length = read.Length;
+            Assert.True(sdk.SSR_GetUserTmp(1, "5", 6 * i, ref read, ref length));
+            Assert.Equal(templates[i], read.Take(length));
+        }
+        length = read.Length;
+        Assert.False(sdk.SSR_GetUserTmp(1, "5", 1, ref read, ref length));
     }
 
     [Fact]
