@@ -241,11 +241,13 @@ namespace TalleVik
                     UserInfoOpBufLen + 1,
                     Marshal.SizeOf(SSR_user));
                 UserInfoOpBufLen = UserInfoOpBufLen + Marshal.SizeOf(SSR_user) + 1;
+                // A new user is also added to the cached user table, so that later calls in the
+                // batch find its internal PIN instead of allocating another.
                 if (tUser == null)
-                    tUser = (SSR_TUser)RawDeserialize(UserBuffer,
-                        4,
-                        typeof(SSR_TUser));
-                tUser = SSR_user;
+                {
+                    Array.Copy(RawSerialize(SSR_user), 0, UserBuffer, 4 + UserSize, Marshal.SizeOf(SSR_user));
+                    UserSize = UserSize + Marshal.SizeOf(SSR_user);
+                }
                 return 1;
             }
             byte[] UserInfo = new byte[Marshal.SizeOf(SSR_user)];

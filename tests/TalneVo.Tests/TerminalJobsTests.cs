@@ -301,6 +301,15 @@ public class TerminalJobsTests : IDisposable
             Assert.True(sdk.SSR_GetUserTmp(1, "200" + (i + 1), 6, ref read, ref length));
             Assert.Equal(templates[i], read.Take(length));
         }
+        // A user added earlier in the batch keeps its internal number when set again or given a template.
+        Assert.True(sdk.BeginBatchUpdate(1, 1));
+        Assert.True(sdk.SSR_SetUserInfo(1, "3001", "Di", "", 0, true));
+        Assert.True(sdk.SSR_SetUserInfo(1, "3002", "Ed", "", 0, true));
+        Assert.True(sdk.SSR_SetUserInfo(1, "3001", "Dee", "", 0, true));
+        Assert.True(sdk.SSR_SetUserTmp(1, "3001", 6, templates[0]));
+        Assert.True(sdk.BatchUpdate(1));
+        Assert.Equal(new[] { "3001 Dee", "3002 Ed" }, tft.Terminal.Users.Values.Where(u => u.Id.StartsWith("3")).Select(u => u.Id + " " + User.Text(u.Name, 0, 24)));
+        Assert.Equal(new[] { "3001" }, tft.Terminal.Fingers.Keys.Select(k => tft.Terminal.FindPin(k >> 8).Id).Where(id => id.StartsWith("3")));
 
         var bw = Start(Model.BlackWhite);
         var old = Connect(bw);
