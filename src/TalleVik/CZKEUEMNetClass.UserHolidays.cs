@@ -47,10 +47,11 @@ namespace TalleVik
 
                 startDay = ((zbuf[8] - '0') * 10) + (zbuf[9] - '0');
 
-                // This layout puts the full year in bits 16-31, the month in bits 8-15 and the day
-                // in bits 0-7. For example, year 2024, month 3, day 15 gives 2024*65536 + 3*256 +
-                // 15 = 132645647. The Ex setters and the getters use a different bit layout.
-                dwStartTime = ((startYear & 0xFFFF) << 16) | ((startMonth & 0xFF) << 8) | (startDay & 0xFF);
+                // Packs the date in the layout of the Ex setters, which the getters read: the year
+                // less 2000 into 8 bits from bit 25, the month into 4 bits from bit 21 and the day
+                // into 5 bits from 16, with the time left at 00:00:00. For example, 2024-03-15
+                // gives 805306368+6291456+983040 = 812580864.
+                dwStartTime = (((startYear - 2000) & 0xFF) << 25) | ((startMonth & 0x0F) << 21) | ((startDay & 0x1F) << 16);
 
                 zbuf = kbuf;
 
@@ -60,7 +61,7 @@ namespace TalleVik
 
                 finishDay = ((zbuf[8] - '0') * 10) + (zbuf[9] - '0');
 
-                dwFinishTime = ((finishYear & 0xFFFF) << 16) | ((finishMonth & 0xFF) << 8) | (finishDay & 0xFF);
+                dwFinishTime = (((finishYear - 2000) & 0xFF) << 25) | ((finishMonth & 0x0F) << 21) | ((finishDay & 0x1F) << 16);
 
                 // Slot 1 is passed one-based; Z_SetUserHoliday turns it into index 0.
                 if (Z_SetUserHoliday(UserNo, dwStartTime, dwFinishTime, 1))
