@@ -638,13 +638,13 @@ namespace TalleVik
             num = ((((bStartDate[0] - 48) * 1000) + ((bStartDate[1] - 48) * 100)) + ((bStartDate[2] - 48) * 10)) + (bStartDate[3] - 48);
             num2 = ((bStartDate[5] - 48) * 10) + (bStartDate[6] - 48);
             num3 = ((bStartDate[8] - 48) * 10) + (bStartDate[9] - 48);
-            // Packs the year into the upper 16 bits, the month into bits 8-15 and the day into the
-            // low 8 bits: year y, month m and day d give y<<16 | m<<8 | d.
-            startDateValue = (((num & 0xffff) << 0x10) | ((num2 & 0xff) << 8)) | (num3 & 0xff);
+            // Packs the date in the layout the holiday getters read: year y, month m and day d give
+            // (y-2000)<<25 | m<<21 | d<<16, with the time left at 00:00:00.
+            startDateValue = ((((num - 2000) & 0xff) << 25) | ((num2 & 0x0f) << 21)) | ((num3 & 0x1f) << 0x10);
             num = ((((bFinishDate[0] - 48) * 1000) + ((bFinishDate[1] - 48) * 100)) + ((bFinishDate[2] - 48) * 10)) + (bFinishDate[3] - 48);
             num2 = ((bFinishDate[5] - 48) * 10) + (bFinishDate[6] - 48);
             num3 = ((bFinishDate[8] - 48) * 10) + (bFinishDate[9] - 48);
-            finishDateValue = (((num & 0xffff) << 0x10) | ((num2 & 0xff) << 8)) | (num3 & 0xff);
+            finishDateValue = ((((num - 2000) & 0xff) << 25) | ((num2 & 0x0f) << 21)) | ((num3 & 0x1f) << 0x10);
             // The 1 passed as the last argument is fixed for every call from here.
             if (Z_SetUserHoliday(UserNo, startDateValue, finishDateValue, 1))
             {

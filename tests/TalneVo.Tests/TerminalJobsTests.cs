@@ -267,11 +267,15 @@ public class TerminalJobsTests : IDisposable
             slots.Add(start + " " + finish);
         Assert.Equal(24, slots.Count);
         Assert.Equal(new[] { " ", "2024-05-06 07:08:10 2024-05-07 18:00:00", " " }, slots.Take(3));
-        // The date-only setter writes slot 1, read back in the same layout.
+        // The date-only setters write slot 1, read back in the same layout.
         Assert.True(sdk.SSR_SetUserHoliday_Spa(1, 1, "2024-03-15", "2024-03-20"));
         Assert.True(sdk.ReadUserHoliday_Spa(1, 1));
         Assert.True(sdk.SSR_GetUserHoliday_Spa(1, 1, ref start, ref finish));
         Assert.Equal("2024-03-15 00:00:00 2024-03-20 00:00:00", start + " " + finish);
+        Assert.True(sdk.SetUserHoliday_Spa(1, 1, "2025-12-24", "2025-12-31"));
+        Assert.True(sdk.ReadUserHoliday_Spa(1, 1));
+        Assert.True(sdk.GetUserHoliday_Spa(1, 1, ref start, ref finish));
+        Assert.Equal("2025-12-24 00:00:00 2025-12-31 00:00:00", start + " " + finish);
     }
 
     [Fact]
