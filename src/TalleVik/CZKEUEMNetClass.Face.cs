@@ -306,7 +306,6 @@ namespace TalleVik
             Array.Copy(System.Text.Encoding.Default.GetBytes(dwEnrollNumber), p_ZkData, dwEnrollNumber.Length);
 
             length = DecodeStr(TmpData, tmpdata);
-            length = 30912;
             if (length > 0)
             {
                 m_LastError = Z_SetUserFace(p_ZkData, dwFaceIndex, tmpdata, length);

@@ -237,6 +237,17 @@ public class TerminalJobsTests : IDisposable
         }
         length = read.Length;
         Assert.False(sdk.SSR_GetUserTmp(1, "5", 1, ref read, ref length));
+
+        // A face template as text goes up at its decoded length; text that decodes to nothing
+        // is refused.
+        byte[] face = Enumerable.Range(0, 2576).Select(i => (byte)(i % 7)).ToArray();
+        Assert.True(sdk.SetUserFaceStr(1, "5", 50, Convert.ToBase64String(face), 0));
+        read = new byte[0x20000];
+        length = read.Length;
+        Assert.True(sdk.GetUserFace(1, "5", 50, ref read, ref length));
+        Assert.Equal(face, read.Take(length));
+        Assert.False(sdk.SetUserFaceStr(1, "5", 50, "", 0));
+        Assert.Equal(4, Error(sdk));
     }
 
     [Fact]
