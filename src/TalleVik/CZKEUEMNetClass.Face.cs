@@ -238,7 +238,7 @@ namespace TalleVik
             {
                 TmpLength = EncodeStr(result, tmpdata, TmpLength);
                 char[] chs = result;
-                TmpData = new string(chs);
+                TmpData = new string(chs, 0, TmpLength);
                 return true;
             }
             else

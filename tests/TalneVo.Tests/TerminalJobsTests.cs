@@ -246,6 +246,10 @@ public class TerminalJobsTests : IDisposable
         length = read.Length;
         Assert.True(sdk.GetUserFace(1, "5", 50, ref read, ref length));
         Assert.Equal(face, read.Take(length));
+        string text = "";
+        Assert.True(sdk.GetUserFaceStr(1, "5", 50, ref text, ref length));
+        Assert.Equal(Convert.ToBase64String(face), text);
+        Assert.True(sdk.SetUserFaceStr(1, "5", 50, text, length));
         Assert.False(sdk.SetUserFaceStr(1, "5", 50, "", 0));
         Assert.Equal(4, Error(sdk));
     }
