@@ -729,7 +729,7 @@ namespace TalleVik
                     OLogBuffer = 0;
                     OLogSize = 0;
 
-                    ALogSize = Buffer.Length;
+                    ALogSize = BitConverter.ToInt32(Buffer, 0);
                     ALogBuffer = 4;
                     // The read cursor is set back to the start of the log region, so records are
                     // read from the first one again.

@@ -1,7 +1,8 @@
 /*
  * Stand-in for a fingerprint time-attendance terminal: the log commands (group E of the SDK's
- * command table). Attendance records go out as SSR_TAttLog on the TFT model, as TExtendAttLog on
- * the black-and-white one while ~ExtendFmt is 1 and packed 8-byte records otherwise; operation
+ * command table). Attendance records go out as SSR_TAttLog on the TFT model (the new ones of
+ * 10007 as SSR_TAttLogEx, the work code as text), as TExtendAttLog on the black-and-white one
+ * while ~ExtendFmt is 1 and packed 8-byte records otherwise; operation
  * records as POPLog, or TExtOPLog while ExtendOPLog is set; realtime records as TTFTRTLog or
  * TNewRTLog. Times are the SDK's packed times.
  */
@@ -22,7 +23,7 @@ namespace TalneVo.StandIn
         {
             On(13, (s, d) => Table(t.AttLogs.Select(AttRecordBytes)));
             On(10004, (s, d) => Table(t.AttLogs.Where(r => Within(r.Time, d, 0, 4)).Select(AttRecordBytes)));
-            On(10007, (s, d) => Table(t.AttLogs.Skip(Math.Min(confirmed, t.AttLogs.Count)).Select(AttRecordBytes)));
+            On(10007, (s, d) => Table(t.AttLogs.Skip(Math.Min(confirmed, t.AttLogs.Count)).Select(NewAttRecordBytes)));
             On(10008, (s, d) =>
             {
                 confirmed = t.AttLogs.Count;
@@ -62,6 +63,15 @@ namespace TalneVo.StandIn
             packed[2] = (byte)((r.Verify & 3) << 3 | (r.Status & 7) << 5);
             BitConverter.GetBytes(time).CopyTo(packed, 4);
             return packed;
+        }
+
+        private static byte[] NewAttRecordBytes(AttRecord r)
+        {
+            SSR_TAttLogEx log = new SSR_TAttLogEx { verified = r.Verify, status = r.Status, time_second = (int)Terminal.EncodeTime(r.Time) };
+            byte[] id = Encoding.ASCII.GetBytes(r.Id), workCode = Encoding.ASCII.GetBytes(r.WorkCode.ToString());
+            Array.Copy(id, log.PIN2, Math.Min(id.Length, 23));
+            Array.Copy(workCode, log.workcode, Math.Min(workCode.Length, 23));
+            return Terminal.Bytes(log);
         }
 
         private byte[] OpRecordBytes(OpRecord r)

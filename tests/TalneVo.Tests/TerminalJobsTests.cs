@@ -372,6 +372,21 @@ public class TerminalJobsTests : IDisposable
         Assert.Equal(new[] { "1001 1 0", "1002 15 1" }, logs);
         Assert.Equal(at, new DateTime(y, mo, d, h, mi, s));
 
+        // New firmware hands out the records not read before, each once.
+        var nf = Start();
+        nf.Terminal.Options["~Platform"] = "ZMM220_TFT_NF";
+        var fresh = Connect(nf);
+        Assert.True(fresh.SSR_SetUserInfo(1, "1001", "Ann", "", 0, true));
+        Assert.True(nf.Terminal.Punch("1001", 0, 1, 0));
+        Assert.True(nf.Terminal.Punch("1001", 1, 15, 0));
+        Assert.True(fresh.ReadNewGLogData(1));
+        logs.Clear();
+        string text = "";
+        while (fresh.SSR_GetGeneralLogDataEx(1, ref id, ref verify, ref state, ref y, ref mo, ref d, ref h, ref mi, ref s, ref text))
+            logs.Add($"{id} {verify} {state}");
+        Assert.Equal(new[] { "1001 1 0", "1001 15 1" }, logs);
+        Assert.False(fresh.ReadNewGLogData(1));
+
         // The black-and-white model: numeric IDs and the extended record.
         var bw = Start(Model.BlackWhite);
         var old = new CZKEUEMNetClass();
