@@ -489,7 +489,8 @@ namespace TalleVik
                 m_LastError = 4;
                 return false;
             }
-            if ((m_MachineNumber != dwMachineNumber) && (BaudRate == m_BaudRate))
+            // Only the same machine at the same rate on a link that is up needs no new port.
+            if (Connected && (m_MachineNumber == dwMachineNumber) && (BaudRate == m_BaudRate))
             {
                 m_LastError = 1;
                 return true;

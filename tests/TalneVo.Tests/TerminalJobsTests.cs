@@ -75,6 +75,12 @@ public class TerminalJobsTests : IDisposable
                 Assert.True(serial.Connect_Com(link, 1, 115200));
                 Assert.True(serial.IsTFTMachine(1));
                 Assert.True(serial.Disconnect());
+                // Another machine number at the same rate opens the port too.
+                var other = new CZKEUEMNetClass();
+                other.SetCommPassword(4321);
+                Assert.True(other.Connect_Com(link, 2, 115200));
+                Assert.True(other.IsTFTMachine(2));
+                Assert.True(other.Disconnect());
             }
             finally
             {
