@@ -3,9 +3,9 @@
  * reads platform options to set model flags, turns off or closes alarms and reads bell schedule
  * entries. Each public method calls a private Z_ helper and stores that helper's code in
  * m_LastError. It returns true only when the code is 1; -1 means not connected, and -2 means the
- * reply code was not 2000. Device search works differently: it re-initialises myInterface for a
- * UDP broadcast and gathers the replies as tab-separated records joined by CRLF in a buffer the
- * caller sizes. Most calls need Connected to be set first.
+ * reply code was not 2000. Device search works differently: it opens a UDP broadcast link of its
+ * own and gathers the replies as tab-separated records joined by CRLF in a buffer the caller
+ * sizes. Most calls need Connected to be set first.
  */
 namespace TalleVik
 {
@@ -408,9 +408,12 @@ namespace TalleVik
 			}
 
 			int rtn;
+			// The search has a broadcast link of its own, so it needs no earlier connection and
+			// leaves an open one as it is.
+			IMyInterface myInterface = new Commpro();
 			try
 			{
-				// Re-initialises myInterface on BROADCAST_PORT; a non-positive result or any
+				// Initialises that link on BROADCAST_PORT; a non-positive result or any
 				// exception returns -1.
 				rtn = myInterface.Init(ipBroadCast, BROADCAST_PORT, new ReadCallBack(readcallback), 0, ConnTimeOutMS);
 				if (rtn <= 0)
@@ -428,6 +431,7 @@ namespace TalleVik
 			rtn = myInterface.SendCmd(ref cmdr, System.Text.Encoding.ASCII.GetBytes(strcmd), strcmd.Length, uistep, WaitTimeFor1KData);
 			if(rtn<=0)
 			{
+				myInterface.Close();
 				return -2;
 			}
 
@@ -512,6 +516,7 @@ namespace TalleVik
 				}
 			}
 			while (true);
+			myInterface.Close();
 
 			// Any collected record makes the result 1, even after a timeout or Z_ERROR_NO_MEM.
 			// With no records, non-matching reads give 0.
