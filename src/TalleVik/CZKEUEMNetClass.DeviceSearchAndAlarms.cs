@@ -382,7 +382,7 @@ namespace TalleVik
 			int in_len; //available data has been received
 			int counter = 0;
 			int ret_len = 0; //total size of found machine data
-			int start_time = (int)System.DateTime.Now.Ticks;
+			int start_time = System.Environment.TickCount;
 			int result = 1;
 			// The number of slash-separated fields kept per reply is I_FunVoice, and each field
 			// buffer holds FILE_ATTRIBUTE_NORMAL bytes.
@@ -446,7 +446,7 @@ namespace TalleVik
 				{ 
 					// Each valid reply restarts the timeout window, so a steady stream of replies
 					// keeps the search going.
-					start_time = (int)System.DateTime.Now.Ticks;
+					start_time = System.Environment.TickCount;
 					// refresh the aStrs
 					for (k = 0; k < nOption; k++) 
 					{      
@@ -509,7 +509,7 @@ namespace TalleVik
 				}
 
 				if (counter > 10) break;
-				if ((int)System.DateTime.Now.Ticks - start_time > timeout)
+				if (System.Environment.TickCount - start_time > timeout)
 				{
 					result = 0;
 					break;

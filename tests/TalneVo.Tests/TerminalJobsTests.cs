@@ -4,6 +4,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using standin::TalneVo.StandIn;
 using TalleVik;
@@ -88,6 +91,31 @@ public class TerminalJobsTests : IDisposable
                 socat.WaitForExit();
                 File.Delete(link);
             }
+        }
+    }
+
+    [Fact]
+    public void SearchesTerminalsThatAnswerWithinTheTimeout()
+    {
+        // Two terminals answer the broadcast search, the second a second after the first.
+        using (var terminals = new UdpClient(new IPEndPoint(IPAddress.Loopback, 65535)))
+        {
+            var answer = new Thread(() =>
+            {
+                IPEndPoint from = null;
+                terminals.Receive(ref from);
+                foreach (string mac in new[] { "00:17:61:00:00:01", "00:17:61:00:00:02" })
+                {
+                    byte[] reply = Encoding.ASCII.GetBytes("X" + mac + "/127.0.0.1/T/SN/1");
+                    terminals.Send(reply, reply.Length, from);
+                    Thread.Sleep(1000);
+                }
+            });
+            answer.Start();
+            string found = "";
+            Assert.True(new CZKEUEMNetClass().SearchDevice("UDP", "127.0.0.1", ref found, 4096));
+            answer.Join();
+            Assert.Equal(new[] { "00:17:61:00:00:01", "00:17:61:00:00:02" }, found.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(r => r.Split('\t').First(f => f.StartsWith("mac=")).Substring(4)));
         }
     }
 
