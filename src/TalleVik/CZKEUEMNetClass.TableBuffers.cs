@@ -694,23 +694,16 @@ namespace TalleVik
         /// </summary>
         int resizeRamBuffer(TBuffer data, int nsize)
         {
-            int lenBefore;
-            int lenNew;
-            int lenAdd;
-
-            lenBefore = Marshal.SizeOf(data.bufPtr);
-            lenNew = Marshal.SizeOf(data.buffer);
-            lenAdd = lenBefore - lenNew;
             if (data.isRom > 0) return 0;
             var ovRam = ResizeArray(data.buffer, nsize);
             if (ovRam == null) return 0;
 
             // bufferSize is updated only after the new array is assigned, so a failed resize
-            // leaves both unchanged.
-            data.buffer = ConvertArrayToBytes(ovRam);
+            // leaves both unchanged. The bytes written so far are kept, and bufEnd is the new
+            // array, so its length is the new capacity.
+            data.buffer = (byte[])ovRam;
             data.bufferSize = nsize;
-            Array.Copy(data.buffer, data.bufEnd, nsize);
-            Array.Copy(data.buffer, data.bufPtr, lenAdd);
+            data.bufEnd = data.buffer;
             return nsize;
         }
         #endregion
@@ -724,8 +717,9 @@ namespace TalleVik
             int newBufLen;
             int offSetWr = 0;
 
-            // The shortfall is the requested length minus the capacity from resOfBuffer.
-            newBufLen = len - resOfBuffer(data);
+            // The shortfall is the end of the write, offSet plus len, minus the capacity from
+            // resOfBuffer.
+            newBufLen = offSet + len - resOfBuffer(data);
             if (newBufLen > 0)
             {
                 // Growth is at least 10 KiB on top of the current bufferSize. For example, a

@@ -190,7 +190,7 @@ namespace TalleVik
 
         /// <summary>
         /// A request buffer of size zeroed bytes, or null when the memory cannot be had. bufPtr
-        /// (the write position) and bufEnd (whose length is the room left, see resOfBuffer) start
+        /// (the write position) and bufEnd (whose length is the capacity, see resOfBuffer) start
         /// out as the buffer itself, so writeBuffer writes straight into buffer;
         /// writeBufferAuto later replaces bufPtr with its own scratch array.
         /// </summary>

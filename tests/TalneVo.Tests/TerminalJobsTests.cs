@@ -120,6 +120,20 @@ public class TerminalJobsTests : IDisposable
     }
 
     [Fact]
+    public void RefusesTableRowsBeyondTheMessageBuffer()
+    {
+        var nf = Start();
+        nf.Terminal.Options["~Platform"] = "ZMM220_TFT_NF";
+        var sdk = Connect(nf);
+        // 600 rows of 30000 characters encode to more than the 16 MiB a message holds.
+        string name = new string('w', 30000);
+        string rows = string.Join("\r\n", Enumerable.Range(1, 600).Select(i => $"WC_Code={i}\tWC_Name={name}"));
+        Assert.False(sdk.SSR_SetDeviceData(1, "workcode", rows, ""));
+        Assert.Equal(-15106, Error(sdk));
+        Assert.True(sdk.SSR_SetDeviceData(1, "workcode", "WC_Code=1\tWC_Name=Desk", ""));
+    }
+
+    [Fact]
     public void ReadsAndSetsSystemOptions()
     {
         var sdk = Connect(Start());
