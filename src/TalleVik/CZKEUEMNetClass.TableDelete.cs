@@ -313,11 +313,11 @@ namespace TalleVik
                     if (TotalLen > 0)
                     {
                         writeBufferAuto(ref ramBuffer, buf, TotalLen, bufferPointer);
-                        m_length += bufferPointer;
+                        bufferPointer += TotalLen;
                     }
                 }
 
-                m_length += ramBuffer.bufEnd.Length - ramBuffer.bufPtr.Length;
+                m_length = bufferPointer;
                 // The assembled buffer is passed to writebuffer with the computed length before it
                 // is sent.
                 writebuffer(ramBuffer.buffer, m_length);

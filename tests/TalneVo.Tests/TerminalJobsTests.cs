@@ -120,7 +120,7 @@ public class TerminalJobsTests : IDisposable
     }
 
     [Fact]
-    public void RefusesTableRowsBeyondTheMessageBuffer()
+    public void WritesAndDeletesTableRowsAndRefusesRowsBeyondTheMessageBuffer()
     {
         var nf = Start();
         nf.Terminal.Options["~Platform"] = "ZMM220_TFT_NF";
@@ -130,7 +130,13 @@ public class TerminalJobsTests : IDisposable
         string rows = string.Join("\r\n", Enumerable.Range(1, 600).Select(i => $"WC_Code={i}\tWC_Name={name}"));
         Assert.False(sdk.SSR_SetDeviceData(1, "workcode", rows, ""));
         Assert.Equal(-15106, Error(sdk));
-        Assert.True(sdk.SSR_SetDeviceData(1, "workcode", "WC_Code=1\tWC_Name=Desk", ""));
+        Assert.True(sdk.SSR_SetDeviceData(1, "workcode", "WC_Code=1\tWC_Name=Desk\r\nWC_Code=2\tWC_Name=Door\r\nWC_Code=3\tWC_Name=Dock", ""));
+        Assert.Equal(3, nf.Terminal.Tables["workcode"].Count);
+        // Each filter line deletes the rows it matches.
+        Assert.True(sdk.SSR_DeleteDeviceData(1, "workcode", "WC_Code=2", ""));
+        Assert.Equal("1 3", string.Join(" ", nf.Terminal.Tables["workcode"].Select(r => r["WC_Code"])));
+        Assert.True(sdk.SSR_DeleteDeviceData(1, "workcode", "WC_Code=1\r\nWC_Code=3", ""));
+        Assert.Equal("", string.Join(" ", nf.Terminal.Tables["workcode"].Select(r => r["WC_Code"])));
     }
 
     [Fact]
