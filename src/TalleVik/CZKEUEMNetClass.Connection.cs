@@ -489,8 +489,9 @@ namespace TalleVik
                 m_LastError = 4;
                 return false;
             }
-            // Only the same machine at the same rate on a link that is up needs no new port.
-            if (Connected && (m_MachineNumber == dwMachineNumber) && (BaudRate == m_BaudRate))
+            // Like the check above, only a serial link that is up to the same machine at the same
+            // rate needs no new port.
+            if (m_com != 0 && Connected && (m_MachineNumber == dwMachineNumber) && (BaudRate == m_BaudRate))
             {
                 m_LastError = 1;
                 return true;
