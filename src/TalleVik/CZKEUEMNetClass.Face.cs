@@ -95,8 +95,8 @@ namespace TalleVik
                     continue;
                 }
                 String se = string.Format(Commands.HOLIDAY, holi.intervals[iIndex, 0, 0], holi.intervals[iIndex, 0, 1], holi.intervals[iIndex, 1, 0], holi.intervals[iIndex, 1, 1]);
-                Array.Copy(System.Text.Encoding.Default.GetBytes(se), rgsInterval, se.Length);
-                Array.Copy(BitConverter.GetBytes(8), rgsInterval, 8);
+                // Each written interval takes the next eight characters.
+                Array.Copy(System.Text.Encoding.Default.GetBytes(se), 0, rgsInterval, (iIndex - Holi) * 8, se.Length);
             }
 
             iInterval = Holi * 8;

@@ -140,17 +140,18 @@ public partial class DeviceSettingsTests
     [Fact]
     public void SecondScreenSetsAndReadsThePlainHolidays()
     {
-        // 24 intervals of 08:00 to 17:00, each after two characters the SDK passes over.
-        string holiday = "0000" + string.Concat(Enumerable.Repeat("08001700  ", 24));
+        // 24 intervals of 08:00 to 17:00, each after two characters the SDK passes over, but the
+        // first, 00:00 to 00:01.
+        string holiday = "0000" + string.Concat(Enumerable.Repeat("08001700  ", 24)).Remove(0, 8).Insert(0, "00000001");
         foreach (string kind in new[] { "C#", "C++" })
         {
             OnScreen2(form =>
             {
                 Do(form, "holidayTextBox", holiday, "button32");
                 Do(form, "holidayTextBox", "", "button33");
-                // The SDK hands back its 210-byte text, in which it writes no interval that does not
-                // add up to 1: all NULs, which the box shows as nothing.
-                Assert.Equal("", Text(form, "holidayTextBox"));
+                // The SDK hands back its 210-byte text, in which it writes, eight characters each,
+                // only the intervals that add up to 1, then NULs, which the box shows as nothing.
+                Assert.Equal("00000001", Text(form, "holidayTextBox").TrimEnd('\0'));
                 Do(form, "holidayTextBox", " ", "button32");
             }, kind);
         }
