@@ -451,9 +451,10 @@ namespace TalleVik
             }
             // The code's ASCII digits are packed into an 8-byte field. Reading it as Int64 and
             // writing it back with BitConverter keeps the same byte order, e.g. 123 stays
-            // '1','2','3',0,0,0,0,0.
+            // '1','2','3',0,0,0,0,0. A ninth digit is left out, as SSR_SetWorkCode's 8-byte Code
+            // leaves it out.
             string AWorkCodeStr = AWorkCode.ToString();
-            byte[] bName = new byte[8];
+            byte[] bName = new byte[pOutPutData.Length];
             byte[] bWorkCode = System.Text.Encoding.Default.GetBytes(AWorkCodeStr);
             Array.Copy(bWorkCode, bName, AWorkCodeStr.Length);
             Int64 WorkCode = BitConverter.ToInt64(bName, 0);

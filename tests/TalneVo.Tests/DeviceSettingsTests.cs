@@ -234,11 +234,15 @@ public partial class DeviceSettingsTests : ScreenTest
             Assert.Equal(new[] { "6" }, T.Tables["workcode"].Select(r => r["WC_Code"]));
             Do(form, "footerButton10");
             Assert.Empty(T.Tables["workcode"]);
+            // A nine-digit code is kept and deleted by its first eight digits.
+            Do(form, "eventCodeIdBox", "123456789", "eventCodeNameBox", "Night", "footerButton7");
+            Do(form, "footerButton9");
+            Assert.Empty(T.Tables["workcode"]);
             Do(form, "showStatusButton");
             Assert.Equal("Disabled", Text(form, "showStatusButton"));
         });
         Assert.Equal("0", T.Options["~WCFO"]);
-        Assert.Equal(new[] { "Success: Set Event Code! Name = Lunch", "Success: Set Event Code! Name = Visit", "Success: Delete Event Code! ID = 5", "Error: Operation failed, ErrorCode = 0.[2]Data not found or Data repeated (Z_ERROR_NO_DATA / Z_ERROR_REPEAT_DATA)", "Success: Clear all Event Code!", "Success: Disabled Workcode Option on Device Menu successful!\n\nIMPORTANT: You must restart the Device to see the changes." }, messages);
+        Assert.Equal(new[] { "Success: Set Event Code! Name = Lunch", "Success: Set Event Code! Name = Visit", "Success: Delete Event Code! ID = 5", "Error: Operation failed, ErrorCode = 0.[2]Data not found or Data repeated (Z_ERROR_NO_DATA / Z_ERROR_REPEAT_DATA)", "Success: Clear all Event Code!", "Success: Set Event Code! Name = Night", "Success: Delete Event Code! ID = 123456789", "Success: Disabled Workcode Option on Device Menu successful!\n\nIMPORTANT: You must restart the Device to see the changes." }, messages);
     }
 
     [Fact]
