@@ -548,8 +548,9 @@ namespace TalleVik
 		private int SplitString(byte[] szSource, byte[][] pszAttributes, int cnAttribteNumber, int cbBuffSize, char c) 
 		{         
 			// A field ends at a separator or at the last byte, and nLastChk < i skips empty
-			// fields. For "ab/cd", the '/' at index 2 copies "ab", then index 4 copies 4-3+1 = 2
-			// bytes, "cd", so the method returns 2.
+			// fields; a last byte that is not a separator is a field of its own. For "ab/cd", the
+			// '/' at index 2 copies "ab", then index 4 copies 4-3+1 = 2 bytes, "cd", so the method
+			// returns 2.
 			int i = 0;
 			int nLastChk = 0;
 			int cbSour = szSource.Length;
@@ -562,7 +563,7 @@ namespace TalleVik
 				if (rnew >= cnAttribteNumber)
 					return 0;
 
-				if( ( szSource[i] == c || ( i + 1 >= cbSour )) && nLastChk < i )
+				if( ( szSource[i] == c || ( i + 1 >= cbSour )) && ( nLastChk < i || szSource[i] != c ) )
 				{		
 					if ((i - nLastChk) > cbBuffSize) 
 						return 0;

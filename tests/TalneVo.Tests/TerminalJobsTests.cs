@@ -106,7 +106,8 @@ public class TerminalJobsTests : IDisposable
                 terminals.Receive(ref from);
                 foreach (string mac in new[] { "00:17:61:00:00:01", "00:17:61:00:00:02" })
                 {
-                    byte[] reply = Encoding.ASCII.GetBytes("X" + mac + "/127.0.0.1/T/SN/1");
+                    // The last field, the device number, is one digit long.
+                    byte[] reply = Encoding.ASCII.GetBytes("X" + mac + "/127.0.0.1/T/SN/" + mac.Last());
                     terminals.Send(reply, reply.Length, from);
                     Thread.Sleep(1000);
                 }
@@ -115,7 +116,7 @@ public class TerminalJobsTests : IDisposable
             string found = "";
             Assert.True(new CZKEUEMNetClass().SearchDevice("UDP", "127.0.0.1", ref found, 4096));
             answer.Join();
-            Assert.Equal(new[] { "00:17:61:00:00:01", "00:17:61:00:00:02" }, found.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(r => r.Split('\t').First(f => f.StartsWith("mac=")).Substring(4)));
+            Assert.Equal(new[] { "no=1 mac=00:17:61:00:00:01", "no=2 mac=00:17:61:00:00:02" }, found.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(r => r.Split('\t')[0] + " " + r.Split('\t').First(f => f.StartsWith("mac="))));
         }
     }
 
