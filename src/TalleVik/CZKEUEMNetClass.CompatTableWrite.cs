@@ -362,7 +362,7 @@ namespace TalleVik {
                     continue;
                 }
                 char[] encoded = Encoding.Default.GetString(template).ToCharArray();
-                Decode64(encoded, buffer);
+                templateSize = Decode64(encoded, buffer);
                 byte[] paddedPin = new byte[128];
                 Array.Copy(pin, paddedPin, pin.Length);
                 if (faceCount > 0 && !paddedPin.SequenceEqual(currentPin)) {
@@ -383,7 +383,9 @@ namespace TalleVik {
                 face.PIN = BitConverter.ToUInt16(currentPin, 0);
                 face.FaceID = faceId[0];
                 face.Valid = valid == null ? (byte)0 : valid[0];
-                // faceDataSize grows by the marshalled size of TCommuFaceTmp for each record.
+                // Each record is appended to faceData, and faceDataSize grows by the marshalled size
+                // of TCommuFaceTmp.
+                Array.Copy(RawSerialize(face), 0, faceData, faceDataSize, Marshal.SizeOf((object)face));
                 faceDataSize += Marshal.SizeOf((object)face);
                 faceCount++;
             }

@@ -307,6 +307,14 @@ public class TerminalJobsTests : IDisposable
         Assert.True(sdk.SetUserFaceStr(1, "5", 50, text, length));
         Assert.False(sdk.SetUserFaceStr(1, "5", 50, "", 0));
         Assert.Equal(4, Error(sdk));
+
+        // A face row of a table upload goes up with its template (the table and marker are the
+        // placeholders of the hidden names).
+        byte[] row = Enumerable.Range(1, 100).Select(i => (byte)i).ToArray();
+        sdk.SSR_SetDeviceData(1, "[dd]", "Pin=5\tNo=50\tTmp=" + Convert.ToBase64String(row) + "\tValid=1\t[di]=1", "");
+        length = read.Length;
+        Assert.True(sdk.GetUserFace(1, "5", 50, ref read, ref length));
+        Assert.Equal(row, read.Skip(8).Take(100));
     }
 
     [Fact]
