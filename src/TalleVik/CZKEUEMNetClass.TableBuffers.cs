@@ -460,12 +460,13 @@ namespace TalleVik
                                         byte[] Buffer_Base64 = new byte[ROW_DATA_LEN];
                                         Array.Copy(Encoding.ASCII.GetBytes(s2), Buffer_Base64, s2.Length);
                                         byte[] Buffer_Aux = new byte[sBuf.Length + sBuf_len + 1];
-                                        // The value is decoded by StringDecode into a local array.
-                                        // The decoded length is written as a one-byte prefix, and
-                                        // sBuf_len skips the prefix plus decz bytes.
+                                        // The value is decoded by StringDecode into a local array
+                                        // and copied after a one-byte prefix holding the decoded
+                                        // length; sBuf_len skips the prefix plus decz bytes.
                                         decz = StringDecode(ref Buffer_Aux, Encoding.Default.GetString(Buffer_Base64));
 
                                         sBuf[sBuf_len] = (byte)decz;
+                                        Array.Copy(Buffer_Aux, 0, sBuf, sBuf_len + 1, decz);
                                         sBuf_len += (decz + 1);
                                         break;
                                     }
@@ -474,10 +475,12 @@ namespace TalleVik
                                         byte[] Buffer_Base64 = new byte[ROW_DATA_LEN];
                                         Array.Copy(Encoding.ASCII.GetBytes(s2), Buffer_Base64, s2.Length);
                                         byte[] Buffer_Aux = new byte[sBuf.Length + sBuf_len + 2];
-                                        // The decoded length is written as two ASCII digits, and
-                                        // sBuf_len skips those two bytes plus decz.
+                                        // The decoded length is written as two ASCII digits and the
+                                        // decoded bytes follow; sBuf_len skips those two bytes
+                                        // plus decz.
                                         decz = StringDecode(ref Buffer_Aux, Encoding.Default.GetString(Buffer_Base64));
                                         Array.Copy(Encoding.ASCII.GetBytes(decz.ToString()), 0, sBuf, sBuf_len, 2);
+                                        Array.Copy(Buffer_Aux, 0, sBuf, sBuf_len + 2, decz);
                                         sBuf_len += (decz + 2);
                                         break;
                                     }

@@ -210,11 +210,11 @@ namespace TalleVik
                             {
                                 case 'S':
                                     {
-                                        valueLen = (ulong)Marshal.SizeOf(cs);
-                                        Array.Copy(Encoding.ASCII.GetBytes(valueLen.ToString()), 0, buf, TotalLen, 2);
+                                        valueLen = (ulong)cs.Length;
+                                        Array.Copy(BitConverter.GetBytes(valueLen), 0, buf, TotalLen, 2);
                                         TotalLen += 2;
-                                        Array.Copy(Encoding.ASCII.GetBytes(cs.ToString()), 0, buf, TotalLen, cs.Length);
-                                        TotalLen += Marshal.SizeOf(cs);
+                                        Array.Copy(cs, 0, buf, TotalLen, cs.Length);
+                                        TotalLen += cs.Length;
                                     }
                                     break;
                                 case 'B':
@@ -224,6 +224,7 @@ namespace TalleVik
                                         byte[] decodeBuf = new byte[buf.Length + TotalLen + 2];
                                         int decodeLen = StringDecode(ref decodeBuf, Encoding.Default.GetString(valueBuf));
                                         Array.Copy(Encoding.ASCII.GetBytes(decodeLen.ToString()), 0, buf, TotalLen, 2);
+                                        Array.Copy(decodeBuf, 0, buf, TotalLen + 2, decodeLen);
                                         TotalLen += decodeLen + 2;
                                     }
                                     break;
@@ -288,9 +289,10 @@ namespace TalleVik
                                         int decodeLen = StringDecode(ref decodeBuf, Encoding.Default.GetString(valueBuf));
                                         // StringDecode fills decodeBuf and returns the decoded
                                         // length. The length is written as one byte at TotalLen,
-                                        // and TotalLen then moves past that byte and decodeLen
-                                        // more bytes.
+                                        // the decoded bytes after it, and TotalLen then moves past
+                                        // that byte and decodeLen more bytes.
                                         buf[TotalLen] = (byte)decodeLen;
+                                        Array.Copy(decodeBuf, 0, buf, TotalLen + 1, decodeLen);
                                         TotalLen += decodeLen + 1;
                                     }
                                     break;
