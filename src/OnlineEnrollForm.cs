@@ -241,13 +241,14 @@ public sealed class OnlineEnrollForm : System.Windows.Forms.Form
                 try
                 {
                     // The connection is opened only after the template has been read; if opening
-                    // fails the method returns before the device is refreshed and re-enabled.
+                    // fails the device is enabled again and the method returns.
                     myConn.Open();
                 }
                 catch
                 {
                     this.Cursor = Cursors.Default;
                     MessageDialog.Show("Error", "Database 'OnlineEnrollTemplates.mdb' don't exist.", "Error");
+                    ConnectionForm.GetSerialDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
                     return;
                 }
                 myCommand.ExecuteNonQuery();
@@ -283,6 +284,7 @@ public sealed class OnlineEnrollForm : System.Windows.Forms.Form
                 {
                     this.Cursor = Cursors.Default;
                     MessageDialog.Show("Error", "Database 'OnlineEnrollTemplates.mdb' don't exist.", "Error");
+                    ConnectionForm.GetNetDevice().EnableDevice(ConnectionForm.GetLastMachineNumber(), true);
                     return;
                 }
                 myCommand.ExecuteNonQuery();

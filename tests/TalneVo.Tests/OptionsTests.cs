@@ -124,12 +124,16 @@ public class OptionsTests : ScreenTest
                 // The person at the terminal places the finger (the console's "finger").
                 Assert.True(T.PlaceFinger());
                 Do(form, "btSaveTmpToDB");
+                byte[] template = T.Fingers[Terminal.Key(5, 2)];
+                string row = File.ReadAllLines(database).Single();
+                Assert.Equal("Template\tUserID=5\tFingerID=2\tTemplate=" + Convert.ToBase64String(template.Concat(new byte[700 - template.Length]).ToArray()) + "\tTmpLen=" + template.Length, row);
+                // Without the database the save fails and the terminal is enabled again.
+                File.Delete(database);
+                Do(form, "btSaveTmpToDB");
+                Assert.True(T.Enabled);
             });
             Assert.Equal("Device operation required: Please enroll the fingerprint templates first!", messages[0]);
-            Assert.Equal("Success: Successfully save Templates to Database!", messages.Last());
-            byte[] template = T.Fingers[Terminal.Key(5, 2)];
-            string row = File.ReadAllLines(database).Single();
-            Assert.Equal("Template\tUserID=5\tFingerID=2\tTemplate=" + Convert.ToBase64String(template.Concat(new byte[700 - template.Length]).ToArray()) + "\tTmpLen=" + template.Length, row);
+            Assert.Equal(new[] { "Success: Successfully save Templates to Database!", "Error: Database 'OnlineEnrollTemplates.mdb' don't exist." }, messages.Skip(messages.Count - 2));
         }
         finally
         {
