@@ -305,7 +305,7 @@ public partial class CZKEUEMNetClass
             {
                 if (this.Z_FPTempLength(TmpData1, ref TmpLen) == 1)
                 {
-                    Array.Copy(BitConverter.GetBytes(TmpLen), ptr, TmpLen.ToString().Length);
+                    Array.Copy(BitConverter.GetBytes(TmpLen), ptr, 2);
                     ptr[2] = (Byte)(dwFingerIndex1);
                     Array.Copy(TmpData1, TmpData, TmpLen);
                     Tmplength += TmpLen;
@@ -317,21 +317,21 @@ public partial class CZKEUEMNetClass
             }
             if (Tmplength != 0 && (this.Z_FPTempLength(TmpData2, ref TmpLen) == 1))
             {
-                Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 3, TmpLen.ToString().Length);
+                Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 3, 2);
                 ptr[5] = (Byte)(dwFingerIndex2);
                 Array.Copy(TmpData2, 0, TmpData, Tmplength, TmpLen);
                 Tmplength += TmpLen;
             }
             if (Tmplength != 0 && (this.Z_FPTempLength(TmpData3, ref TmpLen) == 1))
             {
-                Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 6, TmpLen.ToString().Length);
+                Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 6, 2);
                 ptr[8] = (Byte)(dwFingerIndex3);
                 Array.Copy(TmpData3, 0, TmpData, Tmplength, TmpLen);
                 Tmplength += TmpLen;
             }
             if (Tmplength != 0 && (this.Z_FPTempLength(TmpData4, ref TmpLen) == 1))
             {
-                Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 9, TmpLen.ToString().Length);
+                Array.Copy(BitConverter.GetBytes(TmpLen), 0, ptr, 9, 2);
                 ptr[11] = (Byte)(dwFingerIndex4);
                 Array.Copy(TmpData4, 0, TmpData, Tmplength, TmpLen);
                 Tmplength += TmpLen;

@@ -123,6 +123,13 @@ public class MonitorCardsTests : ScreenTest
             t.Raise(1024, BitConverter.GetBytes(4242));
             Assert.Equal(new[] { "[1020]", "[1021]", "[1022]0", "[1023]0", "[1018]", "[1016]", "[1014]", "[1015]4242" }, Lines(form, "lbInfo", 8));
             Click(form, "btGetHIDEventCardNumAsStr");
+            // Four templates of 1000 bytes: each slot's length takes two bytes.
+            byte[] large = Template(1000);
+            int shown = Sdk.Get<ListBox>(form, "lbInfo").Items.Count;
+            Assert.True(ConnectionForm.GetNetDevice().WriteCard(1, 2001, 0, large, 1, large, 2, large, 3, large));
+            Assert.Equal(new byte[] { 232, 3, 0, 232, 3, 1, 232, 3, 2, 232, 3, 3 }, t.Records["76:0"].Skip(4).Take(12));
+            // The card's answer is shown before the screen closes.
+            Assert.Equal("[1020]", Lines(form, "lbInfo", shown + 4)[shown]);
         });
         Assert.Equal(new[]
         {
