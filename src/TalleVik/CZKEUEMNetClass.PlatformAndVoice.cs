@@ -75,6 +75,7 @@ namespace TalleVik
                 }
             }
             ushort num3 = 11;
+            Array.Clear(array, 0, array.Length);
             Array.Copy(Encoding.Default.GetBytes("~RFCardOn"), array, 9);
             myInterface.SendCmd(ref num3, array, 100, array.Length, WaitTimeForACommand);
             if ((num3 != 0x7d0))
