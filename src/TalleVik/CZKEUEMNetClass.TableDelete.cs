@@ -220,7 +220,7 @@ namespace TalleVik
                                 case 'B':
                                     {
                                         byte[] valueBuf = new byte[ROW_DATA_LEN];
-                                        Array.Copy(Encoding.ASCII.GetBytes(cs.ToString()), valueBuf, cs.Length);
+                                        Array.Copy(cs, valueBuf, cs.Length);
                                         byte[] decodeBuf = new byte[buf.Length + TotalLen + 2];
                                         int decodeLen = StringDecode(ref decodeBuf, Encoding.Default.GetString(valueBuf));
                                         Array.Copy(Encoding.ASCII.GetBytes(decodeLen.ToString()), 0, buf, TotalLen, 2);
@@ -284,7 +284,7 @@ namespace TalleVik
                                 case 'b':
                                     {
                                         byte[] valueBuf = new byte[ROW_DATA_LEN];
-                                        Array.Copy(Encoding.ASCII.GetBytes(cs.ToString()), valueBuf, cs.Length);
+                                        Array.Copy(cs, valueBuf, cs.Length);
                                         byte[] decodeBuf = new byte[buf.Length + TotalLen + 1];
                                         int decodeLen = StringDecode(ref decodeBuf, Encoding.Default.GetString(valueBuf));
                                         // StringDecode fills decodeBuf and returns the decoded
