@@ -854,7 +854,13 @@ public sealed class BellsManagementForm : Form
 			MessageDialog.ShowMessage("Value required", "'Bell ID' cannot be null!", "Alert");
 			return;
 		}
-		if (int.Parse(tbBellID.Text.Trim()) == 0)
+		int bellId;
+		if (!int.TryParse(tbBellID.Text.Trim(), out bellId))
+		{
+			MessageDialog.ShowMessage("Value required", "'Bell ID' must be a integer!", "Alert");
+			return;
+		}
+		if (bellId == 0)
 		{
 			MessageDialog.ShowMessage("Value required", "'Bell ID' cannot be 0!", "Alert");
 			return;
@@ -862,7 +868,6 @@ public sealed class BellsManagementForm : Form
 		this.Cursor = Cursors.WaitCursor;
 		lvBells.Items.Clear();
 		int errorCode = 0;
-		int bellId = int.Parse(tbBellID.Text.Trim());
 		int weekdays = 0;
 		int enabled = 0;
 		int hour = 0;
@@ -985,14 +990,19 @@ public sealed class BellsManagementForm : Form
 			MessageDialog.ShowMessage("Value required", "'Bell ID' cannot be null!", "Alert");
 			return;
 		}
-		// KeyPress allows only digits and MaxLength is 4, so the trimmed text parses as 0 to 9999.
-		// Pasted text gets past the KeyPress filter, though, and would make int.Parse throw.
-		if (int.Parse(tbBellID.Text.Trim()) == 0)
+		// KeyPress allows only digits and MaxLength is 4, so typed text parses as 0 to 9999.
+		// Pasted text gets past the KeyPress filter, though, and is refused when it does not parse.
+		int bellId;
+		if (!int.TryParse(tbBellID.Text.Trim(), out bellId))
+		{
+			MessageDialog.ShowMessage("Value required", "'Bell ID' must be a integer!", "Alert");
+			return;
+		}
+		if (bellId == 0)
 		{
 			MessageDialog.ShowMessage("Value required", "'Bell ID' cannot be 0!", "Alert");
 			return;
 		}
-		int bellId = int.Parse(tbBellID.Text.Trim());
 		// The status index doubles as the device flag: index 0 is Disabled and sends 0, index 1 is
 		// Enabled and sends 1. The list order in InitializeComponent must stay "Disabled",
 		// "Enabled".
@@ -1011,8 +1021,9 @@ public sealed class BellsManagementForm : Form
 		int externalDelay = 0;
 		int weekdays = 0;
 		int flag = 0;
-		// Only the delay belonging to the chosen type is read and range-checked (1 to 999). The
-		// other delay is forced to 0, matching how the list shows 0 for an unused delay.
+		// Only the delay belonging to the chosen type is read and range-checked (1 to 999); pasted
+		// text that does not parse reads as 0 and fails the check. The other delay is forced to 0,
+		// matching how the list shows 0 for an unused delay.
 		switch (bellType)
 		{
 			case 0:
@@ -1021,7 +1032,7 @@ public sealed class BellsManagementForm : Form
 					MessageDialog.ShowMessage("Value required", "'Internal Delay' cannot be null!", "Alert");
 					return;
 				}
-				internalDelay = int.Parse(tbInternalDelay.Text.Trim());
+				int.TryParse(tbInternalDelay.Text.Trim(), out internalDelay);
 				if (internalDelay < 1 || internalDelay > 999)
 				{
 					MessageDialog.ShowMessage("Value required", "'Internal Delay' must be a integer between 1 and 999!", "Alert");
@@ -1035,7 +1046,7 @@ public sealed class BellsManagementForm : Form
 					MessageDialog.ShowMessage("Value required", "'External Delay' cannot be null!", "Alert");
 					return;
 				}
-				externalDelay = int.Parse(tbExternalDelay.Text.Trim());
+				int.TryParse(tbExternalDelay.Text.Trim(), out externalDelay);
 				if (externalDelay < 1 || externalDelay > 999)
 				{
 					MessageDialog.ShowMessage("Value required", "'External Delay' must be a integer between 1 and 999!", "Alert");
@@ -1049,8 +1060,8 @@ public sealed class BellsManagementForm : Form
 					MessageDialog.ShowMessage("Value required", "'Internal Delay' or 'External Delay' cannot be null!", "Alert");
 					return;
 				}
-				internalDelay = int.Parse(tbInternalDelay.Text.Trim());
-				externalDelay = int.Parse(tbExternalDelay.Text.Trim());
+				int.TryParse(tbInternalDelay.Text.Trim(), out internalDelay);
+				int.TryParse(tbExternalDelay.Text.Trim(), out externalDelay);
 				if (internalDelay < 1 || internalDelay > 999 || externalDelay < 1 || externalDelay > 999)
 				{
 					MessageDialog.ShowMessage("Value required", "'Internal Delay' and 'External Delay' must be a integer between 1 and 999!", "Alert");
@@ -1164,8 +1175,7 @@ public sealed class BellsManagementForm : Form
 	}
 
 	/// <summary>
-	/// Only digits and control keys such as Backspace are let through, so typed text stays numeric
-	/// for int.Parse.
+	/// Only digits and control keys such as Backspace are let through, so typed text stays numeric.
 	/// </summary>
 	private void tbBellID_KeyPress(object sender, KeyPressEventArgs e)
 	{

@@ -72,6 +72,9 @@ public class BellsPicturesRolesTests : ScreenTest
         {
             Do(form, "btGetAllBells");
             Do(form, "tbBellID", "", "btAddEdit");
+            // Pasted text gets past the boxes' digit filters.
+            Do(form, "tbBellID", "1a", "btAddEdit");
+            Do(form, "tbBellID", "3", "cbBellType", "#0", "tbInternalDelay", "1a", "btAddEdit");
             Do(form, "tbBellID", "4", "cbBellType", "#1", "tbExternalDelay", "5", "btAddEdit");
             Do(form, "tbBellID", "4", "cbStatus", "#1", "cbHour", "#7", "cbMinute", "#5", "cbWaveIndex", "#2", "cbBellType", "#0", "tbInternalDelay", "10", "cbMonday", "1", "cbWednesday", "1", "btAddEdit");
             Do(form, "tbBellID", "2", "cbStatus", "#0", "cbHour", "#18", "cbMinute", "#30", "cbWaveIndex", "#0", "tbInternalDelay", "20", "cbMonday", "0", "cbWednesday", "0", "cbSunday", "1", "btAddEdit");
@@ -90,7 +93,7 @@ public class BellsPicturesRolesTests : ScreenTest
             Do(form, "btGetAllBells");
             Assert.Equal(13, Rows(form).Length);
         });
-        Assert.Equal(new[] { "Alert: No Data from Device returns (ErrorCode = 0)!", "Value required: 'Bell ID' cannot be null!", "External Bell: The Device does not support External Bell!", "Success: Successfully Setting Bell Schedule Info on Device!", "Success: Successfully Setting Bell Schedule Info on Device!", "Success: Successfully Setting Bell Schedule Info on Device!", "Success: Successfully Get Current Bell Count: The Bell Count is 2", "Success: Successfully Get Max Bell ID In Bell Schedule Data, MaxBellID = 4" }, messages);
+        Assert.Equal(new[] { "Alert: No Data from Device returns (ErrorCode = 0)!", "Value required: 'Bell ID' cannot be null!", "Value required: 'Bell ID' must be a integer!", "Value required: 'Internal Delay' must be a integer between 1 and 999!", "External Bell: The Device does not support External Bell!", "Success: Successfully Setting Bell Schedule Info on Device!", "Success: Successfully Setting Bell Schedule Info on Device!", "Success: Successfully Setting Bell Schedule Info on Device!", "Success: Successfully Get Current Bell Count: The Bell Count is 2", "Success: Successfully Get Max Bell ID In Bell Schedule Data, MaxBellID = 4" }, messages);
     }
 
     [Fact]
