@@ -129,8 +129,13 @@ public sealed class OnlineEnrollForm : System.Windows.Forms.Form
         }
         int idwErrorCode = 0;
         // The ID must still fit a 32-bit integer after passing the checks above; text that does
-        // not, such as letters allowed in ABC mode, throws here.
-        int iUserID = Convert.ToInt32(tbUserID.Text.Trim());
+        // not, such as letters allowed in ABC mode, is refused here.
+        int iUserID;
+        if (!int.TryParse(tbUserID.Text.Trim(), out iUserID))
+        {
+            int ret = MessageDialog.Show("Wrong Value", "UserID must be an integer!", "Alert");
+            return;
+        }
         int iFingerID = Convert.ToInt32(cbFingerIndex.Text.Trim());
         if (ConnectionForm.GetSdkKind() == "C++")
         {
@@ -215,7 +220,12 @@ public sealed class OnlineEnrollForm : System.Windows.Forms.Form
         }
         OleDbConnection myConn = new OleDbConnection(strConn);
         int iFingerID = Convert.ToInt32(cbFingerIndex.Text.Trim());
-        int iUserID = Convert.ToInt32(tbUserID.Text.Trim());
+        int iUserID;
+        if (!int.TryParse(tbUserID.Text.Trim(), out iUserID))
+        {
+            MessageDialog.Show("Wrong Value", "UserID must be an integer!", "Alert");
+            return;
+        }
         int iFlag = 0;
         // The serial path fills the buffer through a ref to its first byte, so it is given a fixed
         // 700 bytes before the call.

@@ -116,6 +116,8 @@ public class OptionsTests : ScreenTest
         {
             OnScreen(() => new OnlineEnrollForm(), form =>
             {
+                // A device whose user IDs are wider than nine digits.
+                Do(form, "tbUserID", "12345678901", "btEnrollFinger");
                 Do(form, "tbUserID", "5", "btSaveTmpToDB");
                 Sdk.Get<ComboBox>(form, "cbFingerIndex").SelectedIndex = 2;
                 Do(form, "btEnrollFinger");
@@ -132,7 +134,7 @@ public class OptionsTests : ScreenTest
                 Do(form, "btSaveTmpToDB");
                 Assert.True(T.Enabled);
             });
-            Assert.Equal("Device operation required: Please enroll the fingerprint templates first!", messages[0]);
+            Assert.Equal(new[] { "Wrong Value: UserID must be an integer!", "Device operation required: Please enroll the fingerprint templates first!" }, messages.Take(2));
             Assert.Equal(new[] { "Success: Successfully save Templates to Database!", "Error: Database 'OnlineEnrollTemplates.mdb' don't exist." }, messages.Skip(messages.Count - 2));
         }
         finally
