@@ -180,6 +180,18 @@ public class JobCostScreensTests : ScreenTest
     }
 
     [Fact]
+    public void KeepsAShortKeyFunctionWithAccentsWhole()
+    {
+        OnScreen(() => new ShortcutForm(), form =>
+        {
+            Sdk.Get<ComboBox>(form, "numberComboBox").SelectedIndex = 10;
+            Sdk.Get<ComboBox>(form, "nameComboBox").SelectedIndex = 1;
+            Do(form, "functionTextBox", "Glühen", "setButton");
+            Assert.Equal("10|[2272]|Glühen", Rows(form, "shortkeyListView")[10]);
+        });
+    }
+
+    [Fact]
     public void ReloadsTheShortKeysSortedByName()
     {
         OnScreen(() => new ShortcutForm(), form =>
