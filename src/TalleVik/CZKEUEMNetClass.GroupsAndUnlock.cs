@@ -134,8 +134,8 @@ namespace TalleVik
                m_UseGroup = bufNum;
 
                // Joins the values with colons: four on TFT machines, three otherwise, so 1, 2, 0
-               // gives "1:2:0". The method always returns true; failure shows only in m_LastError,
-               // and TZs is then left unchanged.
+               // gives "1:2:0". On failure it returns false with the code in m_LastError, and TZs
+               // is left unchanged.
                if (1 == m_LastError)
                {
                    if (Is_TFTMachine != 0)
@@ -163,7 +163,7 @@ namespace TalleVik
                    }
 
                }
-               return true;
+               return (1 == m_LastError);
        }
 
        //设置用户组

@@ -216,6 +216,8 @@ public class AccessControlTests : IDisposable
             Assert.Equal("1:2:0:1", Field(form, "startTimeBox").Text);
             // The TFT model's answer carries no use-group count, so the SDK says "not using".
             Do(form, "userHelpButton");
+            // The terminal refuses a user it does not hold.
+            Do(form, "userIdBox", "99", "startTimeBox", "", "userRefreshButton");
         });
         OnScreen(Start(Model.BlackWhite), form =>
         {
@@ -226,7 +228,7 @@ public class AccessControlTests : IDisposable
         });
         Assert.Equal(new[]
         {
-            "Success: SetUserTZStr, UserID: 7 TimeZones: 1:2:0:1", "Success: GetUserTZStr, UserID: 7 TimeZones: 1:2:0:1", "Success: Not Using Group TimeZone",
+            "Success: SetUserTZStr, UserID: 7 TimeZones: 1:2:0:1", "Success: GetUserTZStr, UserID: 7 TimeZones: 1:2:0:1", "Success: Not Using Group TimeZone", "Error: Operation failed, ErrorCode = -2.[2]Read/Write File Error (Z_ERROR_IO)",
             "Success: Using Group TimeZone", "Success: SetUserTZStr, UserID: 8 TimeZones: 3:4:0:0", "Success: Not Using Group TimeZone",
         }, messages);
     }
