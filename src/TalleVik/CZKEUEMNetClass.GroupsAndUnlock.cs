@@ -343,9 +343,8 @@ namespace TalleVik
        }
        /// <summary>
        /// Builds colon-separated text in a 200-byte copy of Buf, which must hold 200 bytes for the
-       /// final copy back. Each nonzero entry is written as its value plus 48, so values 1 to 9
-       /// become one digit character. Each zero entry leaves a zero byte, and the next offset is
-       /// still advanced by the previous entry's text length.
+       /// final copy back. Each nonzero entry is written as its decimal digits. Each zero entry
+       /// leaves a zero byte, one byte long like its text "0".
        /// </summary>
        private int SaveIntList(byte[] Buf, int[] List, int ListSize)
        {
@@ -361,7 +360,7 @@ namespace TalleVik
                if (ListSize <= 0) return 0;
                if (List[0] != 0)
                {
-                   Array.Copy(BitConverter.GetBytes(List[0] + 48), TempBuf, 4);
+                   Array.Copy(System.Text.Encoding.ASCII.GetBytes(List[0].ToString()), TempBuf, List[0].ToString().Length);
                }
 
                TempString = List[0].ToString();
@@ -377,9 +376,9 @@ namespace TalleVik
                    TempBuf[BufLen = BufLen + 1] = 0;
                    if (List[i] != 0)
                    {
-                       Array.Copy(BitConverter.GetBytes(List[i] + 48), 0, TempBuf, BufLen, 4);
-                       TempString = List[i].ToString();
+                       Array.Copy(System.Text.Encoding.ASCII.GetBytes(List[i].ToString()), 0, TempBuf, BufLen, List[i].ToString().Length);
                    }
+                   TempString = List[i].ToString();
                    i++;
                }
                Array.Copy(TempBuf, Buf, TempBuf.Length);
