@@ -475,11 +475,11 @@ namespace TalleVik
                                         byte[] Buffer_Base64 = new byte[ROW_DATA_LEN];
                                         Array.Copy(Encoding.ASCII.GetBytes(s2), Buffer_Base64, s2.Length);
                                         byte[] Buffer_Aux = new byte[sBuf.Length + sBuf_len + 2];
-                                        // The decoded length is written as two ASCII digits and the
-                                        // decoded bytes follow; sBuf_len skips those two bytes
-                                        // plus decz.
+                                        // The decoded length is written in two bytes, in
+                                        // BitConverter order, and the decoded bytes follow;
+                                        // sBuf_len skips those two bytes plus decz.
                                         decz = StringDecode(ref Buffer_Aux, Encoding.Default.GetString(Buffer_Base64));
-                                        Array.Copy(Encoding.ASCII.GetBytes(decz.ToString()), 0, sBuf, sBuf_len, 2);
+                                        Array.Copy(BitConverter.GetBytes(decz), 0, sBuf, sBuf_len, 2);
                                         Array.Copy(Buffer_Aux, 0, sBuf, sBuf_len + 2, decz);
                                         sBuf_len += (decz + 2);
                                         break;

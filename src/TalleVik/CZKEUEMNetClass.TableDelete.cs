@@ -223,7 +223,7 @@ namespace TalleVik
                                         Array.Copy(cs, valueBuf, cs.Length);
                                         byte[] decodeBuf = new byte[buf.Length + TotalLen + 2];
                                         int decodeLen = StringDecode(ref decodeBuf, Encoding.Default.GetString(valueBuf));
-                                        Array.Copy(Encoding.ASCII.GetBytes(decodeLen.ToString()), 0, buf, TotalLen, 2);
+                                        Array.Copy(BitConverter.GetBytes(decodeLen), 0, buf, TotalLen, 2);
                                         Array.Copy(decodeBuf, 0, buf, TotalLen + 2, decodeLen);
                                         TotalLen += decodeLen + 2;
                                     }
