@@ -395,8 +395,12 @@ namespace TalleVik
             try
             {
                 // The file length sets nSize, and the whole file is read into bBuf, which is
-                // CUSTFILESIZE bytes long.
+                // CUSTFILESIZE bytes long or, for a longer file, as long as the file.
                 nSize = int.Parse(IS.Length.ToString());
+                if (nSize > CUSTFILESIZE)
+                {
+                    bBuf = new byte[nSize];
+                }
                 IS.Seek(0L, SeekOrigin.Begin);
                 IS.Read(bBuf, 0, (int) IS.Length);
                 this.myInterface.ZEMBPRO_SENDCMDDATA(ref CmdReceived, bBuf, nSize, Buf, PhotoName.Length + 4 + 1, 4 * this.WaitTimeForACommand);
