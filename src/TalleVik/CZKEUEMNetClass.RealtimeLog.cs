@@ -211,7 +211,7 @@ namespace TalleVik
                     {
                         onAlarm?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(DataBuffer[0], 0u, 0));
                     }
-                    else if (DataBuffer[0] == 0xffff)
+                    else if (BitConverter.ToUInt16(DataBuffer, 0) == 0xffff)
                     {
                         onAlarm?.Invoke(this, new _IZKEMEvents_OnAlarmEvent(BitConverter.ToInt16(DataBuffer, 1) & 0xffff, BitConverter.ToUInt32(DataBuffer, 1) >> I_FunVoice, BitConverter.ToInt32(DataBuffer, 2)));
                     }
