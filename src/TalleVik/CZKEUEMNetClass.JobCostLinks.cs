@@ -436,8 +436,10 @@ namespace TalleVik
             sTaskName = new byte[31];
             sStdTime = new byte[sizeof(long)];
 
-            // Job numbers over 12 characters and task codes over 5 digits are rejected with 0.
-            if (JobNumberCode.Length > 12 ||
+            // Empty job numbers, job numbers over 12 characters and task codes over 5 digits are
+            // rejected with 0.
+            if (JobNumberCode == string.Empty ||
+                JobNumberCode.Length > 12 ||
                 TaskCode.ToString().Length > 5)
             {
                 this.m_LastError = 0;
