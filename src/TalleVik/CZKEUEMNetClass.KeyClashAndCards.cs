@@ -190,7 +190,8 @@ public partial class CZKEUEMNetClass
             iSec = Convert.ToInt32(Time.Substring(I_MatchSpeed, 2));
             iYear = Convert.ToInt32(Time.Substring(0, 4));
 
-            if (iSec > 59 || iMinute > 59 || iHour > 24 || iMonth > 12 || iYear < 1900 || iYear > 2100)
+            if (iSec > 59 || iMinute > 59 || iHour > 23 || iMonth < 1 || iMonth > 12 || iYear < 1900 || iYear > 2100
+                || iDay < 1 || iDay > DateTime.DaysInMonth(iYear, iMonth))
             {
                 m_LastError = 4;
                 return false;
