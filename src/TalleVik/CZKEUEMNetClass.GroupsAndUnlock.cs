@@ -358,12 +358,12 @@ namespace TalleVik
                TempBuf[0] = 0;
                TempString = "";
                if (ListSize <= 0) return 0;
+               TempString = List[0].ToString();
                if (List[0] != 0)
                {
-                   Array.Copy(System.Text.Encoding.ASCII.GetBytes(List[0].ToString()), TempBuf, List[0].ToString().Length);
+                   Array.Copy(System.Text.Encoding.ASCII.GetBytes(TempString), TempBuf, TempString.Length);
                }
 
-               TempString = List[0].ToString();
                BufLen = 0;
 
                i = 1;
@@ -374,11 +374,11 @@ namespace TalleVik
                    // 0, ':', '3'.
                    TempBuf[BufLen] = (byte)':';
                    TempBuf[BufLen = BufLen + 1] = 0;
+                   TempString = List[i].ToString();
                    if (List[i] != 0)
                    {
-                       Array.Copy(System.Text.Encoding.ASCII.GetBytes(List[i].ToString()), 0, TempBuf, BufLen, List[i].ToString().Length);
+                       Array.Copy(System.Text.Encoding.ASCII.GetBytes(TempString), 0, TempBuf, BufLen, TempString.Length);
                    }
-                   TempString = List[i].ToString();
                    i++;
                }
                Array.Copy(TempBuf, Buf, TempBuf.Length);
