@@ -79,8 +79,7 @@ namespace TalleVik
 
         public bool SSR_SetProfShortkey(Int32 ShortKeyID, string ShortKeyFun)
         {
-            byte[] buffer = new byte[Encoding.Default.GetByteCount(ShortKeyFun)];
-            Array.Copy(Encoding.Default.GetBytes(ShortKeyFun), buffer, buffer.Length);
+            byte[] buffer = Encoding.Default.GetBytes(ShortKeyFun);
             if (ShortKeyID < 0)
             {
                 m_LastError = 4;
@@ -122,10 +121,8 @@ namespace TalleVik
 
         public bool SSR_SetJobCostShortkey(Int32 ShortKeyID, string ShortKeyFun, string ShortKeyCustomName)
         {
-            byte[] KeyFun = new byte[Encoding.Default.GetByteCount(ShortKeyFun)];
-            byte[] KeyName = new byte[Encoding.Default.GetByteCount(ShortKeyCustomName)];
-            Array.Copy(Encoding.Default.GetBytes(ShortKeyFun), KeyFun, KeyFun.Length);
-            Array.Copy(Encoding.Default.GetBytes(ShortKeyCustomName), KeyName, KeyName.Length);
+            byte[] KeyFun = Encoding.Default.GetBytes(ShortKeyFun);
+            byte[] KeyName = Encoding.Default.GetBytes(ShortKeyCustomName);
             if (ShortKeyID < 0)
             {
 
@@ -259,9 +256,8 @@ namespace TalleVik
         public bool SSR_SetProfStateRule(Int32 ShortKeyID, Int32 StateRuleID, Int32 Weekday, string StartTime, string EndTime,
             Int32 StateCode, Int32 WorkCode, string StateName, Int32 SetDefault, Int32 AllowPunch)
         {
-            byte[] _StateName = new byte[System.Text.Encoding.Default.GetByteCount(StateName)];
+            byte[] _StateName = System.Text.Encoding.Default.GetBytes(StateName);
 
-            Array.Copy(System.Text.Encoding.Default.GetBytes(StateName), _StateName, _StateName.Length);
             if (StateCode < 0 || StateCode > 255 || _StateName.Length > 32 || Weekday == 0)
             {
                 m_LastError = 4;
