@@ -25,7 +25,7 @@ namespace TalleVik
         /// header: the table id, the number of fields, and one field-index byte per field. It is
         /// followed by one encoded entry per filter line. If PreDeleteDeviceData gives any result
         /// other than Z_ERROR_NEWMODE, that result is returned unchanged. Otherwise the return
-        /// value is what SendCmd returns, not the terminal's reply code.
+        /// value is what SendCmd returns, or -2 when the terminal's reply code is not CMD_ACK_OK.
         /// </summary>
         private int Z_DeleteDeviceData(string tablename, string filter, string options)
         {
@@ -326,8 +326,10 @@ namespace TalleVik
                 int readcount = 0;
                 ushort ReturnValue = 10003;
                 // ReturnValue starts as the command number 10003. The method returns SendCmd's
-                // result rather than the reply code left in ReturnValue.
+                // result, or -2 when the reply code left in ReturnValue is not CMD_ACK_OK.
                 readcount = myInterface.SendCmd(ref ReturnValue, ramBuffer.buffer, ramBuffer.bufferSize, m_length, WaitTimeFor1KData);
+                if (readcount >= 0 && ReturnValue != CMD_ACK_OK)
+                    return -2;
                 return readcount;
             } while (false);
         }
@@ -450,8 +452,8 @@ namespace TalleVik
 
                 m_result = Z_DeleteDeviceData("transaction", m_options, "");
 
-                // Any non-negative result from Z_DeleteDeviceData counts as success. Since that
-                // result is SendCmd's return value, the terminal's reply code is not checked here.
+                // Any non-negative result from Z_DeleteDeviceData counts as success; a refusal by
+                // the terminal comes back as -2.
                 if (m_result >= 0)
                 {
                     m_LastError = 1;
