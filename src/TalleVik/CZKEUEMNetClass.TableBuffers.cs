@@ -595,7 +595,7 @@ namespace TalleVik
             hFile = CreateFile("c:\\logs\\teste.txt", GENERIC_READ_WRITE, 3, IntPtr.Zero, OPEN_ALWAYS,
                 FlgsAndAttribs, IntPtr.Zero);
 
-            objSafeFileHandle = new SafeFileHandle(hFile, true);
+            objSafeFileHandle = new SafeFileHandle(hFile, false);
             if (objSafeFileHandle.IsInvalid)
             {
 

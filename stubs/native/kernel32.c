@@ -5,9 +5,8 @@
  * outgoing bytes at offset 0, flushes and closes it.
  *
  * Handles: GetCurrentThread gives the pseudo-handle -2, as Windows does. A file handle is the
- * file descriptor plus FILE_TAG, never a bare descriptor: writebuffer() also wraps the handle in
- * a SafeFileHandle that it never disposes, and Mono's finalizer closes that value as one of its
- * own descriptors; a tagged value is not one, so the finalizer cannot close a reused descriptor.
+ * file descriptor plus FILE_TAG, never a bare descriptor; writebuffer() closes it with CloseHandle
+ * and wraps it only in a SafeFileHandle that does not own it, to test it for INVALID_HANDLE_VALUE.
  * Failure gives INVALID_HANDLE_VALUE (-1) with errno set.
  *
  * Paths: backslashes become slashes, and a drive prefix "X:" becomes the folder named by the
