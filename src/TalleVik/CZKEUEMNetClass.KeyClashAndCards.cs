@@ -512,6 +512,10 @@ public partial class CZKEUEMNetClass
 
             myInterface.SendCmd(
                 ref cmd, tb, 1, 1, 3000 + WaitTimeForACommand);
+            if (cmd != CMD_ACK_OK)
+            {
+                return -2;
+            }
             if (Buffer != null)
             {
                 Buffer = null;

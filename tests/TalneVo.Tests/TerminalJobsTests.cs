@@ -511,6 +511,9 @@ public class TerminalJobsTests : IDisposable
         Assert.Equal(0, count);
         Assert.False(sdk.ClearData(1, 9));
         Assert.Equal(4, Error(sdk));
+        server.Dispose();
+        Assert.False(sdk.ClearData(1, 1));
+        Assert.Equal(-2, Error(sdk));
     }
 
     [Fact]
