@@ -165,8 +165,8 @@ public class JobCostScreensTests : ScreenTest
         {
             Sdk.Get<ComboBox>(form, "numberComboBox").SelectedIndex = 10;
             Sdk.Get<ComboBox>(form, "nameComboBox").SelectedIndex = 1;
-            Do(form, "functionTextBox", "Cut", "setButton");
-            Assert.Equal("10|[2272]|Cut", Rows(form, "shortkeyListView")[10]);
+            Do(form, "functionTextBox", "Glühen", "setButton");
+            Assert.Equal("10|[2272]|Glühen", Rows(form, "shortkeyListView")[10]);
             Do(form, "resetButton");
             Assert.Equal(new[] { "Start Job", "Pause Job", "Check-IN", "Start Last Job", "End Job", "Restart Job", "Check-OUT", "Reception Units", "", "SMS Key", "[2272]", "" }, Rows(form, "shortkeyListView").Take(12).Select(r => r.Split('|')[1]));
             Do(form, "deleteButton");
@@ -177,18 +177,6 @@ public class JobCostScreensTests : ScreenTest
             Assert.All(T.JobCostKeys, k => Assert.All(k, b => Assert.Equal(0, b)));
         });
         Assert.Equal(new[] { "[189]: [2238]", "Success: Resetting ShortKey's successful!", "[189]: [188]", "[7]: [2239]", "[189]: [190]" }, messages);
-    }
-
-    [Fact]
-    public void KeepsAShortKeyFunctionWithAccentsWhole()
-    {
-        OnScreen(() => new ShortcutForm(), form =>
-        {
-            Sdk.Get<ComboBox>(form, "numberComboBox").SelectedIndex = 10;
-            Sdk.Get<ComboBox>(form, "nameComboBox").SelectedIndex = 1;
-            Do(form, "functionTextBox", "Glühen", "setButton");
-            Assert.Equal("10|[2272]|Glühen", Rows(form, "shortkeyListView")[10]);
-        });
     }
 
     [Fact]
